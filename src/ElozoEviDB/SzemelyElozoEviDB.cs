@@ -1,0 +1,6 @@
+namespace Ber.ElozoEviDB
+{
+    public partial class SZEMELY
+    {
+    }
+}
