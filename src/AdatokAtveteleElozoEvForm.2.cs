@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ady = Ber;
 using eedb = Ber.ElozoEviDB;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -159,11 +160,10 @@ namespace Ber
 
                     IEnumerable<eedb.JOGVISZONY> egyszerusitettekElozoEviJogviszonyai;
                     if (egyszerusitettSzemelyekIs)
-                        egyszerusitettekElozoEviJogviszonyai = vallalat.SZEMELY.SelectMany((eled) => eled.JOGVISZONY).Where((jv) => jv.FOGMOD == (string)Allando.FoglalkoztatasModja.Alkalmi6 || jv.FOGMOD == (string)Allando.FoglalkoztatasModja.FilmipariStatiszta9  &&
-                           (jv.FoglalkozasJellege == (string)Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6 || jv.FoglalkozasJellege == (string)Allando.FoglalkoztatasJellege.Egyeb5 || jv.FoglalkozasJellege == (string)Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1));
+                        egyszerusitettekElozoEviJogviszonyai = vallalat.SZEMELY.SelectMany((eled) => eled.JOGVISZONY);
                     else
-                        egyszerusitettekElozoEviJogviszonyai = vallalat.SZEMELY.SelectMany((eled) => eled.JOGVISZONY).Where((jv) => jv.FOGMOD == (string)Allando.FoglalkoztatasModja.Alkalmi6 || jv.FOGMOD == (string)Allando.FoglalkoztatasModja.FilmipariStatiszta9 &&
-                           (jv.FoglalkozasJellege == (string)Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6 || jv.FoglalkozasJellege == (string)Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1));
+                        egyszerusitettekElozoEviJogviszonyai = vallalat.SZEMELY.SelectMany((eled) => eled.JOGVISZONY).Where((jv) => !(jv.FOGMOD == (string)Allando.FoglalkoztatasModja.Alkalmi6 || jv.FOGMOD == (string)Allando.FoglalkoztatasModja.FilmipariStatiszta9 &&
+                           (jv.FoglalkozasJellege == (string)Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6 || jv.FoglalkozasJellege == (string)Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1)));
 
                     // Distinct ensures a person with several matching relationships is copied only
                     // once. The relationships are then handled in the inner loop.
@@ -636,7 +636,7 @@ namespace Ber
                                     }
 
                                     //Fejlécadatok
-                                    List<eedb.SZAMFEJT> szamfejtesekEmberenkent = elozoEviSzamfejtesek.Where((j) => j.JOGVISZONY1 == elozoViJV).ToList();
+                                    List<eedb.SZAMFEJT> szamfejtesekEmberenkent = elozoEviSzamfejtesek.Where((j) => j.JOGVISZONY == elozoViJV).ToList();
                                     // The header totals are built only from this relationship's
                                     // runs. These calls fill the carried-in fields that were
                                     // cleared at line 205.

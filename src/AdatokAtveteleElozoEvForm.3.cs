@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using Ber.ElozoEviDB;
 using System.Data.SqlClient;
 using System.Data;
-using Ber.NavBarFormok.Allomanyok;
-using Ber.Forms;
+
+
 using System.Data.Objects.SqlClient;
-using Ber.NavBarFormok.Osszesito;
+
 using System.Data.Objects;
 using ClassExtensions;
 
@@ -146,7 +146,7 @@ namespace Ber
             var jogviszonyszamfejtesek = szamfejtesek.Where(s => s.JOGVISZONY.JOGAZON == jogviszony.JOGAZON).ToList();
 
             decimal tavollet = (from ek in jogviszonyszamfejtesek.SelectMany(s => s.SZTAVOL)
-                                where ek.TAVOKAZ == ((int)Allando.TavollétKódok.EvesSzabadsag)
+                                where ek.TAVOKAZ == ((int)SzamfejtesTavollet.Tavollet.FizSzabadsag)
                                 select ek.NapokSzama).Sum();
 
             decimal tulvettSzabadsagEgyenleg = (from ek in jogviszonyszamfejtesek.SelectMany(s => s.SZNEMREND)

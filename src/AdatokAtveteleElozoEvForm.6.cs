@@ -7,7 +7,7 @@ using System.Reflection;
 
 using ClassExtensions;
 
-using Adatbazis;
+using Ber.Adatbazis;
 using Ber.ElozoEviDB;
 namespace Ber
 {

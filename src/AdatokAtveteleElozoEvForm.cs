@@ -6,8 +6,8 @@ using System.Linq;
 using Microsoft.Win32.TaskScheduler;
 using Ionic.Zip;
 using Ber.ElozoEviDB;//Erre projekton belül szükség van!
-using Ber.ReportComponents;
-using Ber.ServiceReference;
+
+
 using System.Windows.Forms.DataVisualization.Charting;
 using System.ServiceModel;
 using ClassExtensions;
@@ -80,7 +80,7 @@ namespace Ber
                         Globalis.kozoasApplikaciosAdatok.ANYKHelye = keso.ANYKHelye;
                         Globalis.kozoasApplikaciosAdatok.AdatokMentese();
                     }
-                    return (Adatbazis.AdatbazisContextFelepiteseElozoEvi(ref elozoEviDB,keso));
+                    return (Adatbazis.DB.AdatbazisContextFelepiteseElozoEvi(ref elozoEviDB,keso));
                 }
             }
             catch (Exception e)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ClassExtensions;
 
 using Ber.Konstans;
-using Adatbazis;
+using Ber.Adatbazis;
 using Microsoft.Reporting.WinForms;
 
 using ReportDataSource = Microsoft.Reporting.WinForms.ReportDataSource;
@@ -184,7 +184,7 @@ namespace Ber
 
             // Sickness and insurance benefits are added to the gross total below, so an empty
             // benefit list must sum to zero rather than null.
-            decimal betegBrutto = sz.SZTBEL.Sum(tb => (decimal?)tb.ELLATAS) ?? 0;
+            decimal betegBrutto = sz.SZTBEL.Sum(t => (decimal?)t.ELLATAS) ?? 0;
 
             berFigy = "";
             if (sz.BerezesiForma == Allando.BerezesiForma.IdoesTelj2) 

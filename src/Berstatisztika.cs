@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ber.Class;
+
 using System.Data.Entity;
 using Ber.Adatbazis;
 using Ber.Konstans;
-using Ber.ClassExtensions;
+using ClassExtensions;
 using Microsoft.Win32;
-using Ber.NAF;
+
 
 namespace Ber
 {

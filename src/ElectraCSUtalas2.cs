@@ -100,4 +100,15 @@ namespace Ber
             public string Kozlemeny3;
         }
     }
+
+    /// <summary>
+    /// The Electra CS-transfer choices of the form (CIB, and the MKB variant when mkb is set) write
+    /// the same rows as ElectraCSUtalas2; the branch code and split flag have no field in them.
+    /// </summary>
+    class ElectraCSUtalas : ElectraCSUtalas2
+    {
+        public ElectraCSUtalas(List<Ber.CustomControls.AtutalasiMegbizasControl.AtutalandoElem> atutalandok, bool mkb) : base(atutalandok) { }
+
+        public bool Elkeszit(string MentesiUtvonal, string telephely, bool bontas) { return Elkeszit(MentesiUtvonal); }
+    }
 }

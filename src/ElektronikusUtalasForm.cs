@@ -4,8 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Ber.ClassExtensions;
-using Ber.Misc;
+using ClassExtensions;
 using Ber.Properties;
 using log4net;
 

@@ -255,6 +255,13 @@ namespace Ber
 				FormBeallitas(beallitasokForm);
 				beallitasokForm.VarAmigKeszenlesz();
 				CaptionEsStatuszSavFrissites();
+				// Left with Kilép and still no database: the start ends here, as after a failed login.
+				if (DB.PellaLorBer == null || DB.PellaLorBer.Connection.State != ConnectionState.Open)
+				{
+					this.FormClosing -= FoForm_FormClosing;
+					Application.Exit();
+					return;
+				}
 			}
 			// From here on, closing the window goes through the confirmation and cleanup steps in
 			// FormClosing.
@@ -1096,6 +1103,14 @@ namespace Ber
             FormBeallitas(olmExportForm);
         }
 
+        private void OLMSzamfejtesFormMegjelenitese()
+        {
+            EltuntetesAblakMenu();
+            OLMSzamfejtesForm olmSzamfejtesForm = new OLMSzamfejtesForm();
+            olmSzamfejtesForm.BezarEvent += CegesMenuMegjelenitese;
+            FormBeallitas(olmSzamfejtesForm);
+        }
+
         private void CegtorzsFormMegjelenitese()
         {
             EltuntetesAblakMenu();
@@ -1857,6 +1872,10 @@ namespace Ber
             {
                 OLMExportFormMegjelenitese();
             }
+            else if (menuSzoveg == "Automatikus számfejtés")
+            {
+                OLMSzamfejtesFormMegjelenitese();
+            }
             else if (menuSzoveg == "Vállalkozók jövedelem számfejtés")
             {
                 SzamfejtettVallakozokMegjelenitese();
@@ -1931,11 +1950,11 @@ namespace Ber
             }
             else if (menuSzoveg == "Szabadság havi bontásban")
             {
-                SzabadsagRiportMegjelenitese((int)Szamfejtes.Tavollet.Evesszabadsag, true);
+                SzabadsagRiportMegjelenitese((int)SzamfejtesTavollet.Tavollet.FizSzabadsag, true);
             }
             else if (menuSzoveg == "Betegszabadság havi bontásban")
             {
-                SzabadsagRiportMegjelenitese((int)Szamfejtes.Tavollet.Betegszabadsag, true);
+                SzabadsagRiportMegjelenitese((int)SzamfejtesTavollet.Tavollet.BetegSzabadsag, true);
             }
             else if (menuSzoveg == "Távollétek havi bontásban")
             {
@@ -2056,6 +2075,46 @@ namespace Ber
             else if (menuSzoveg == "Tarifa adatszolgáltatás")
             {
                 TarifaAdatszolgaltatas();
+            }
+            else if (menuSzoveg == "SZJA adatlapok")
+            {
+                SZJAAdatSzListaFormMegjelenitese();
+            }
+            else if (menuSzoveg == "M30 igazolás")
+            {
+                SZJAM30FormMegjelenitese();
+            }
+            else if (menuSzoveg == "EKHO igazolás")
+            {
+                SZJAEKHOFormMegjelenitese();
+            }
+            else if (menuSzoveg == "K37 adatszolgáltatás")
+            {
+                SZJAK37FormMegjelenitese();
+            }
+            else if (menuSzoveg == "K71 adatszolgáltatás")
+            {
+                SZJAK71FormMegjelenitese();
+            }
+            else if (menuSzoveg == "K91 adatszolgáltatás")
+            {
+                SZJAK91FormMegjelenitese();
+            }
+            else if (menuSzoveg == "'53 bevallás")
+            {
+                SZJAN53FormMegjelenitese();
+            }
+            else if (menuSzoveg == "M29 adatszolgáltatás")
+            {
+                SZJAM29FormMegjelenitese();
+            }
+            else if (menuSzoveg == "Kísérőjegyzék a nyilatkozatokhoz")
+            {
+                SZJAKisereoNyilRiportMegjelenitese();
+            }
+            else if (menuSzoveg == "Adóhátralék, adótöbblet")
+            {
+                SZJAAdokulonbozetRiportMegjelenitese();
             }
         }
 

@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
 
 using System.Windows.Forms;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -98,7 +99,7 @@ namespace Ber
             List<object> szovegek = new List<object>();
             // This OrderBy replaces the cost-centre ordering set above rather than adding to it,
             // so when Koltseghelyenkent is true the rows still come out sorted only by surname.
-            foreach (JOGVISZONY jogviszony in JogviszonyLekerdezes.OrderBy(j => j.SZEMELY.VEZNEV))
+            foreach (JOGVISZONY jogviszony in JogviszonyLekerdezes.OrderBy(j => j.SZEMELY.VEZNEV).ToList())
             {
                 // Keeps the form responsive during a long loop; any UI event handled here runs in
                 // the middle of building the data source.

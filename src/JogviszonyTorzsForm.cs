@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -201,6 +202,136 @@ namespace Ber
                 TavolletiDijKeziGroupBox.Visible = false;
                 TavolletiDijKeziGroupBox.Enabled = false;
             }
+        }
+
+        public event JogviszonyTorzsBezarEventHandler JogviszonyTorzsBezarEvent;
+        private JOGVISZONY jogviszony;
+        private SZEMELY szemely;
+
+        /// <summary>
+        /// The employment to edit, or with null a new employment of szemely (by default the
+        /// person of the employment). Mentés writes it to the database; DialogResult is then OK.
+        /// </summary>
+        public JogviszonyTorzsForm(JOGVISZONY jogviszony, SZEMELY szemely = null)
+        {
+            this.jogviszony = jogviszony;
+            this.szemely = szemely ?? jogviszony.SZEMELY;
+            InitializeComponent();
+            Text = "Jogviszony - " + Segedeszkoz.TeljesNev(this.szemely);
+            if (jogviszony != null)
+                kotes.Betolt(jogviszony);
+            else
+            {
+                // Shows the starting values, so the number boxes are not empty.
+                foreach (CalcBox c in kotes.Keys.OfType<CalcBox>())
+                    c.ValueDecimal = c.ValueDecimal;
+                MunkaeroPiacraChBox.Text = MunkaeroPiacra3GyerChBox.Text = VedettKoruChBox.Text = "N";
+            }
+            KontrollokBeallitasa();
+        }
+
+        /// <summary>Shows the fields that belong to the employment type and to the answers given.</summary>
+        private void KontrollokBeallitasa()
+        {
+            KellEMutatni(szochoGroupBox, true);
+            KellEMutatni(tavDijGroupBox, true);
+            System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+            MunkaeroPiacraChBox_Validating(this, e);
+            MunkaeroPiacra3GyerChBox_Validating(this, e);
+            VedettKoruChBox_Validating(this, e);
+            szabAlapaSzerkTextBox_Validating(this, e);
+            tavDijVaneListaUserControl_Validating(this, e);
+            // Reads the (possibly computed) base leave into the box's value, which also recounts the total.
+            ValidateControl(szabAlapTextBox);
+        }
+
+        /// <summary>
+        /// True when the control is in use: it is enabled and, if it is one of the social
+        /// contribution tax allowances or of the absence pay, the employment is an employee one.
+        /// With beallit only the employment type counts, and the control is shown or hidden by it.
+        /// </summary>
+        private bool KellEMutatni(Control c, bool beallit)
+        {
+            bool kell = Szamfejtes.TipusJellegbol(foglJellListaControl.KivalasztottAzon) == Szamfejtes.Tipus.Alkalmazott
+                || !(szochoGroupBox == c || szochoGroupBox.Contains(c) || tavDijGroupBox == c || tavDijGroupBox.Contains(c));
+            if (beallit)
+                c.Visible = c.Enabled = kell;
+            return kell && c.Enabled;
+        }
+
+        private void MunkaeroPiacraChBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (!KellEMutatni(MunkaeroPiacraChBox, false))
+                return;
+            bool van = MunkaeroPiacraChBox.Text == "I";
+            foreach (Control c in new Control[] { MunkaeroPiacraTolLabel, MunkaeroPiacraTolTextBox, MunkaeroPiacraIgLabel, MunkaeroPiacraIgTextBox })
+                c.Visible = c.Enabled = van;
+            if (!van)
+            {
+                MunkaeroPiacraTolTextBox.Text = MunkaeroPiacraIgTextBox.Text = "";
+                errorProviderAll.SetError(MunkaeroPiacraTolTextBox, "");
+                errorProviderAll.SetError(MunkaeroPiacraIgTextBox, "");
+            }
+            // The tax-allowance request is shared with the three-children checkbox, which keeps it shown.
+            if (van || MunkaeroPiacra3GyerChBox.Text != "I")
+            {
+                AdokedvKerelemLabel.Enabled = AdokedvKerelemChBox.Enabled = AdokedvKerelemLabel.Visible = AdokedvKerelemChBox.Visible = van;
+                if (!van) AdokedvKerelemChBox.Text = "";
+            }
+            SzocHoKedvezmenyekValidalasa();
+        }
+
+        /// <summary>Only one social contribution tax allowance may be claimed at a time: every ticked one is marked when there are more.</summary>
+        private void SzocHoKedvezmenyekValidalasa()
+        {
+            ChooseBox[] kedvezmenyek = { MunkaeroPiacraChBox, MunkaeroPiacra3GyerChBox, VedettKoruChBox };
+            string hiba = kedvezmenyek.Count(k => k.Text == "I") > 1 ? "Egyszerre csak egy szociális hozzájárulási adókedvezmény vehető igénybe!" : "";
+            foreach (ChooseBox k in kedvezmenyek)
+                errorProviderAll.SetError(k, k.Text == "I" ? hiba : "");
+        }
+
+        private void TextBoxs_Enter(object sender, EventArgs e)
+        {
+            TextBoxBase t = sender as TextBoxBase;
+            if (t != null)
+                BeginInvoke((Action)t.SelectAll);
+        }
+
+        private void Mentes()
+        {
+            ValidateChildren(this);
+            Control hibas;
+            if (!VaneHiba(this, errorProviderAll, out hibas))
+            {
+                HibasKontrolKezeles(hibas);
+                return;
+            }
+            if (jogviszony == null)
+            {
+                jogviszony = new JOGVISZONY();
+                szemely.JOGVISZONY.Add(jogviszony);
+            }
+            kotes.Ment(jogviszony);
+            jogviszony.SzocSzovetkezetTagja = jogviszony.SzocSzovetkezetTagjaDatumtol != null;
+            jogviszony.MODDATE = DateTime.Now;
+            jogviszony.MODNEV = Globalis.Felhasznalo.Nev;
+            try
+            {
+                Adatbazis.DB.SaveDB(true);
+            }
+            catch (Exception ex)
+            {
+                MsgBox.Hiba("Hiba a mentés közben!", ex);
+                return;
+            }
+            Bezar(DialogResult.OK);
+        }
+
+        private void Bezar(DialogResult eredmeny)
+        {
+            DialogResult = eredmeny;
+            JogviszonyTorzsBezarEvent?.Invoke();
+            Close(Megjelenites);
         }
     }
 }

@@ -5,6 +5,7 @@ using Ionic.Zip;
 using System.IO;
 using System.Data;
 using System.Data.SqlTypes;
+using ClassExtensions;
 
 namespace Ber
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -8,7 +9,7 @@ namespace Ber
     /// Builds the 08 monthly employer return from company totals, per-person sheets and imported
     /// farmer data.
     /// </summary>
-    class Nyomtatvany08 : NyomtatvanyAlap
+    partial class Nyomtatvany08 : NyomtatvanyAlap
     {
         /// <summary>
         /// Returns the number of collected errors. Validation errors return early, before anything
@@ -41,7 +42,7 @@ namespace Ber
             Program.foForm.progressBar.Value = 0;
 
             NyomtatvanyElemDictionary nyomtElemLista = new NyomtatvanyElemDictionary(Segedeszkoz.SzamfDatumEv + "08A", this);
-            DatabaseHandlerGeneric.nyomtatvany nyomtatvanyDb = new DatabaseHandlerGeneric.nyomtatvany();
+            nyomtatvany nyomtatvanyDb = new nyomtatvany();
             // The form record is listed before it is filled. NyomtatvanybaFeltolt later fills this
             // same instance through ref.
             nyomtatvanyLista.Add(nyomtatvanyDb);
@@ -87,7 +88,7 @@ namespace Ber
             }
 
             OsszesitoSzamitas checkBoxTetelek = new OsszesitoSzamitas();
-            checkBoxTetelek.Szamol();
+            checkBoxTetelek.Szamol(false, "");
 
             // The return counts as "simplified employment only" when all of these hold: every
             // payroll record is simplified employment and there is at least one such record;

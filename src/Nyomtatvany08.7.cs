@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Allando;
-using Adatbazis.dmEgyebTablak;
-using NyomtatvanyNyomtatoApi;
 using ClassExtensions;
 
 namespace Ber

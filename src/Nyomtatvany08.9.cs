@@ -2,17 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ber;
-using Util.Sql.Constraint;
 
 namespace Ber
 {
-    internal class Nyomtatvany08 : NyomtatvanyAlap
+    internal partial class Nyomtatvany08 : NyomtatvanyAlap
     {
-        private VALLAL vallalat;
-        private List<MgOStermelokAtvetele.Ostermelo> AtvettMgOstermelok;
-        private DateTime KezdoDatum;
-        private DateTime VegDatum;
-        private bool TJeloles;
 
         /// <summary>
         /// Returns the employments from the current payroll runs for the single month honap, since

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using ClassExtensions;
-using AdatbazisMuveletek;
 #pragma warning disable 1591
 
 namespace Ber
@@ -61,7 +60,7 @@ namespace Ber
             nyomtatvanyLista = new List<nyomtatvany>();
         }
 
-        private void FejlecKitoltes08A(nyomtatvany ny, bool KellHiba)
+        private void FejlecKitoltes08A(nyomtatvany ny, bool KellHiba = true)
         {
             ny.nyomtatvanyinformacio = new nyomtatvanyinformacio();
             ny.nyomtatvanyinformacio.nyomtatvanyazonosito = Segedeszkoz.SzamfDatumEv + "08A";
@@ -99,7 +98,7 @@ namespace Ber
         /// An explicit name or tax ID overrides the current person's data; with both names empty,
         /// aktualisSzemely must be set, and with an empty tax ID as well.
         /// </summary>
-        private void FejlecKitoltes08M(nyomtatvany ny, bool KellHiba, string VezNev="",string UtoNev="",string adoazonosito="")
+        private void FejlecKitoltes08M(nyomtatvany ny, bool KellHiba = true, string VezNev="",string UtoNev="",string adoazonosito="")
         {
             ny.nyomtatvanyinformacio = new nyomtatvanyinformacio();
             ny.nyomtatvanyinformacio.nyomtatvanyazonosito = Segedeszkoz.SzamfDatumEv + "08M";

@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using Ber;
 using Ber.Konstans;
-using Ber.Konstans.NAV;
 using ClassExtensions;
 using log4net;
 
@@ -580,7 +579,7 @@ namespace Ber
             // jogviszonyFO. The allowance period below uses its dates.
             JOGVISZONY jogviszonyTOL = szamfejtesek.FirstOrDefault().JOGVISZONY;
 
-            if (pldSzamfej.MinimumJarulekAlap == Konstans.Allando.MinJarulekAlap.GarantaltMinimalberG)
+            if (pldSzamfej.MinimumJarulekAlap == Allando.MinJarulekAlap.GarantaltMinimalberG)
                 vallalkozas["vegzettseg"].Value = "I";
             else
                 vallalkozas["vegzettseg"].Value = "N";

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ber.Nyomtatvany;
 using log4net;
 
 namespace Ber

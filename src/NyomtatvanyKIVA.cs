@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ber.KIVA;
+
 using log4net;
+using ClassExtensions;
 
 namespace Ber
 {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using TXTextControl.DocumentServer;
-using TXTextControl.DocMerge;
 using System.Reflection;
 using log4net;
 

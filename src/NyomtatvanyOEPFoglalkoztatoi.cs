@@ -160,7 +160,7 @@ namespace Ber
                      select t);
             // Rounded total of sick-leave days over the loaded payroll periods; zero leaves the
             // field blank.
-            ny["tp_bszmnap"].ValueD_Ures = (q.Sum(b => b.NapokSzama) ?? 0).Kerekit();
+            ny["tp_bszmnap"].ValueD_Ures = (q.Sum(b => (decimal?)b.NapokSzama) ?? 0).Kerekit();
 
             if (OEPIgazolasTipus == Allando.OEPIgazolasTipus.BTP
                 && Jogviszony.FOGMOD == Allando.FoglalkoztatasModja.Nyugdijas3)

@@ -4,11 +4,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using TXTextControl.DocumentServer;
-using TXTextControl.DocMerge;
 using System.Data.Common;
 using log4net;
 using System.Reflection;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -325,7 +324,7 @@ namespace Ber
                         sz.JOGAZON = Jogviszony.JOGAZON;
                         sz.GyorsVAzon = Globalis.AktualisVAzon;
                         sz.JOGVISZONY = Jogviszony;
-                        BerPrg.Szamfejtes.OsszegzoFuggvenyek.SzamfejtesAlkalmazott sza = new BerPrg.Szamfejtes.OsszegzoFuggvenyek.SzamfejtesAlkalmazott(sz, (short)Globalis.AktualisHonapInt, false);
+                        SzamfejtesAlkalmazott sza = new SzamfejtesAlkalmazott(sz, (short)Globalis.AktualisHonapInt, false);
 
                         egydij =
                             sza.TavolletiDij(null, jo, 17);

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Xml.Serialization;
-using TXTextControl.DocumentServer;
-using TXTextControl.DocMerge;
 using log4net;
 using System.Reflection;
 

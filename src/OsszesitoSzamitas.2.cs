@@ -53,8 +53,7 @@ namespace Ber
                     Megnevezes = kontirElem.Megnevezes;
                 else
                     Megnevezes = "Hiba! Nincs kitöltve!";
-                // kontirElem is dereferenced here even when no KontirElem matched the identifier.
-                if (kontirElem.Dinamikus != true)
+                if (kontirElem != null && kontirElem.Dinamikus != true)
                 {
                     KontirElemAdat adat = adatok.FirstOrDefault(a => a.KontirAzon == kontirElem.Azonosito);
                     // Accounts are set only when both debit and credit accounts are non-empty;

@@ -1,7 +1,4 @@
-using BERKEZELO_Fleet_DIRSSMDC.DATA;
-using BERKEZELO_Fleet_DIRSSMDC.WindowsForms;
 using ClassExtensions;
-using Extensions;
 using log4net;
 using System;
 using System.Collections.Generic;

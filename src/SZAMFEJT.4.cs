@@ -8,10 +8,6 @@ namespace Ber {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="PellaLorBerModel", Name="SZAMFEJT")]
-    [Serializable()]
-    [DataContractAttribute(IsReference=true)]
-    [System.Diagnostics.DebuggerDisplay("AZON = {SZAMFAZON} NEV = {NevVezeteknev + ' ' + NevUtonev} JOGAZON = {JOGAZON} Jelleg = {FOGJEL} Mod = {FOGMOD} Honap = {IDOSZAK} VAzon = {GyorsVAzon} ")]
     public partial class SZAMFEJT : EntityObject {
 
         #region Primitive Properties

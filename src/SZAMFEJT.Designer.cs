@@ -2,24 +2,8 @@ namespace Ber
 {
     #region Entities
     
-    [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Diagnostics.DebuggerDisplayAttribute("AZON = {SZAMFAZON} NEV = {NevVezeteknev + ' ' + NevUtonev} JOGAZON = {JOGAZON} Jelleg = {FOGJEL} Mod = {FOGMOD} Honap = {IDOSZAK} VAzon = {GyorsVAzon} ")]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PellaLorBerModel", Name="SZAMFEJT")]
-    [global::System.Serializable()]
     public partial class SZAMFEJT : global::System.Data.Objects.DataClasses.EntityObject
     {
-        private int _SZAMFAZON;
-        private int _JOGAZON;
-        private bool _AKTUALIS;
-        private bool _ONELL;
-        private global::System.Nullable<int> _ONELLSZAMF;
-        private bool _HOKOZI;
-        private string _NAPTAR;
-        private short _IDOSZAK;
-        private global::System.Nullable<global::System.DateTime> _KIFNAP;
-        private decimal _HETIMIDO;
-        private global::System.Nullable<bool> _ELTEROMUNK;
-        private global::System.Nullable<short> _KERETHO;
         private string _FOGJEL;
         private string _FOGMOD;
         private string _BERFIZMOD;
@@ -231,56 +215,6 @@ namespace Ber
         private global::System.Nullable<decimal> _SzakkepzesiKedvOsszesOsszeg;
         private global::System.Nullable<decimal> _SzakkepzesiJarulekKedvAlap;
         private global::System.Nullable<decimal> _KIVAAlap;
-        private global::System.Nullable<decimal> _KIVAKedvAlap;
-        private global::System.Nullable<decimal> _KIVAAdoOsszeg;
-        private decimal _SZJAAlap;
-        private decimal _egyebJuttatasokDijaAdoAlapEgyeniJarulekKotelesNemRendszeres;
-        private global::System.Nullable<int> _KoltsegHely;
-        private string _SZJAElolegLevonasModja;
-        private decimal _HozottEKHO;
-        private decimal _TeljesReszMunkValtasJarulekAranyElsoIdoszak;
-        private bool _HallgatoiMunkaszerzodes;
-        private decimal _HallgatoiMunkSzerzAdomentesOsszegSZJA;
-        private string _KoltsegelszNyilatkozatKod;
-        private decimal _MunkanapokSzamaSzemelyes;
-        private decimal _MunkaEsUnnepnapokSzamaCeges;
-        private decimal _NaptariUnnepnapokSzamaCeges;
-        private decimal _MunkanapokSzamaCeges;
-        private global::System.Nullable<decimal> _FizKereseptelenTavolOra;
-        private global::System.Nullable<decimal> _KeziFizKereseptelenTavolOra;
-        private bool _SzocSzovetkezetTagja;
-        private global::System.Nullable<global::System.DateTime> _SzocSzovetkezetTagjaDatumtol;
-        private global::System.Nullable<decimal> _EUSzolgaltatasiJarulekKedvezmeny;
-        private global::System.Nullable<decimal> _TBJA56BiztFoglJarulekAlap;
-        private global::System.Nullable<decimal> _TBJA56BiztFoglJarulekOsszeg;
-        private decimal _AlapBer;
-        private global::System.Nullable<decimal> _KeziAlapBer;
-        private bool _BeosztasNelkOrakKezelese;
-        private global::System.Nullable<decimal> _ElteroBeosztasKulonbozet;
-        private decimal _AtalanyAdoTargyhaviAdoalap;
-        private global::System.Nullable<decimal> _FizUnnOra;
-        private global::System.Nullable<decimal> _KeziFizUnnOra;
-        private bool _MunkaviszonyNemFizetMPiaciJar;
-        private decimal _NemFizTavNapokAmiMunkanapCegesNaptarban;
-        private global::System.Nullable<global::System.DateTime> _GyedetKovetoKedvDatumig;
-        private bool _KATAMagasabbAdoValasztasa;
-        private bool _DoktorjeloltUtaniKedv;
-        private global::System.Nullable<global::System.DateTime> _DoktorjeloltUtaniKedvDatumtol;
-        private global::System.Nullable<decimal> _DoktorjeloltUtaniKedvOsszeg;
-        private bool _CsaladiKedvJarulekokbol;
-        private bool _EKHOsKozteherTeljesites;
-        private decimal _CsaladiKedvNyugdijjarAlap;
-        private decimal _CsaladiKedvNyugdijjarOsszeg;
-        private decimal _CsaladiKedvPenzbenijarAlap;
-        private decimal _CsaladiKedvPenzbenijarOsszeg;
-        private decimal _CsaladiKedvTermbenijarAlap;
-        private decimal _CsaladiKedvTermbenijarOsszeg;
-        private bool _GyedetKoveto3GYKedv;
-        private global::System.Nullable<global::System.DateTime> _GyedetKoveto3GYKedvDatumtol;
-        private global::System.Nullable<global::System.DateTime> _GyedetKoveto3GYKedvDatumig;
-        private global::System.Nullable<decimal> _GyedetKoveto3GYKedvOsszeg;
-        private decimal _TBEllatas_TGYESSZJAEloleg;
-        private decimal _TBEllatas_TappenzSZJAEloleg;
         private decimal _TBEllatas_BTappenzSZJAEloleg;
         private decimal _TBEllatas_GYEDSZJAEloleg;
         private decimal _TBEllatas_GYEDNyugdijjarulekOsszeg;
@@ -330,41 +264,6 @@ namespace Ber
         private global::System.Nullable<decimal> _HatarRekreaciosSzochjMaganszemelyKulonbozetOsszeg;
         private global::System.Nullable<decimal> _SzochoKedv050SzazAlap;
         private global::System.Nullable<global::System.DateTime> _VedettKoruKedvDatumtol;
-        private bool _VedettKoruKedv;
-        private bool _MunkaeroPiacraKedv;
-        private global::System.Nullable<global::System.DateTime> _MunkaeroPiacraKedvDatumtol;
-        private global::System.Nullable<global::System.DateTime> _MunkaeroPiacraKedvDatumig;
-        private bool _MunkaeroPiacra3GyerKedv;
-        private global::System.Nullable<global::System.DateTime> _MunkaeroPiacra3GyerKedvDatumtol;
-        private global::System.Nullable<global::System.DateTime> _MunkaeroPiacra3GyerKedvDatumig;
-        private bool _KutatasFejlTevKedv;
-        private global::System.Nullable<global::System.DateTime> _KutatasFejlTevKedvDatumtol;
-        private global::System.Nullable<global::System.DateTime> _KutatasFejlTevKedvDatumig;
-        private global::System.Nullable<decimal> _VedettKoruKedvOsszeg;
-        private global::System.Nullable<decimal> _MunkaeroPiacraKedvOsszeg;
-        private global::System.Nullable<decimal> _MunkaeroPiacra3GyerKedvOsszeg;
-        private global::System.Nullable<decimal> _KutatasFejlTevKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVAKutatokUtaniKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVAKutatasFejlTevKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVAMegvaltozottMunkakepessegKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVADoktorjeloltUtaniKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVASzakkepzNemIgenyloMunkKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVAMunkaeroPiacraKedv1Osszeg;
-        private global::System.Nullable<decimal> _KIVAMunkaeroPiacraKedv2Osszeg;
-        private global::System.Nullable<decimal> _KIVAMunkaeroPiacra3Gyer1KedvOsszeg;
-        private global::System.Nullable<decimal> _KIVAMunkaeroPiacra3Gyer2KedvOsszeg;
-        private decimal _KIVAMunkaltatoBerenKivuliOsszeg;
-        private decimal _KIVAMunkaltatoNEMBerenKivuliOsszeg;
-        private global::System.Nullable<decimal> _KIVAAlatt25PalyakezdoKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVAGyedetKoveto1Ev2EvKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVAGyedetKoveto3EvKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVAGyedetKoveto3GY3EvKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVAGyedetKoveto3GY2EvKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVATartosAllaskereso1Ev2EvKedvOsszeg;
-        private global::System.Nullable<decimal> _KIVATartosAllaskereso3EvKedvOsszeg;
-        private global::System.Nullable<bool> _MgOstJarulekfizNemKotelezett;
-        private global::System.Nullable<bool> _FEOR9esKedvezmeny;
-        private global::System.Nullable<bool> _TbjszerintNemBiztositott;
     }
     
     #endregion

@@ -318,7 +318,7 @@ namespace Ber
                 SZJAAdatlapAdat szJaAz = new SZJAAdatlapAdat();
                 szJaAz.Cimke = SZJAM30Nev;
 
-                if (kilepo.Mezok[kilepoMezoNev].tryToDecimal())
+                if (Segedeszkoz.tryToDecimal(kilepo.Mezok[kilepoMezoNev]))
                     szJaAz.SzamErtek = kilepo.Mezok[kilepoMezoNev].toDecimal();
                 else
                 {

@@ -2,7 +2,6 @@ namespace Ber
 {
     using Adatbazis;
     using ClassExtensions;
-    using FizuPos;
     using System;
     using System.Linq;
     using System.Runtime.CompilerServices;

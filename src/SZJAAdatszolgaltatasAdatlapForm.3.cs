@@ -5,25 +5,25 @@ using System.Windows.Forms;
 using System.Linq;
 using System.ServiceModel.Dispatcher;
 using log4net;
-using ClassExtensions = Ber.ClassExtensions;
+using ClassExtensions;
 using Ionic.Zip;
 using Ionic.Zlib;
-using Ber.Entitas;
+
 using System.Data.Objects.SqlClient;
 using System.Windows.Forms.VisualStyles;
-using Ber.XmlSchema.NAV;
+
 using Microsoft.Win32;
 using PdfSharp;
 using Ber.Properties;
 using System.Xml.Linq;
-using Ber.XmlSchema.Munkaltato.KrMinta.KrMinta2013_6_1.Base;
-using Ber.XmlSchema.Kifizeto;
-using Ber.XmlSchema.Kozig.KR20_29A;
-using Ber.XmlSchema.Kozig.KR20_29BC;
+
+
+
+
 using Allando = Ber.Allando;
-using Ber.XmlSchema.SZJBE1302;
+
 using System.Xml.Serialization;
-using Ber.XmlSchema.NAV_szemelyi_jovedelemado;
+
 using System.ServiceModel;
 using System.Xml.Schema;
 using System.Windows.Forms.DataVisualization.Charting;

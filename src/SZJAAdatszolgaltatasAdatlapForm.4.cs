@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data.Entity;
 using System.ComponentModel;
 using Microsoft.Win32.TaskScheduler;
+using ClassExtensions;
 
 
 namespace Ber

@@ -281,7 +281,7 @@ namespace Ber
         }
 
         public bool LevonasokSzamitasa(Boolean AdoalapotCsokkenti,
-            Decimal BruttoBer, Decimal? NettoBer, Decimal? Kifizentedo, Boolean LehetNegativ)
+            Decimal BruttoBer, Decimal? NettoBer = null, Decimal? Kifizentedo = null, Boolean LehetNegativ = false)
         {
             // A negative payable amount is treated as zero, so the percentage and protection rules
             // start from zero.

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms;
-using Allando;
-using Kozos;
+using static Ber.Allando;
 using log4net;
 using ClassExtensions;
 
@@ -309,7 +308,7 @@ namespace Ber
         {
             if (MgOstermelo(j) == false) return false;
 
-            if (j.OstermeloMAgasabbAlapotValasztott(honap))
+            if (j.OstermeloMAgasabbAlapotValasztott((short)honap))
             {
                 return true;
             }

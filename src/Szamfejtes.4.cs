@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Adatbazis;
 using ClassExtensions;
 using log4net;
 
@@ -325,7 +324,7 @@ namespace Ber {
             if (Adatbazis.DB.vallalat == null) {
                 return false;
             }
-            return Adatbazis.DB.vallalat.TBj56ATipus != "";
+            return !string.IsNullOrEmpty(Adatbazis.DB.vallalat.TBj56ATipus);
         }
 
         /// <summary>MegKeresi a hibáshoz tartozó első számfejtésnél korábbi számfejtés objektumot</summary>

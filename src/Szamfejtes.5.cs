@@ -21,6 +21,8 @@ namespace Ber
             Alkalmazott = 1,
             Egyeb = 2,
             Egyszerusitett = 3,
+            Kozos = 4,
+            Egyeb3 = Egyeb,
         }
 
         /// <summary>
@@ -59,6 +61,12 @@ namespace Ber
             }
 
             return false;
+        }
+
+        /// <summary>True when the day ranges tol1..ig1 and tol2..ig2 share at least one day.</summary>
+        public static bool VanAtfedesaNapokKozott(short? tol1, short? ig1, short? tol2, short? ig2)
+        {
+            return tol1 <= ig2 && tol2 <= ig1;
         }
 
         /// <summary>

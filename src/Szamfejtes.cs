@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Ber
 {
-    public abstract class Szamfejtes
+    public abstract partial class Szamfejtes
     {
         public bool? ReszletezettLevonasokFixen;
 
@@ -62,8 +62,6 @@ namespace Ber
                 return this._elozoEsEhaviEgyebJuttatasok;
             }
         }
-
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         public DateTime SzamfejtesKezdet
         {
@@ -196,7 +194,7 @@ namespace Ber
 
         protected abstract decimal OsszesBer();
 
-        public int MunkaEsUnnepnapokSzamaTavollethez(int tol, int ig, int tavolletAzon, bool UnnepnapNemKell=false)
+        public int MunkaEsUnnepnapokSzamaTavollethez(int tol, int ig, int tavolletAzon = 0, bool UnnepnapNemKell=false)
         {
             int Ret = 0;
             // A range of 0..0 means "no range" and yields 0. A range with an end outside 1..31

@@ -2,14 +2,10 @@ using System;
 using System.Linq;
 using log4net;
 using Ber;
-using Ber.AdatEll;
-using Ber.AdatBe;
 using ClassExtensions;
 using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
-using Adatbazis;
-using SQL_MODUL;
 using System.Drawing.Imaging;
 
 namespace Ber

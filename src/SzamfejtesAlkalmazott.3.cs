@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 
 using ClassExtensions;
-using Adatbazis;
 
-using Segedeszkoz = Common.Utils;
-using Allando = Common.Constants;
-using sp = Ber.StoredProcs;
+using Segedeszkoz = Ber.Segedeszkoz;
+using Allando = Ber.Allando;
 
 namespace Ber
 {

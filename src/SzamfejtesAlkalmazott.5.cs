@@ -5,7 +5,7 @@ using System.Reflection;
 
 namespace Ber
 {
-    using BER_EntityModel;
+    using BER_EntityModel = Ber;
 
     public partial class SzamfejtesAlkalmazott : Szamfejtes
     {
@@ -32,7 +32,7 @@ namespace Ber
             return kiesoNapokSzama;
         }
 
-        public decimal FizetettTavolletNapokSzama( int? Azonosito, bool TolIgbolSzamol = false, bool UnnepnapNemKell = false)
+        public decimal FizetettTavolletNapokSzama( int? Azonosito = null, bool TolIgbolSzamol = false, bool UnnepnapNemKell = false)
         {
             decimal OsszNapokSzama;
             OsszNapokSzama = 0;

@@ -1,10 +1,7 @@
-using DataAccess2;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ber;
-using ProcedurakDB;
-using Allando;
 using ClassExtensions;
 using log4net;
 
@@ -216,10 +213,10 @@ namespace Ber
                             // Both day counts use the company calendar clipped to the payroll
                             // period, so a week partly outside the month is prorated only on its
                             // in-month days.
-                            int osszesNap = this.MunkanapokSzamaCegesNaptarbol(Segedeszkoz.Kesobbi(hetKezd, this.szDB.SzamfejtesKezdet), Segedeszkoz.Korabbi(hetVege, this.szDB.SzamfejtesVeg));
+                            int osszesNap = MunkanapokSzamaCegesNaptarbol(Segedeszkoz.Kesobbi(hetKezd, this.szDB.SzamfejtesKezdet), Segedeszkoz.Korabbi(hetVege, this.szDB.SzamfejtesVeg));
                             if (osszesNap > 0)
                             {
-                                int ketfele = this.MunkanapokSzamaCegesNaptarbol(Segedeszkoz.Kesobbi(hetKezd, tavolletTolDatum), Segedeszkoz.Korabbi(hetVege, tavolletIgDatum));
+                                int ketfele = MunkanapokSzamaCegesNaptarbol(Segedeszkoz.Kesobbi(hetKezd, tavolletTolDatum), Segedeszkoz.Korabbi(hetVege, tavolletIgDatum));
                                 // The fixed weekly deduction is prorated by absence workdays.
                                 // Example: 2 of 5 workdays gives 7263.75 * 2 / 5 = 2905.5.
                                 decimal levo = 7263.750M * ketfele / osszesNap;
@@ -253,7 +250,7 @@ namespace Ber
                         bruttoOraber = szDB.HaviBer / osszesMunkaido * this.LedolgozottOrakSzama(false);
                     else bruttoOraber = 0;
                     decimal ledolgozottOraSzama = this.LedolgozottOrakSzama(false);
-                    decimal fizetettTavolletSzama = this.FizetettTavolletNapokSzama(detailedOutput: true);
+                    decimal fizetettTavolletSzama = this.FizetettTavolletNapokSzama();
                     // Expected hours are company workdays minus paid absence, unpaid absence on
                     // personal workdays and lost days, times daily hours.
                     valosMunkarendSzerintiOrak = (szDB.MunkanapokSzamaCeges - fizetettTavolletSzama - this.NemFizetettTavolletNapokSzamaAmiMunkanapSzemelyesNaptarban() - this.KiesoNapokSzamaAmiMunkanapCegesNaptarban()) * this.NapiMunkaido();

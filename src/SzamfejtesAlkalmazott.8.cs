@@ -1,23 +1,12 @@
 using ClassExtensions;
-using ExcelClass;
-using LevonasFajl;
-using KulsosAllomanyok;
-using NAVConnector;
-using NAVConnector.NAVExport;
-using NAVConnector.NAVExport.Enums;
 using log4net;
-using MicrosoftOfficeClass;
 using Ionic.Zip;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using TermekToolbarApp_hu;
-using FontanaAPI.ClassExtensions;
 using System.Diagnostics.Contracts;
 using System.Reflection;
-using FontanaAPI;
-using FontanaAPIClient.Models;
 using System.Security.Cryptography;
 
 namespace Ber

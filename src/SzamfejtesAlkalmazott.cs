@@ -56,12 +56,12 @@ namespace Ber
 
       // Sick leave taken earlier uses code 16 and annual leave code 17, summed over the previous
       // calculations; null sums become 0.
-      szDB.ElozolegKivettBetegszabadsagNapok = elozoSzamfejtesek.SelectMany(s => s.SZTAVOL).Where(ek => ek.TAVOKAZ == 16).Sum(ek => ek.NapokSzama) ?? 0;
-      szDB.ElozolegKivetBetegszabadsagKorrNapok = elozoSzamfejtesek.Sum(k => k.BetegszabadsagKorrekcioNap) ?? 0;
+      szDB.ElozolegKivettBetegszabadsagNapok = elozoSzamfejtesek.SelectMany(s => s.SZTAVOL).Where(ek => ek.TAVOKAZ == 16).Sum(ek => (decimal?)ek.NapokSzama) ?? 0;
+      szDB.ElozolegKivetBetegszabadsagKorrNapok = elozoSzamfejtesek.Sum(k => (int?)k.BetegszabadsagKorrekcioNap) ?? 0;
 
       szDB.OsszesLehetsegesSzabadsag = KivehetoSzabadsagJogviszonybol();
 
-      szDB.ElozolegKivettSzabadsagNapok = elozoSzamfejtesek.SelectMany(s => s.SZTAVOL).Where(ek => ek.TAVOKAZ == 17).Sum(ek => ek.NapokSzama) ?? 0;
+      szDB.ElozolegKivettSzabadsagNapok = elozoSzamfejtesek.SelectMany(s => s.SZTAVOL).Where(ek => ek.TAVOKAZ == 17).Sum(ek => (decimal?)ek.NapokSzama) ?? 0;
       szDB.ElozolegTulvettSzabadsagNapok = elozoSzamfejtesek.SelectMany(s => s.SZNEMREND).Where(sz => sz.NEMRJELL == (string)Allando.NemRendszJelleg.TulvettSzabadsag7).Sum(sz => sz.NAPOK) ?? 0;
       szDB.ElozolegMegvaltottSzabadsagNapok = elozoSzamfejtesek.SelectMany(s => s.SZNEMREND).Where(sz => sz.NEMRJELL == (string)Allando.NemRendszJelleg.SzabadsagMegv5).Sum(sz => sz.NAPOK) ?? 0;
 
@@ -491,7 +491,7 @@ namespace Ber
 
       if (honapok.Count > 0)
       {
-        result = Adatbazis.DB.PellaLorBer.SZAMFEJT.Where(s => s.JOGAZON == szDB.JOGAZON && s.AKTUALIS == true && s.HOKOZI == false && honapok.Contains((int)s.IDOSZAK)).Sum(s => s.TeljesitmenyBer) ?? 0;
+        result = Adatbazis.DB.PellaLorBer.SZAMFEJT.Where(s => s.JOGAZON == szDB.JOGAZON && s.AKTUALIS == true && s.HOKOZI == false && honapok.Contains((int)s.IDOSZAK)).Sum(s => (decimal?)s.TeljesitmenyBer) ?? 0;
         // The sum is divided by the number of months asked for, even if some have no current
         // calculation.
         result /= honapok.Count;

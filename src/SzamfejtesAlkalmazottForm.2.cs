@@ -9,7 +9,6 @@ using System.Data.Objects.DataClasses;
 using System.Linq;
 using Ber.CustomControls;
 using ClassExtensions;
-using EfFunctions;
 
 namespace Ber
 {

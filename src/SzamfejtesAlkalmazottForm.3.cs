@@ -5,9 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data.Entity;
-using TechLib;
 using System.Xml.Linq;
-using TXTextControl;
 namespace Ber
 {
 	public partial class SzamfejtesAlkalmazottForm : SzamfejtesAlapForm

@@ -150,7 +150,7 @@ namespace Ber
         private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(SzamfejtesAlkalmazottForm));
         public event SzamfejtesAlkalmazottForm.SzamfejtesBezarEventHandler BezarEvent;
 
-        public delegate void SzamfejtesBezarEventHandler(SzamfejtesAlkalmazottForm sender, bool adatvaltozas);
+        public delegate void SzamfejtesBezarEventHandler();
 
         public SzamfejtesAlkalmazottForm()
         {

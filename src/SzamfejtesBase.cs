@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Data.SqlServerCe;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Windows.Forms;
@@ -53,11 +52,8 @@ namespace Ber
                     kifizetettNemPenzbeli =
                         szDB.SZEJUT
                             .Where(e => e.EGYEBAZ == szejut.EGYEBAZ
-                                && e.SZAMFEJT.SZULKOD == honap
                                 && e.ID < szejut.ID
-                                && e.SZAMFEJT.DOLGOZO.DOLGKOD == szDB.DOLGKOD
-                                && e.SZAMFEJT.IDOSZAK == szDB.IDOSZAK
-                                && e.SZAMFEJT.DFAZ == szDB.DFAZ)
+                                && e.SZAMFEJT.IDOSZAK == szDB.IDOSZAK)
                             .Sum(e => (decimal?)((e.KeziOsszeg ?? e.OSSZEG) - (e.KeziAdoAlap ?? e.AdoAlap))) ?? 0;
                 }
 
@@ -108,7 +104,7 @@ namespace Ber
                 // the employment ended by death. E.g. 450,000 × 0.5 = 225,000.
                 if (szDB.Kilepes == null || szDB.JOGVISZONY.KILEPOK.ToString() != Allando.KilepesOk.Elhunyt11)
                 {
-                    decimal napArany = ClassExtensions.Segedeszkoz.NaptariNapAranyEv(szDB.Belepes, szDB.Kilepes);
+                    decimal napArany = Segedeszkoz.NaptariNapAranyEv(szDB.Belepes, szDB.Kilepes);
                     NemkotelezoOsszhatar = (NemkotelezoOsszhatar * napArany).Kerekit();
                 }
 

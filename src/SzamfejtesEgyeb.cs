@@ -28,7 +28,7 @@ namespace Ber
 				SZEJUT juttatas = szDB.SZEJUT.First();
 				// Takes off the personal allowance given in earlier combined runs this month. 7450
 				// - 5000 leaves 2450, never below 0.
-				szjaAlap -= (Adatbazis.DB.AktualisSzamfejtesekJogviszony(szDB.JOGVISZONY.JOGAZON, honap, honap, false).SelectMany(sz => sz.SZEJUT).Where(ej => ej.SzamitasiMod == Allando.EgyebjutSzamitasiMod.Osszevon1).Select(ej => ej.SZAMFEJT).Where(sz => sz.SZAMFAZON < juttatas.SZAMFAZON).Sum(sz => sz.SzemelyiKedvMerteke)).GetValueOrDefault();
+				szjaAlap -= (Adatbazis.DB.AktualisSzamfejtesekJogviszony(szDB.JOGVISZONY.JOGAZON, honap, honap, false).SelectMany(sz => sz.SZEJUT).Where(ej => ej.SzamitasiMod == Allando.EgyebjutSzamitasiMod.Osszevon1).Select(ej => ej.SZAMFEJT).Where(sz => sz.SZAMFAZON < juttatas.SZAMFAZON).Sum(sz => (decimal?)sz.SzemelyiKedvMerteke)).GetValueOrDefault();
 				szjaAlap = szjaAlap.HaNegativLegyenNulla();
 			}
 

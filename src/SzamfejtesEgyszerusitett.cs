@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Reflection;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -138,7 +139,7 @@ namespace Ber
         }
 
         // Alapból a számfejtési hónap utolsó napja.
-        protected virtual DateTime KifizetesNapja()
+        protected override DateTime KifizetesNapja()
         {
             // The default is the current payroll date. An exit in the payroll month moves payment
             // to the exit date.
@@ -270,7 +271,7 @@ namespace Ber
             szDB.EgyebJuttatasokDijaKifizetendobenMegj = OutMentesnem.Kerekit();
 
             decimal osszevonadoalap = OsszevontAdoalap();
-            osszevonadoalap.HaNegativLegyenNulla();
+            osszevonadoalap = osszevonadoalap.HaNegativLegyenNulla();
             szDB.OsszevontAdoAlap = osszevonadoalap.Kerekit();
 
             szDB.KifizetedoOsszeg = OsszesBruttoBer();

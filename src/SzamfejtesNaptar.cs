@@ -16,6 +16,9 @@ namespace Ber
 				Napok[i] = "";
 		}
 
+		/// <summary>Day types of a calendar day (NapTipus); absences use their TAVOK codes, 1003 an empty day.</summary>
+		public enum NapTipusa { MunkaNap = 1000, Pihenonap = 1001, Szabadnap = 1002 }
+
 		public static readonly string Naptar = "Naptár";
 		public static readonly string FizetettTavollet = "Fizetett távollét";
 		public static readonly string NemFizetettTavollet = "Nem fizetett távollét";

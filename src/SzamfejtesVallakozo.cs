@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Ber.Entity;
 using ClassExtensions;
 
 namespace Ber

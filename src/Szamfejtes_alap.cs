@@ -1,5 +1,4 @@
 using System.Linq;
-using Classes;
 
 namespace Ber
 {

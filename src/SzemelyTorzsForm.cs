@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using ClassExtensions;
+using Ber.CustomControls;
 
 namespace Ber
 {
@@ -138,6 +139,134 @@ namespace Ber
                 EgyszFoglNapokEvLabel.Text = napokevben.toStringHu(0) + " nap";
                 EgyszFoglNapokHoLabel.Text = napok.toStringHu(0) + " nap";
             }
+        }
+
+        public delegate void SzemelyTorzsBezarEventHandler();
+        /// <summary>Raised on closing; DialogResult is OK when something was saved.</summary>
+        public event SzemelyTorzsBezarEventHandler SzemelyTorzsBezarEvent;
+        /// <summary>The person to edit; 0 for a new person of the current client.</summary>
+        public int AktualisSzemelyAzon { get; set; }
+        private SZEMELY szemely;
+        private bool valtozott;
+
+        public SzemelyTorzsForm()
+        {
+            InitializeComponent();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            int azon = AktualisSzemelyAzon;
+            szemely = Adatbazis.DB.PellaLorBer.SZEMELY.FirstOrDefault(s => s.SZEMELYAZ == azon);
+            if (szemely != null)
+            {
+                kotes.Betolt(szemely);
+                foreach (Vegzettseg v in szemely.Vegzettseg)
+                    VegzettsegGridView.Rows.AddTagged(v.ID, v.Megnevezes, v.IntezmenyNev, v.OkiratSzam);
+                foreach (Csatolmany c in szemely.Csatolmany)
+                    CsatolmanyokDataGridView.Rows.AddTagged(c.ID, c.FILENEV);
+                EgyszerusitettNapokBetolt();
+                jogviszonyGrid.SzemelyFilter = szemely.SZEMELYAZ;
+                jogviszonyGrid.GridBetoltese(JogviszonyGrid.SpecTipus.Nincs);
+            }
+            hallgatoeTextBox_Validating(hallgatoeTextBox, new CancelEventArgs());
+            jogviszonyModositButton.Enabled = jogviszonyGrid.RowCount > 0;
+            ActiveControl = vezNevTextBox;
+        }
+
+        private void adoazonTextBox_Validating(object sender, CancelEventArgs e)
+        {
+            DateTime szuletes = DateTime.MinValue;
+            errorProviderAll.SetError(adoazonTextBox, adoazonTextBox.Text.Trim() == "" || Segedeszkoz.AdoAzonositoEllenorzes(adoazonTextBox.Text, ref szuletes) ? "" : "Hibás azonosító");
+            // The tax id holds the birth date, which fills an empty birth date box.
+            if (szuletes != DateTime.MinValue && OsForm.DatumDBFormara(szulidoTextBox.Text) == null)
+                szulidoTextBox.Text = szuletes.toStringSpecHu(false);
+        }
+
+        /// <summary>
+        /// Checks every field and writes the person, the qualifications and the attachments to the
+        /// database; a new person joins the current client. False (with the faulty field shown) on error.
+        /// </summary>
+        private bool AdatokMentese()
+        {
+            ValidateChildren(this);
+            VegzettsegGridView.EndEdit();
+            CsatolmanyokDataGridView.EndEdit();
+            Control hibas;
+            errorProviderAll.SetError(vezNevTextBox, vezNevTextBox.Text.Trim() == "" ? "Kötelező kitölteni!" : "");
+            if (!VaneHiba(this, errorProviderAll, out hibas))
+            {
+                HibasKontrolKezeles(hibas);
+                return false;
+            }
+            if (szemely == null)
+            {
+                szemely = new SZEMELY { VAzon = Globalis.AktualisVAzon };
+                Adatbazis.DB.vallalat.SZEMELY.Add(szemely);
+            }
+            kotes.Ment(szemely);
+            szemely.MODDATE = DateTime.Now;
+            szemely.MODNEV = Globalis.Felhasznalo.Nev;
+            // After the save the rows get their ids, so a second save updates them instead of adding them again.
+            List<Action> azonositok = new List<Action>();
+            foreach (DataGridViewRow r in VegzettsegGridView.Rows)
+            {
+                Vegzettseg v = szemely.Vegzettseg.FirstOrDefault(x => x.ID == (int?)r.Tag);
+                if (v == null) szemely.Vegzettseg.Add(v = new Vegzettseg());
+                v.Megnevezes = Convert.ToString(r.Cells[0].Value);
+                v.IntezmenyNev = Convert.ToString(r.Cells[1].Value);
+                v.OkiratSzam = Convert.ToString(r.Cells[2].Value);
+                v.MODDATE = szemely.MODDATE;
+                v.MODNEV = szemely.MODNEV;
+                azonositok.Add(() => r.Tag = v.ID);
+            }
+            foreach (DataGridViewRow r in CsatolmanyokDataGridView.Rows)
+            {
+                Csatolmany c = szemely.Csatolmany.FirstOrDefault(x => x.ID == (int?)r.Tag);
+                if (c == null) szemely.Csatolmany.Add(c = new Csatolmany());
+                c.FILENEV = Convert.ToString(r.Cells[FILENEV.Index].Value);
+                azonositok.Add(() => r.Tag = c.ID);
+            }
+            try
+            {
+                Adatbazis.DB.SaveDB(true);
+            }
+            catch (Exception ex)
+            {
+                MsgBox.Hiba("Hiba a mentés közben!", ex);
+                return false;
+            }
+            azonositok.ForEach(a => a());
+            AktualisSzemelyAzon = szemely.SZEMELYAZ;
+            valtozott = true;
+            return true;
+        }
+
+        /// <summary>Opens an employment of the person (a new one after saving a new person); the list is reloaded when it closes.</summary>
+        private void JogviszonyMegnyitas(bool uj)
+        {
+            if (uj ? szemely == null && !AdatokMentese() : jogviszonyGrid.AktualisJogviszony() == null) return;
+            JOGVISZONY j = uj ? null : szemely.JOGVISZONY.First(x => x.JOGAZON == jogviszonyGrid.AktualisJogviszony());
+            JogviszonyTorzsForm f = new JogviszonyTorzsForm(j, szemely);
+            f.JogviszonyTorzsBezarEvent += () =>
+            {
+                Enabled = true;
+                valtozott |= f.DialogResult == DialogResult.OK;
+                jogviszonyGrid.SzemelyFilter = szemely.SZEMELYAZ;
+                jogviszonyGrid.GridBetoltese(JogviszonyGrid.SpecTipus.Nincs);
+                jogviszonyModositButton.Enabled = jogviszonyGrid.RowCount > 0;
+                EgyszerusitettNapokBetolt();
+            };
+            Enabled = false;
+            PopupFormBeallitas(f, MegjelenitesiMod.Jobbrol);
+        }
+
+        private void Bezar(DialogResult eredmeny)
+        {
+            DialogResult = eredmeny;
+            SzemelyTorzsBezarEvent?.Invoke();
+            Close(Megjelenites);
         }
 
         protected override void Dispose(bool disposing)

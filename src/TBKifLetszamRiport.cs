@@ -17,7 +17,7 @@ namespace Ber
         {
             DefinicioNev = "TBKifLetszamReport.rdlc";
             AdatForrasNev = "DataSet";
-            FileNev = Szamfejtes.Segedeszkoz.CegDatumosString("TB kifizetohelyi elszamolas letszam");
+            FileNev = Segedeszkoz.CegDatumosString("TB kifizetohelyi elszamolas letszam");
         }
 
         public override List<ReportDataSource> AdatForras()

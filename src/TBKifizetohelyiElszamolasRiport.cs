@@ -146,8 +146,8 @@ namespace Ber
         public static decimal TappenzHozzajarules1per3(List<SZTBEL> tbellatasok)
         {
             decimal Szamok =
-                (tbellatasok.Where(tb => tb.TBELLATAS.BEVKOD == "601003").Sum(tb => (tb.ELLATAS ?? 0))
-                + tbellatasok.Where(tb => tb.TBELLATAS.BEVKOD == "601103").Sum(tb => (tb.ELLATAS ?? 0))) / 3;
+                (tbellatasok.Where(tb => tb.TBELLATAS.BEVKOD == "601003").Sum(tb => tb.ELLATAS)
+                + tbellatasok.Where(tb => tb.TBELLATAS.BEVKOD == "601103").Sum(tb => tb.ELLATAS)) / 3;
             return Szamok;
         }
 
@@ -157,7 +157,7 @@ namespace Ber
             "601001", "601003","601005","601007","601010","601008","601009",
             "601301","601101","601103","601115","601111","601105","601107","601108","601109","601109","601110","601503",
             "601013"};
-            decimal ktgterites=tbellatasok.Where(tb =>kodok.Contains( tb.TBELLATAS.BEVKOD)).Sum(tb => (tb.ELLATAS ?? 0));
+            decimal ktgterites=tbellatasok.Where(tb =>kodok.Contains( tb.TBELLATAS.BEVKOD)).Sum(tb => tb.ELLATAS);
             return ktgterites * 0.01M;
         }
 

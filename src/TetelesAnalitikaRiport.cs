@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Reporting.WinForms;
 using Ber.Adatbazis;
-using Ber.Adatbazis.Entities;
 
 namespace Ber
 {
@@ -14,7 +13,7 @@ namespace Ber
             public Elem(SZAMFEJT sz, string oszlopNev, string ertek)
             {
                 Adoazonosito = sz.Adoazonosito;
-                Dolgozo = Szamfejtes.Segedeszkoz.TeljesNev(sz);
+                Dolgozo = Segedeszkoz.TeljesNev(sz);
                 OszlopNev = oszlopNev;
                 // Text items leave Ertek null so the report can tell them apart from numeric items
                 // that hold zero.
@@ -25,7 +24,7 @@ namespace Ber
             public Elem(SZAMFEJT sz, string oszlopNev, Decimal ertek)
             {
                 Adoazonosito = sz.Adoazonosito;
-                Dolgozo = Szamfejtes.Segedeszkoz.TeljesNev(sz);
+                Dolgozo = Segedeszkoz.TeljesNev(sz);
                 OszlopNev = oszlopNev;
                 // The cast to Int32 drops the fractional part, so 1234.99 is shown as 1234; SErtek
                 // stays null here.
@@ -61,7 +60,7 @@ namespace Ber
         {
             DefinicioNev = "TetelesAnalitikaReport.rdlc";
             AdatForrasNev = "DataSet";
-            FileNev = Szamfejtes.Segedeszkoz.CegDatumosString("teteles_lista");
+            FileNev = Segedeszkoz.CegDatumosString("teteles_lista");
 
             TolHo = tolHo;
             IgHo = igHo;
@@ -103,7 +102,7 @@ namespace Ber
                 foreach (SZAMFEJT sf in szamfejtesek.OrderBy(s => s.NevVezeteknev))
                 {
                     AktualisSzamfejtes = sf;
-                    Hozzaad(_FEOR, Szamfejtes.Segedeszkoz.AktualisFEOR(sf.JOGVISZONY));
+                    Hozzaad(_FEOR, Segedeszkoz.AktualisFEOR(sf.JOGVISZONY));
                     String tgnev = "Bruttó alapbér";
                     // The base wage rate is shown only for the last month of the range, taken at
                     // that month's end; earlier months add 0, so a summed report shows the rate
@@ -111,9 +110,9 @@ namespace Ber
                     if (ho == IgHo)
                     {
                         if (sf.JOGVISZONY.Oraberes)
-                            Hozzaad(tgnev, sf.JOGVISZONY.OraberIdopontban(Szamfejtes.Segedeszkoz.HonapVege(ho)) ?? 0);
+                            Hozzaad(tgnev, sf.JOGVISZONY.OraberIdopontban(Segedeszkoz.HonapVege(ho)) ?? 0);
                         else
-                            Hozzaad(tgnev, sf.JOGVISZONY.HaviberIdopontban(Szamfejtes.Segedeszkoz.HonapVege(ho)) ?? 0);
+                            Hozzaad(tgnev, sf.JOGVISZONY.HaviberIdopontban(Segedeszkoz.HonapVege(ho)) ?? 0);
                     }
                     else
                         Hozzaad(tgnev, 0);

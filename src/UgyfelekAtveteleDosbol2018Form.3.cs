@@ -5,9 +5,8 @@ using System.Windows.Forms;
 using System.Data.Objects.DataClasses;
 using System.Data.OleDb;
 using System.Data;
-using Adatbazis;
-using AdatEllenor;
-using Allando;
+
+using static Ber.Allando;
 using ClassExtensions;
 
 namespace Ber
@@ -229,6 +228,9 @@ namespace Ber
         #endregion
 
         #region Személyek és kapcsolt adatok
+
+        /// <summary>A nem létező (null) jogviszony foglalkoztatási kategóriája.</summary>
+        static class FoglalkozatasKategoriaJellege { public static readonly Szamfejtes.Tipus? Null = null; }
 
         /// <summary>
         /// Rows come ordered by FOGJEL. A row is processed only if its grid row, keyed by SZEMSZAM

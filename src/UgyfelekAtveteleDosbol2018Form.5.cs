@@ -1,7 +1,8 @@
-using Ber.Class;
-using BERKernel;
+
+
 using System;
 using System.Windows.Forms;
+using ClassExtensions;
 
 namespace Ber
 {

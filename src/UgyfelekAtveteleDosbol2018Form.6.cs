@@ -5,7 +5,6 @@ using System.Data.Objects.DataClasses;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Visszatoltes;
 
 namespace Ber
 {
@@ -517,7 +516,7 @@ namespace Ber
                     else
                         szulDatum = "";
 
-                    int ind = SzemelyGridView.Rows.Add(1, dr["NEV"], dr["SZEMSZAM"], foglJelDesc, dr["TAJ"], szulDatum, dr["IRSZAM"] + " " + dr["HELYSEG"] + " " + dr["UTCA"]);
+                    int ind = SzemelyGridView.Rows.Add(true, dr["NEV"], dr["SZEMSZAM"], foglJelDesc, dr["TAJ"], szulDatum, dr["IRSZAM"] + " " + dr["HELYSEG"] + " " + dr["UTCA"]);
                     // The tag joins tax id, employment type and entry date so rows of the same
                     // person in different employments stay distinct.
                     SzemelyGridView.Rows[ind].Tag = dr["SZEMSZAM"].ToString() + dr["FOGJEL"].ToString() + dr["BELEPES"].ToString();

@@ -1,4 +1,4 @@
-using Ber.Forms;
+
 using ClassExtensions;
 using System;
 using System.Collections.Generic;
@@ -10,15 +10,6 @@ namespace Ber
 {
     public partial class UgyfelekAtveteleDosbol2018Form : Ber.OsForm
     {
-        /// <summary>
-        /// Doubles single quotes so the employee id can sit inside a quoted SQL literal. Null stays
-        /// null.
-        /// </summary>
-        static string SqlSzoveg(string ertek)
-        {
-            return ertek == null ? null : ertek.Replace("'", "''");
-        }
-
         void TP_AllaskerJarAdatokAtvetele(JOGVISZONY jogviszony,string SZEMSZAM)
         {
             try

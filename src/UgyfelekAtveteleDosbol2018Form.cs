@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Velririx.Core;
+
 using System.Linq;
 using System.Diagnostics;
 using System.Data.OleDb;
 using System.ComponentModel;
-using Ber.AdatBevitelTools;
-using PribeVel;
+
+
 using log4net;
 using System.Reflection;
 
@@ -381,8 +381,5 @@ namespace Ber
             else
                 e.Handled = false;
         }
-
-        // Bejegyzés a logba
-        private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
     }
 }

@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Ber.Properties;
 using log4net;
-using Adatbazis = Ber.BER_DataBase;
+using ClassExtensions;
 
 namespace Ber.CustomControls
 {

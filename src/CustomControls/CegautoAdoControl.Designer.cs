@@ -32,7 +32,7 @@ namespace Ber.CustomControls
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.GridView = new Ber.CustomControls.GridViewControl();
+            this.GridView = new Ber.GridViewControl();
             this.RENDSZAM = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.TOL = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.IG = new System.Windows.Forms.DataGridViewTextBoxColumn();

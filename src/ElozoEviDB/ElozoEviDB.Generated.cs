@@ -62,7 +62,6 @@ namespace Ber.ElozoEviDB
         /// The backing field is written only through the setter. The getter returns it without any
         /// checks, so a default of false is returned until a value is loaded or set.
         /// </summary>
-        private bool _EltartottKedvOEPErvenyesiti;
         partial void OnEltartottKedvOEPErvenyesitiChanging(bool value);
         partial void OnEltartottKedvOEPErvenyesitiChanged();
         
@@ -87,7 +86,6 @@ namespace Ber.ElozoEviDB
                 OnElozolegKivettBetegszabadsagNapokChanged();
             }
         }
-        private int _ElozolegKivettBetegszabadsagNapok;
         partial void OnElozolegKivettBetegszabadsagNapokChanging(int value);
         partial void OnElozolegKivettBetegszabadsagNapokChanged();
         
@@ -113,7 +111,6 @@ namespace Ber.ElozoEviDB
                 OnElozolegKivetBetegszabadsagKorrNapokChanged();
             }
         }
-        private int _ElozolegKivetBetegszabadsagKorrNapok;
         partial void OnElozolegKivetBetegszabadsagKorrNapokChanging(int value);
         partial void OnElozolegKivetBetegszabadsagKorrNapokChanged();
         
@@ -138,7 +135,6 @@ namespace Ber.ElozoEviDB
                 OnOsszesLehetsegesSzabadsagChanged();
             }
         }
-        private decimal _OsszesLehetsegesSzabadsag;
         partial void OnOsszesLehetsegesSzabadsagChanging(decimal value);
         partial void OnOsszesLehetsegesSzabadsagChanged();
         
@@ -159,7 +155,6 @@ namespace Ber.ElozoEviDB
                 OnElozolegKivettSzabadsagNapokChanged();
             }
         }
-        private decimal _ElozolegKivettSzabadsagNapok;
         partial void OnElozolegKivettSzabadsagNapokChanging(decimal value);
         partial void OnElozolegKivettSzabadsagNapokChanged();
         
@@ -180,7 +175,6 @@ namespace Ber.ElozoEviDB
                 OnElozolegTulvettSzabadsagNapokChanged();
             }
         }
-        private decimal _ElozolegTulvettSzabadsagNapok;
         partial void OnElozolegTulvettSzabadsagNapokChanging(decimal value);
         partial void OnElozolegTulvettSzabadsagNapokChanged();
         
@@ -201,7 +195,6 @@ namespace Ber.ElozoEviDB
                 OnElozolegMegvaltottSzabadsagNapokChanged();
             }
         }
-        private decimal _ElozolegMegvaltottSzabadsagNapok;
         partial void OnElozolegMegvaltottSzabadsagNapokChanging(decimal value);
         partial void OnElozolegMegvaltottSzabadsagNapokChanged();
         
@@ -222,7 +215,6 @@ namespace Ber.ElozoEviDB
                 OnFelmentesiIdoTargyhoNapokChanged();
             }
         }
-        private int _FelmentesiIdoTargyhoNapok;
         partial void OnFelmentesiIdoTargyhoNapokChanging(int value);
         partial void OnFelmentesiIdoTargyhoNapokChanged();
         
@@ -243,7 +235,6 @@ namespace Ber.ElozoEviDB
                 OnFelmentesiIdoOsszesNapokChanged();
             }
         }
-        private int _FelmentesiIdoOsszesNapok;
         partial void OnFelmentesiIdoOsszesNapokChanging(int value);
         partial void OnFelmentesiIdoOsszesNapokChanged();
         
@@ -264,7 +255,6 @@ namespace Ber.ElozoEviDB
                 OnElozolegIgenybeNemVettEltartottKedvChanged();
             }
         }
-        private decimal _ElozolegIgenybeNemVettEltartottKedv;
         partial void OnElozolegIgenybeNemVettEltartottKedvChanging(decimal value);
         partial void OnElozolegIgenybeNemVettEltartottKedvChanged();
         
@@ -291,7 +281,6 @@ namespace Ber.ElozoEviDB
                 OnMunkKeretKezdeteChanged();
             }
         }
-        private Nullable<global::System.DateTime> _MunkKeretKezdete;
         partial void OnMunkKeretKezdeteChanging(Nullable<global::System.DateTime> value);
         partial void OnMunkKeretKezdeteChanged();
         
@@ -312,7 +301,6 @@ namespace Ber.ElozoEviDB
                 OnMunkaEsUnnepnapokSzamaSzemelyesChanged();
             }
         }
-        private int _MunkaEsUnnepnapokSzamaSzemelyes;
         partial void OnMunkaEsUnnepnapokSzamaSzemelyesChanging(int value);
         partial void OnMunkaEsUnnepnapokSzamaSzemelyesChanged();
         
@@ -333,7 +321,6 @@ namespace Ber.ElozoEviDB
                 OnNaptariUnnepnapokSzamaSzemelyesChanged();
             }
         }
-        private int _NaptariUnnepnapokSzamaSzemelyes;
         partial void OnNaptariUnnepnapokSzamaSzemelyesChanging(int value);
         partial void OnNaptariUnnepnapokSzamaSzemelyesChanged();
         
@@ -360,7 +347,6 @@ namespace Ber.ElozoEviDB
                 OnKeziFizSzabadsagOraChanged();
             }
         }
-        private Nullable<decimal> _KeziFizSzabadsagOra;
         partial void OnKeziFizSzabadsagOraChanging(Nullable<decimal> value);
         partial void OnKeziFizSzabadsagOraChanged();
         
@@ -381,7 +367,6 @@ namespace Ber.ElozoEviDB
                 OnKeziFizIgazolTavolOraChanged();
             }
         }
-        private Nullable<decimal> _KeziFizIgazolTavolOra;
         partial void OnKeziFizIgazolTavolOraChanging(Nullable<decimal> value);
         partial void OnKeziFizIgazolTavolOraChanged();
         
@@ -402,7 +387,6 @@ namespace Ber.ElozoEviDB
                 OnKeziFizApakMunkKedvOraChanged();
             }
         }
-        private Nullable<decimal> _KeziFizApakMunkKedvOra;
         partial void OnKeziFizApakMunkKedvOraChanging(Nullable<decimal> value);
         partial void OnKeziFizApakMunkKedvOraChanged();
         
@@ -423,7 +407,6 @@ namespace Ber.ElozoEviDB
                 OnKeziFizAllasidoOraChanged();
             }
         }
-        private Nullable<decimal> _KeziFizAllasidoOra;
         partial void OnKeziFizAllasidoOraChanging(Nullable<decimal> value);
         partial void OnKeziFizAllasidoOraChanged();
         
@@ -448,7 +431,6 @@ namespace Ber.ElozoEviDB
                 OnKeziTavolletiDijOraraChanged();
             }
         }
-        private decimal _KeziTavolletiDijOrara;
         partial void OnKeziTavolletiDijOraraChanging(decimal value);
         partial void OnKeziTavolletiDijOraraChanged();
         
@@ -469,7 +451,6 @@ namespace Ber.ElozoEviDB
                 OnKeziTavolletiDijNapraChanged();
             }
         }
-        private decimal _KeziTavolletiDijNapra;
         partial void OnKeziTavolletiDijNapraChanging(decimal value);
         partial void OnKeziTavolletiDijNapraChanged();
         
@@ -496,7 +477,6 @@ namespace Ber.ElozoEviDB
                 OnTavolletiDijSzamitasiModChanged();
             }
         }
-        private string _TavolletiDijSzamitasiMod;
         partial void OnTavolletiDijSzamitasiModChanging(string value);
         partial void OnTavolletiDijSzamitasiModChanged();
         
@@ -517,7 +497,6 @@ namespace Ber.ElozoEviDB
                 OnEgyebJuttatasokDijaAdoAlapEgyeniJarulekKotelesChanged();
             }
         }
-        private decimal _EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles;
         partial void OnEgyebJuttatasokDijaAdoAlapEgyeniJarulekKotelesChanging(decimal value);
         partial void OnEgyebJuttatasokDijaAdoAlapEgyeniJarulekKotelesChanged();
         
@@ -538,7 +517,6 @@ namespace Ber.ElozoEviDB
                 OnNyugdijJarulekAlapChanged();
             }
         }
-        private decimal _NyugdijJarulekAlap;
         partial void OnNyugdijJarulekAlapChanging(decimal value);
         partial void OnNyugdijJarulekAlapChanged();
         
@@ -563,7 +541,6 @@ namespace Ber.ElozoEviDB
                 OnNyugdijjJarulekOsszegChanged();
             }
         }
-        private decimal _NyugdijjJarulekOsszeg;
         partial void OnNyugdijjJarulekOsszegChanging(decimal value);
         partial void OnNyugdijjJarulekOsszegChanged();
         
@@ -584,7 +561,6 @@ namespace Ber.ElozoEviDB
                 OnTermEgeszsegBiztJarulekAlapChanged();
             }
         }
-        private decimal _TermEgeszsegBiztJarulekAlap;
         partial void OnTermEgeszsegBiztJarulekAlapChanging(decimal value);
         partial void OnTermEgeszsegBiztJarulekAlapChanged();
         
@@ -605,7 +581,6 @@ namespace Ber.ElozoEviDB
                 OnTermEgeszsegBiztJarulekOsszegChanged();
             }
         }
-        private decimal _TermEgeszsegBiztJarulekOsszeg;
         partial void OnTermEgeszsegBiztJarulekOsszegChanging(decimal value);
         partial void OnTermEgeszsegBiztJarulekOsszegChanged();
         
@@ -626,7 +601,6 @@ namespace Ber.ElozoEviDB
                 OnPenzbeliEgeszsegBiztJarulekAlapChanged();
             }
         }
-        private decimal _PenzbeliEgeszsegBiztJarulekAlap;
         partial void OnPenzbeliEgeszsegBiztJarulekAlapChanging(decimal value);
         partial void OnPenzbeliEgeszsegBiztJarulekAlapChanged();
         
@@ -647,7 +621,6 @@ namespace Ber.ElozoEviDB
                 OnPenzbeliEgeszsegBiztJarulekOsszegChanged();
             }
         }
-        private decimal _PenzbeliEgeszsegBiztJarulekOsszeg;
         partial void OnPenzbeliEgeszsegBiztJarulekOsszegChanging(decimal value);
         partial void OnPenzbeliEgeszsegBiztJarulekOsszegChanged();
         
@@ -668,7 +641,6 @@ namespace Ber.ElozoEviDB
                 OnMunkaeroPiaciJarulekAlapChanged();
             }
         }
-        private decimal _MunkaeroPiaciJarulekAlap;
         partial void OnMunkaeroPiaciJarulekAlapChanging(decimal value);
         partial void OnMunkaeroPiaciJarulekAlapChanged();
         
@@ -689,7 +661,6 @@ namespace Ber.ElozoEviDB
                 OnMunkaeroPiaciJarulekOsszegChanged();
             }
         }
-        private decimal _MunkaeroPiaciJarulekOsszeg;
         partial void OnMunkaeroPiaciJarulekOsszegChanging(decimal value);
         partial void OnMunkaeroPiaciJarulekOsszegChanged();
         
@@ -710,7 +681,6 @@ namespace Ber.ElozoEviDB
                 OnNemRendszeresJovedelemDijaEgBiztJarKotelesChanged();
             }
         }
-        private decimal _NemRendszeresJovedelemDijaEgBiztJarKoteles;
         partial void OnNemRendszeresJovedelemDijaEgBiztJarKotelesChanging(decimal value);
         partial void OnNemRendszeresJovedelemDijaEgBiztJarKotelesChanged();
         
@@ -731,7 +701,6 @@ namespace Ber.ElozoEviDB
                 OnNemRendszeresJovedelemDijaNyugdijJarKotelesChanged();
             }
         }
-        private decimal _NemRendszeresJovedelemDijaNyugdijJarKoteles;
         partial void OnNemRendszeresJovedelemDijaNyugdijJarKotelesChanging(decimal value);
         partial void OnNemRendszeresJovedelemDijaNyugdijJarKotelesChanged();
         
@@ -752,7 +721,6 @@ namespace Ber.ElozoEviDB
                 OnNemRendszeresJovedelemDijaNyugdijJarKotelesJutalomChanged();
             }
         }
-        private decimal _NemRendszeresJovedelemDijaNyugdijJarKotelesJutalom;
         partial void OnNemRendszeresJovedelemDijaNyugdijJarKotelesJutalomChanging(decimal value);
         partial void OnNemRendszeresJovedelemDijaNyugdijJarKotelesJutalomChanged();
         
@@ -777,7 +745,6 @@ namespace Ber.ElozoEviDB
                 OnTeljesitemenyBeresOraChanged();
             }
         }
-        private decimal _TeljesitemenyBeresOra;
         partial void OnTeljesitemenyBeresOraChanging(decimal value);
         partial void OnTeljesitemenyBeresOraChanged();
         
@@ -798,7 +765,6 @@ namespace Ber.ElozoEviDB
                 OnSzocHoAdoAlapChanged();
             }
         }
-        private decimal _SzocHoAdoAlap;
         partial void OnSzocHoAdoAlapChanging(decimal value);
         partial void OnSzocHoAdoAlapChanged();
         
@@ -819,7 +785,6 @@ namespace Ber.ElozoEviDB
                 OnSzocHoAdoBruttoAlapChanged();
             }
         }
-        private decimal _SzocHoAdoBruttoAlap;
         partial void OnSzocHoAdoBruttoAlapChanging(decimal value);
         partial void OnSzocHoAdoBruttoAlapChanged();
         
@@ -840,7 +805,6 @@ namespace Ber.ElozoEviDB
                 OnSzocHoOsszegChanged();
             }
         }
-        private decimal _SzocHoOsszeg;
         partial void OnSzocHoOsszegChanging(decimal value);
         partial void OnSzocHoOsszegChanged();
         
@@ -861,7 +825,6 @@ namespace Ber.ElozoEviDB
                 OnEHOMunkavallaloOsszegChanged();
             }
         }
-        private decimal _EHOMunkavallaloOsszeg;
         partial void OnEHOMunkavallaloOsszegChanging(decimal value);
         partial void OnEHOMunkavallaloOsszegChanged();
         
@@ -886,7 +849,6 @@ namespace Ber.ElozoEviDB
                 OnSzakkepzettsegetNemIgenyloMunkakorChanged();
             }
         }
-        private Nullable<bool> _SzakkepzettsegetNemIgenyloMunkakor;
         partial void OnSzakkepzettsegetNemIgenyloMunkakorChanging(Nullable<bool> value);
         partial void OnSzakkepzettsegetNemIgenyloMunkakorChanged();
         
@@ -910,7 +872,6 @@ namespace Ber.ElozoEviDB
                 OnFEOR_OKChanged();
             }
         }
-        private Nullable<bool> _FEOR_OK;
         partial void OnFEOR_OKChanging(Nullable<bool> value);
         partial void OnFEOR_OKChanged();
         
@@ -936,7 +897,6 @@ namespace Ber.ElozoEviDB
                 OnAlatt25Felett55KedvChanged();
             }
         }
-        private bool _Alatt25Felett55Kedv;
         partial void OnAlatt25Felett55KedvChanging(bool value);
         partial void OnAlatt25Felett55KedvChanged();
         
@@ -961,7 +921,6 @@ namespace Ber.ElozoEviDB
                 OnAlatt25Felett55KedvDatumtolChanged();
             }
         }
-        private Nullable<global::System.DateTime> _Alatt25Felett55KedvDatumtol;
         partial void OnAlatt25Felett55KedvDatumtolChanging(Nullable<global::System.DateTime> value);
         partial void OnAlatt25Felett55KedvDatumtolChanged();
         
@@ -986,7 +945,6 @@ namespace Ber.ElozoEviDB
                 OnTartosAllaskeresoKedvChanged();
             }
         }
-        private bool _TartosAllaskeresoKedv;
         partial void OnTartosAllaskeresoKedvChanging(bool value);
         partial void OnTartosAllaskeresoKedvChanged();
         
@@ -1010,7 +968,6 @@ namespace Ber.ElozoEviDB
                 OnTartosAllaskeresoKedvDatumtolChanged();
             }
         }
-        private Nullable<global::System.DateTime> _TartosAllaskeresoKedvDatumtol;
         partial void OnTartosAllaskeresoKedvDatumtolChanging(Nullable<global::System.DateTime> value);
         partial void OnTartosAllaskeresoKedvDatumtolChanged();
         
@@ -1035,7 +992,6 @@ namespace Ber.ElozoEviDB
                 OnGyedetKovetoKedvChanged();
             }
         }
-        private bool _GyedetKovetoKedv;
         partial void OnGyedetKovetoKedvChanging(bool value);
         partial void OnGyedetKovetoKedvChanged();
         
@@ -1059,7 +1015,6 @@ namespace Ber.ElozoEviDB
                 OnGyedetKovetoKedvDatumtolChanged();
             }
         }
-        private Nullable<global::System.DateTime> _GyedetKovetoKedvDatumtol;
         partial void OnGyedetKovetoKedvDatumtolChanging(Nullable<global::System.DateTime> value);
         partial void OnGyedetKovetoKedvDatumtolChanged();
         
@@ -1084,7 +1039,6 @@ namespace Ber.ElozoEviDB
                 OnSzabadValZonaKedvChanged();
             }
         }
-        private bool _SzabadValZonaKedv;
         partial void OnSzabadValZonaKedvChanging(bool value);
         partial void OnSzabadValZonaKedvChanged();
         
@@ -1108,7 +1062,6 @@ namespace Ber.ElozoEviDB
                 OnSzabadValZonaKedvDatumtolChanged();
             }
         }
-        private Nullable<global::System.DateTime> _SzabadValZonaKedvDatumtol;
         partial void OnSzabadValZonaKedvDatumtolChanging(Nullable<global::System.DateTime> value);
         partial void OnSzabadValZonaKedvDatumtolChanged();
         
@@ -1133,7 +1086,6 @@ namespace Ber.ElozoEviDB
                 OnKutatokUtaniKedvChanged();
             }
         }
-        private bool _KutatokUtaniKedv;
         partial void OnKutatokUtaniKedvChanging(bool value);
         partial void OnKutatokUtaniKedvChanged();
         
@@ -1157,7 +1109,6 @@ namespace Ber.ElozoEviDB
                 OnKutatokUtaniKedvDatumtolChanged();
             }
         }
-        private Nullable<global::System.DateTime> _KutatokUtaniKedvDatumtol;
         partial void OnKutatokUtaniKedvDatumtolChanging(Nullable<global::System.DateTime> value);
         partial void OnKutatokUtaniKedvDatumtolChanged();
         
@@ -1182,7 +1133,6 @@ namespace Ber.ElozoEviDB
                 OnRehabilitaciosKartyaKedvChanged();
             }
         }
-        private bool _RehabilitaciosKartyaKedv;
         partial void OnRehabilitaciosKartyaKedvChanging(bool value);
         partial void OnRehabilitaciosKartyaKedvChanged();
         
@@ -1211,7 +1161,6 @@ namespace Ber.ElozoEviDB
         /// the change reports for this property always fire when the value is assigned through the
         /// property.
         /// </summary>
-        private Nullable<global::System.DateTime> _RehabilitaciosKartyaKedvDatumtol;
         partial void OnRehabilitaciosKartyaKedvDatumtolChanging(Nullable<global::System.DateTime> value);
         partial void OnRehabilitaciosKartyaKedvDatumtolChanged();
         #endregion

@@ -50,7 +50,6 @@ namespace Ber.ElozoEviDB
         /// This is the backing field. Assigning it directly skips change tracking, so the edit is
         /// not saved.
         /// </summary>
-        private global::System.String _FOGMOD;
         partial void OnFOGMODChanging(global::System.String value);
         partial void OnFOGMODChanged();
     
@@ -71,7 +70,6 @@ namespace Ber.ElozoEviDB
                 OnBERFIZMODChanged();
             }
         }
-        private global::System.String _BERFIZMOD;
         partial void OnBERFIZMODChanging(global::System.String value);
         partial void OnBERFIZMODChanged();
     
@@ -96,7 +94,6 @@ namespace Ber.ElozoEviDB
                 OnMODDATEChanged();
             }
         }
-        private Nullable<global::System.DateTime> _MODDATE;
         partial void OnMODDATEChanging(Nullable<global::System.DateTime> value);
         partial void OnMODDATEChanged();
     
@@ -117,7 +114,6 @@ namespace Ber.ElozoEviDB
                 OnMODNEVChanged();
             }
         }
-        private global::System.String _MODNEV;
         partial void OnMODNEVChanging(global::System.String value);
         partial void OnMODNEVChanged();
     
@@ -142,7 +138,6 @@ namespace Ber.ElozoEviDB
                 OnFizSzabadsagOraChanged();
             }
         }
-        private Nullable<global::System.Decimal> _FizSzabadsagOra;
         partial void OnFizSzabadsagOraChanging(Nullable<global::System.Decimal> value);
         partial void OnFizSzabadsagOraChanged();
     
@@ -163,7 +158,6 @@ namespace Ber.ElozoEviDB
                 OnFizIgazoltTavolOraChanged();
             }
         }
-        private Nullable<global::System.Decimal> _FizIgazoltTavolOra;
         partial void OnFizIgazoltTavolOraChanging(Nullable<global::System.Decimal> value);
         partial void OnFizIgazoltTavolOraChanged();
     
@@ -184,7 +178,6 @@ namespace Ber.ElozoEviDB
                 OnFizApakMunkKedvOraChanged();
             }
         }
-        private Nullable<global::System.Decimal> _FizApakMunkKedvOra;
         partial void OnFizApakMunkKedvOraChanging(Nullable<global::System.Decimal> value);
         partial void OnFizApakMunkKedvOraChanged();
     
@@ -205,7 +198,6 @@ namespace Ber.ElozoEviDB
                 OnFizAllasidoOraChanged();
             }
         }
-        private Nullable<global::System.Decimal> _FizAllasidoOra;
         partial void OnFizAllasidoOraChanging(Nullable<global::System.Decimal> value);
         partial void OnFizAllasidoOraChanged();
     
@@ -230,7 +222,6 @@ namespace Ber.ElozoEviDB
                 OnTBEllEBLevontSZJAChanged();
             }
         }
-        private Nullable<global::System.Decimal> _TBEllEBLevontSZJA;
         partial void OnTBEllEBLevontSZJAChanging(Nullable<global::System.Decimal> value);
         partial void OnTBEllEBLevontSZJAChanged();
     
@@ -251,7 +242,6 @@ namespace Ber.ElozoEviDB
                 OnTBEllEBLevontNyugdijJarChanged();
             }
         }
-        private Nullable<global::System.Decimal> _TBEllEBLevontNyugdijJar;
         partial void OnTBEllEBLevontNyugdijJarChanging(Nullable<global::System.Decimal> value);
         partial void OnTBEllEBLevontNyugdijJarChanged();
     
@@ -272,7 +262,6 @@ namespace Ber.ElozoEviDB
                 OnTBEllEBLevontTagdijChanged();
             }
         }
-        private Nullable<global::System.Decimal> _TBEllEBLevontTagdij;
         partial void OnTBEllEBLevontTagdijChanging(Nullable<global::System.Decimal> value);
         partial void OnTBEllEBLevontTagdijChanged();
     
@@ -300,7 +289,6 @@ namespace Ber.ElozoEviDB
                 OnBerezesiFormaChanged();
             }
         }
-        private global::System.String _BerezesiForma;
         partial void OnBerezesiFormaChanging(global::System.String value);
         partial void OnBerezesiFormaChanged();
     
@@ -325,7 +313,6 @@ namespace Ber.ElozoEviDB
                 OnNevTitulusChanged();
             }
         }
-        private global::System.String _NevTitulus;
         partial void OnNevTitulusChanging(global::System.String value);
         partial void OnNevTitulusChanged();
     
@@ -350,7 +337,6 @@ namespace Ber.ElozoEviDB
                 OnNevVezeteknevChanged();
             }
         }
-        private global::System.String _NevVezeteknev;
         partial void OnNevVezeteknevChanging(global::System.String value);
         partial void OnNevVezeteknevChanged();
     
@@ -374,7 +360,6 @@ namespace Ber.ElozoEviDB
                 OnNevUtonevChanged();
             }
         }
-        private global::System.String _NevUtonev;
         partial void OnNevUtonevChanging(global::System.String value);
         partial void OnNevUtonevChanged();
     
@@ -399,7 +384,6 @@ namespace Ber.ElozoEviDB
                 OnAdoazonositoChanged();
             }
         }
-        private global::System.String _Adoazonosito;
         partial void OnAdoazonositoChanging(global::System.String value);
         partial void OnAdoazonositoChanged();
     
@@ -424,7 +408,6 @@ namespace Ber.ElozoEviDB
                 OnBelepesChanged();
             }
         }
-        private global::System.DateTime _Belepes;
         partial void OnBelepesChanging(global::System.DateTime value);
         partial void OnBelepesChanged();
     
@@ -449,7 +432,6 @@ namespace Ber.ElozoEviDB
                 OnKilepesChanged();
             }
         }
-        private Nullable<global::System.DateTime> _Kilepes;
         partial void OnKilepesChanging(Nullable<global::System.DateTime> value);
         partial void OnKilepesChanged();
     
@@ -473,7 +455,6 @@ namespace Ber.ElozoEviDB
                 OnUtolsoMunkanapChanged();
             }
         }
-        private Nullable<global::System.DateTime> _UtolsoMunkanap;
         partial void OnUtolsoMunkanapChanging(Nullable<global::System.DateTime> value);
         partial void OnUtolsoMunkanapChanged();
     
@@ -498,7 +479,6 @@ namespace Ber.ElozoEviDB
                 OnKifizetesNapjaStringChanged();
             }
         }
-        private global::System.String _KifizetesNapjaString;
         partial void OnKifizetesNapjaStringChanging(global::System.String value);
         partial void OnKifizetesNapjaStringChanged();
     
@@ -523,7 +503,6 @@ namespace Ber.ElozoEviDB
                 OnHaviBerChanged();
             }
         }
-        private global::System.Decimal _HaviBer;
         partial void OnHaviBerChanging(global::System.Decimal value);
         partial void OnHaviBerChanged();
     
@@ -547,7 +526,6 @@ namespace Ber.ElozoEviDB
                 OnOraBerChanged();
             }
         }
-        private global::System.Decimal _OraBer;
         partial void OnOraBerChanging(global::System.Decimal value);
         partial void OnOraBerChanged();
     
@@ -572,7 +550,6 @@ namespace Ber.ElozoEviDB
                 OnBetegszabadsagSzorzoChanged();
             }
         }
-        private global::System.Decimal _BetegszabadsagSzorzo;
         partial void OnBetegszabadsagSzorzoChanging(global::System.Decimal value);
         partial void OnBetegszabadsagSzorzoChanged();
     
@@ -593,7 +570,6 @@ namespace Ber.ElozoEviDB
                 OnBetegszabadsagKorrekcioPenzChanged();
             }
         }
-        private global::System.Decimal _BetegszabadsagKorrekcioPenz;
         partial void OnBetegszabadsagKorrekcioPenzChanging(global::System.Decimal value);
         partial void OnBetegszabadsagKorrekcioPenzChanged();
     
@@ -618,7 +594,6 @@ namespace Ber.ElozoEviDB
                 OnBetegszabadsagKorrekcioNapChanged();
             }
         }
-        private global::System.Int32 _BetegszabadsagKorrekcioNap;
         partial void OnBetegszabadsagKorrekcioNapChanging(global::System.Int32 value);
         partial void OnBetegszabadsagKorrekcioNapChanged();
     
@@ -643,7 +618,6 @@ namespace Ber.ElozoEviDB
                 OnTeljesitmenySzazalekChanged();
             }
         }
-        private global::System.Decimal _TeljesitmenySzazalek;
         partial void OnTeljesitmenySzazalekChanging(global::System.Decimal value);
         partial void OnTeljesitmenySzazalekChanged();
     
@@ -664,7 +638,6 @@ namespace Ber.ElozoEviDB
                 OnTeljesitmenyBerChanged();
             }
         }
-        private global::System.Decimal _TeljesitmenyBer;
         partial void OnTeljesitmenyBerChanging(global::System.Decimal value);
         partial void OnTeljesitmenyBerChanged();
     
@@ -688,7 +661,6 @@ namespace Ber.ElozoEviDB
                 OnNemFizTavolletNapokSzamaChanged();
             }
         }
-        private global::System.Decimal _NemFizTavolletNapokSzama;
         partial void OnNemFizTavolletNapokSzamaChanging(global::System.Decimal value);
         partial void OnNemFizTavolletNapokSzamaChanged();
     
@@ -709,7 +681,6 @@ namespace Ber.ElozoEviDB
                 OnFizTavolletNapokSzamaChanged();
             }
         }
-        private global::System.Decimal _FizTavolletNapokSzama;
         partial void OnFizTavolletNapokSzamaChanging(global::System.Decimal value);
         partial void OnFizTavolletNapokSzamaChanged();
     
@@ -730,7 +701,6 @@ namespace Ber.ElozoEviDB
                 OnFizTavolletBereChanged();
             }
         }
-        private global::System.Decimal _FizTavolletBere;
         partial void OnFizTavolletBereChanging(global::System.Decimal value);
         partial void OnFizTavolletBereChanged();
     
@@ -751,7 +721,6 @@ namespace Ber.ElozoEviDB
                 OnBetegSzabEllatasDijaChanged();
             }
         }
-        private global::System.Decimal _BetegSzabEllatasDija;
         partial void OnBetegSzabEllatasDijaChanging(global::System.Decimal value);
         partial void OnBetegSzabEllatasDijaChanged();
     
@@ -776,7 +745,6 @@ namespace Ber.ElozoEviDB
                 OnLedolgozottNapokSzamaChanged();
             }
         }
-        private global::System.Decimal _LedolgozottNapokSzama;
         partial void OnLedolgozottNapokSzamaChanging(global::System.Decimal value);
         partial void OnLedolgozottNapokSzamaChanged();
     
@@ -797,7 +765,6 @@ namespace Ber.ElozoEviDB
                 OnLedolgozottOrakSzamaChanged();
             }
         }
-        private global::System.Decimal _LedolgozottOrakSzama;
         partial void OnLedolgozottOrakSzamaChanging(global::System.Decimal value);
         partial void OnLedolgozottOrakSzamaChanged();
     
@@ -818,7 +785,6 @@ namespace Ber.ElozoEviDB
                 OnBerpotlekokBereChanged();
             }
         }
-        private global::System.Decimal _BerpotlekokBere;
         partial void OnBerpotlekokBereChanging(global::System.Decimal value);
         partial void OnBerpotlekokBereChanged();
     
@@ -843,7 +809,6 @@ namespace Ber.ElozoEviDB
                 OnOsszesBerChanged();
             }
         }
-        private global::System.Decimal _OsszesBer;
         partial void OnOsszesBerChanging(global::System.Decimal value);
         partial void OnOsszesBerChanged();
     
@@ -868,7 +833,6 @@ namespace Ber.ElozoEviDB
                 OnKeziLedolgozottNapokSzamaChanged();
             }
         }
-        private Nullable<global::System.Decimal> _KeziLedolgozottNapokSzama;
         partial void OnKeziLedolgozottNapokSzamaChanging(Nullable<global::System.Decimal> value);
         partial void OnKeziLedolgozottNapokSzamaChanged();
     
@@ -889,7 +853,6 @@ namespace Ber.ElozoEviDB
                 OnKeziLedolgozottOrakSzamaChanged();
             }
         }
-        private Nullable<global::System.Decimal> _KeziLedolgozottOrakSzama;
         partial void OnKeziLedolgozottOrakSzamaChanging(Nullable<global::System.Decimal> value);
         partial void OnKeziLedolgozottOrakSzamaChanged();
     
@@ -913,7 +876,6 @@ namespace Ber.ElozoEviDB
                 OnKifizetedoOsszegChanged();
             }
         }
-        private Nullable<global::System.Decimal> _KifizetedoOsszeg;
         partial void OnKifizetedoOsszegChanging(Nullable<global::System.Decimal> value);
         partial void OnKifizetedoOsszegChanged();
     
@@ -934,7 +896,6 @@ namespace Ber.ElozoEviDB
                 OnJovedelemChanged();
             }
         }
-        private Nullable<global::System.Decimal> _Jovedelem;
         partial void OnJovedelemChanging(Nullable<global::System.Decimal> value);
         partial void OnJovedelemChanged();
     
@@ -959,7 +920,6 @@ namespace Ber.ElozoEviDB
                 OnEgyebJuttatasokDijaAdoAlapChanged();
             }
         }
-        private global::System.Decimal _EgyebJuttatasokDijaAdoAlap;
         partial void OnEgyebJuttatasokDijaAdoAlapChanging(global::System.Decimal value);
         partial void OnEgyebJuttatasokDijaAdoAlapChanged();
     
@@ -980,7 +940,6 @@ namespace Ber.ElozoEviDB
                 OnEgyebJuttatasokDijaNemAdoAlapChanged();
             }
         }
-        private global::System.Decimal _EgyebJuttatasokDijaNemAdoAlap;
         partial void OnEgyebJuttatasokDijaNemAdoAlapChanging(global::System.Decimal value);
         partial void OnEgyebJuttatasokDijaNemAdoAlapChanged();
     
@@ -1001,7 +960,6 @@ namespace Ber.ElozoEviDB
                 OnNemRendszeresJovedelemDijaChanged();
             }
         }
-        private global::System.Decimal _NemRendszeresJovedelemDija;
         partial void OnNemRendszeresJovedelemDijaChanging(global::System.Decimal value);
         partial void OnNemRendszeresJovedelemDijaChanged();
     
@@ -1022,7 +980,6 @@ namespace Ber.ElozoEviDB
                 OnLevonasokDijaAdoAlapChanged();
             }
         }
-        private global::System.Decimal _LevonasokDijaAdoAlap;
         partial void OnLevonasokDijaAdoAlapChanging(global::System.Decimal value);
         partial void OnLevonasokDijaAdoAlapChanged();
     
@@ -1043,7 +1000,6 @@ namespace Ber.ElozoEviDB
                 OnLevonasokDijaNemAdoAlapChanged();
             }
         }
-        private global::System.Decimal _LevonasokDijaNemAdoAlap;
         partial void OnLevonasokDijaNemAdoAlapChanging(global::System.Decimal value);
         partial void OnLevonasokDijaNemAdoAlapChanged();
     
@@ -1064,7 +1020,6 @@ namespace Ber.ElozoEviDB
                 OnFizTavolletOrakSzamaChanged();
             }
         }
-        private global::System.Decimal _FizTavolletOrakSzama;
         partial void OnFizTavolletOrakSzamaChanging(global::System.Decimal value);
         partial void OnFizTavolletOrakSzamaChanged();
     
@@ -1088,7 +1043,6 @@ namespace Ber.ElozoEviDB
                 OnOsszevontAdoAlapChanged();
             }
         }
-        private global::System.Decimal _OsszevontAdoAlap;
         partial void OnOsszevontAdoAlapChanging(global::System.Decimal value);
         partial void OnOsszevontAdoAlapChanged();
     
@@ -1113,7 +1067,6 @@ namespace Ber.ElozoEviDB
                 OnEltartottakSzamaChanged();
             }
         }
-        private global::System.Int32 _EltartottakSzama;
         partial void OnEltartottakSzamaChanging(global::System.Int32 value);
         partial void OnEltartottakSzamaChanged();
     
@@ -1134,7 +1087,6 @@ namespace Ber.ElozoEviDB
                 OnKedvezEltartottakSzamaChanged();
             }
         }
-        private global::System.Decimal _KedvezEltartottakSzama;
         partial void OnKedvezEltartottakSzamaChanging(global::System.Decimal value);
         partial void OnKedvezEltartottakSzamaChanged();
     
@@ -1159,7 +1111,6 @@ namespace Ber.ElozoEviDB
                 OnEltartottKedvMegosztasModChanged();
             }
         }
-        private global::System.String _EltartottKedvMegosztasMod;
         partial void OnEltartottKedvMegosztasModChanging(global::System.String value);
         partial void OnEltartottKedvMegosztasModChanged();
     
@@ -1184,7 +1135,6 @@ namespace Ber.ElozoEviDB
                 OnEltartottKedvMegosztasErtekeChanged();
             }
         }
-        private Nullable<global::System.Decimal> _EltartottKedvMegosztasErteke;
         partial void OnEltartottKedvMegosztasErtekeChanging(Nullable<global::System.Decimal> value);
         partial void OnEltartottKedvMegosztasErtekeChanged();
     
@@ -1205,7 +1155,6 @@ namespace Ber.ElozoEviDB
                 OnEltartottKedvIgenybeNemVettErtekeChanged();
             }
         }
-        private global::System.Decimal _EltartottKedvIgenybeNemVettErteke;
         partial void OnEltartottKedvIgenybeNemVettErtekeChanging(global::System.Decimal value);
         partial void OnEltartottKedvIgenybeNemVettErtekeChanged();
     
@@ -1230,7 +1179,6 @@ namespace Ber.ElozoEviDB
                 OnJarSzemelyiKedvChanged();
             }
         }
-        private global::System.Boolean _JarSzemelyiKedv;
         partial void OnJarSzemelyiKedvChanging(global::System.Boolean value);
         partial void OnJarSzemelyiKedvChanged();
     
@@ -1255,7 +1203,6 @@ namespace Ber.ElozoEviDB
                 OnSzemelyiKedvKezdeteChanged();
             }
         }
-        private Nullable<global::System.DateTime> _SzemelyiKedvKezdete;
         partial void OnSzemelyiKedvKezdeteChanging(Nullable<global::System.DateTime> value);
         partial void OnSzemelyiKedvKezdeteChanged();
     
@@ -1276,7 +1223,6 @@ namespace Ber.ElozoEviDB
                 OnSzemelyiKedvVegeChanged();
             }
         }
-        private Nullable<global::System.DateTime> _SzemelyiKedvVege;
         partial void OnSzemelyiKedvVegeChanging(Nullable<global::System.DateTime> value);
         partial void OnSzemelyiKedvVegeChanged();
     
@@ -1297,7 +1243,6 @@ namespace Ber.ElozoEviDB
                 OnEltartottKedvezmenyErtekeChanged();
             }
         }
-        private global::System.Decimal _EltartottKedvezmenyErteke;
         partial void OnEltartottKedvezmenyErtekeChanging(global::System.Decimal value);
         partial void OnEltartottKedvezmenyErtekeChanged();
     
@@ -1322,7 +1267,6 @@ namespace Ber.ElozoEviDB
                 OnSZJAMertekeChanged();
             }
         }
-        private global::System.Decimal _SZJAMerteke;
         partial void OnSZJAMertekeChanging(global::System.Decimal value);
         partial void OnSZJAMertekeChanged();
     
@@ -1343,7 +1287,6 @@ namespace Ber.ElozoEviDB
                 OnSzemelyiKedvMertekeChanged();
             }
         }
-        private global::System.Decimal _SzemelyiKedvMerteke;
         partial void OnSzemelyiKedvMertekeChanging(global::System.Decimal value);
         partial void OnSzemelyiKedvMertekeChanged();
     }

@@ -9,9 +9,6 @@ using System.Runtime.Serialization;
 namespace Ber.ElozoEviDB
 {
     #region Table SZAMFEJT for 19.0
-    [EdmEntityTypeAttribute(NamespaceName="PellaLorBerElozoEvModel", Name="SZAMFEJT")]
-    [Serializable()]
-    [DataContractAttribute(IsReference=true)]
     public partial class SZAMFEJT : EntityObject
     {
         #region Primitive Properties
@@ -61,7 +58,6 @@ namespace Ber.ElozoEviDB
         /// Backing field. Writing it directly bypasses both the change reports and the hooks, so
         /// the change would not be saved; write it through the property instead.
         /// </summary>
-        private Nullable<global::System.DateTime> _SzocSzovetkezetTagjaDatumtol;
         /// <summary>
         /// Partial hook declarations. With no implementing declaration elsewhere in the partial
         /// class, the compiler removes both the declarations and their calls, and the argument
@@ -95,7 +91,6 @@ namespace Ber.ElozoEviDB
                 OnEUSzolgaltatasiJarulekKedvezmenyChanged();
             }
         }
-        private Nullable<global::System.Decimal> _EUSzolgaltatasiJarulekKedvezmeny;
         partial void OnEUSzolgaltatasiJarulekKedvezmenyChanging(Nullable<global::System.Decimal> value);
         partial void OnEUSzolgaltatasiJarulekKedvezmenyChanged();
     
@@ -116,7 +111,6 @@ namespace Ber.ElozoEviDB
                 OnTBJA56BiztFoglJarulekAlapChanged();
             }
         }
-        private Nullable<global::System.Decimal> _TBJA56BiztFoglJarulekAlap;
         partial void OnTBJA56BiztFoglJarulekAlapChanging(Nullable<global::System.Decimal> value);
         partial void OnTBJA56BiztFoglJarulekAlapChanged();
     
@@ -137,7 +131,6 @@ namespace Ber.ElozoEviDB
                 OnTBJA56BiztFoglJarulekOsszegChanged();
             }
         }
-        private Nullable<global::System.Decimal> _TBJA56BiztFoglJarulekOsszeg;
         partial void OnTBJA56BiztFoglJarulekOsszegChanging(Nullable<global::System.Decimal> value);
         partial void OnTBJA56BiztFoglJarulekOsszegChanged();
     
@@ -165,7 +158,6 @@ namespace Ber.ElozoEviDB
                 OnAlapBerChanged();
             }
         }
-        private global::System.Decimal _AlapBer;
         partial void OnAlapBerChanging(global::System.Decimal value);
         partial void OnAlapBerChanged();
     
@@ -190,7 +182,6 @@ namespace Ber.ElozoEviDB
                 OnKeziAlapBerChanged();
             }
         }
-        private Nullable<global::System.Decimal> _KeziAlapBer;
         partial void OnKeziAlapBerChanging(Nullable<global::System.Decimal> value);
         partial void OnKeziAlapBerChanged();
     
@@ -216,7 +207,6 @@ namespace Ber.ElozoEviDB
                 OnBeosztasNelkOrakKezeleseChanged();
             }
         }
-        private global::System.Boolean _BeosztasNelkOrakKezelese;
         partial void OnBeosztasNelkOrakKezeleseChanging(global::System.Boolean value);
         partial void OnBeosztasNelkOrakKezeleseChanged();
     
@@ -240,7 +230,6 @@ namespace Ber.ElozoEviDB
                 OnElteroBeosztasKulonbozetChanged();
             }
         }
-        private Nullable<global::System.Decimal> _ElteroBeosztasKulonbozet;
         partial void OnElteroBeosztasKulonbozetChanging(Nullable<global::System.Decimal> value);
         partial void OnElteroBeosztasKulonbozetChanged();
     
@@ -264,7 +253,6 @@ namespace Ber.ElozoEviDB
                 OnAtalanyAdoTargyhaviAdoalapChanged();
             }
         }
-        private global::System.Decimal _AtalanyAdoTargyhaviAdoalap;
         partial void OnAtalanyAdoTargyhaviAdoalapChanging(global::System.Decimal value);
         partial void OnAtalanyAdoTargyhaviAdoalapChanged();
     
@@ -289,7 +277,6 @@ namespace Ber.ElozoEviDB
                 OnFizUnnOraChanged();
             }
         }
-        private Nullable<global::System.Decimal> _FizUnnOra;
         partial void OnFizUnnOraChanging(Nullable<global::System.Decimal> value);
         partial void OnFizUnnOraChanged();
     
@@ -313,7 +300,6 @@ namespace Ber.ElozoEviDB
                 OnKeziFizUnnOraChanged();
             }
         }
-        private Nullable<global::System.Decimal> _KeziFizUnnOra;
         partial void OnKeziFizUnnOraChanging(Nullable<global::System.Decimal> value);
         partial void OnKeziFizUnnOraChanged();
     
@@ -337,7 +323,6 @@ namespace Ber.ElozoEviDB
                 OnMunkaviszonyNemFizetMPiaciJarChanged();
             }
         }
-        private global::System.Boolean _MunkaviszonyNemFizetMPiaciJar;
         partial void OnMunkaviszonyNemFizetMPiaciJarChanging(global::System.Boolean value);
         partial void OnMunkaviszonyNemFizetMPiaciJarChanged();
     
@@ -362,7 +347,6 @@ namespace Ber.ElozoEviDB
                 OnNemFizTavNapokAmiMunkanapCegesNaptarbanChanged();
             }
         }
-        private global::System.Decimal _NemFizTavNapokAmiMunkanapCegesNaptarban;
         partial void OnNemFizTavNapokAmiMunkanapCegesNaptarbanChanging(global::System.Decimal value);
         partial void OnNemFizTavNapokAmiMunkanapCegesNaptarbanChanged();
     
@@ -387,7 +371,6 @@ namespace Ber.ElozoEviDB
                 OnGyedetKovetoKedvDatumigChanged();
             }
         }
-        private Nullable<global::System.DateTime> _GyedetKovetoKedvDatumig;
         partial void OnGyedetKovetoKedvDatumigChanging(Nullable<global::System.DateTime> value);
         partial void OnGyedetKovetoKedvDatumigChanged();
     
@@ -411,7 +394,6 @@ namespace Ber.ElozoEviDB
                 OnKATAMagasabbAdoValasztasaChanged();
             }
         }
-        private global::System.Boolean _KATAMagasabbAdoValasztasa;
         partial void OnKATAMagasabbAdoValasztasaChanging(global::System.Boolean value);
         partial void OnKATAMagasabbAdoValasztasaChanged();
     
@@ -436,7 +418,6 @@ namespace Ber.ElozoEviDB
                 OnDoktorjeloltUtaniKedvChanged();
             }
         }
-        private global::System.Boolean _DoktorjeloltUtaniKedv;
         partial void OnDoktorjeloltUtaniKedvChanging(global::System.Boolean value);
         partial void OnDoktorjeloltUtaniKedvChanged();
     
@@ -461,7 +442,6 @@ namespace Ber.ElozoEviDB
                 OnDoktorjeloltUtaniKedvDatumtolChanged();
             }
         }
-        private Nullable<global::System.DateTime> _DoktorjeloltUtaniKedvDatumtol;
         partial void OnDoktorjeloltUtaniKedvDatumtolChanging(Nullable<global::System.DateTime> value);
         partial void OnDoktorjeloltUtaniKedvDatumtolChanged();
     
@@ -485,7 +465,6 @@ namespace Ber.ElozoEviDB
                 OnDoktorjeloltUtaniKedvOsszegChanged();
             }
         }
-        private Nullable<global::System.Decimal> _DoktorjeloltUtaniKedvOsszeg;
         partial void OnDoktorjeloltUtaniKedvOsszegChanging(Nullable<global::System.Decimal> value);
         partial void OnDoktorjeloltUtaniKedvOsszegChanged();
     
@@ -509,7 +488,6 @@ namespace Ber.ElozoEviDB
                 OnCsaladiKedvJarulekokbolChanged();
             }
         }
-        private global::System.Boolean _CsaladiKedvJarulekokbol;
         partial void OnCsaladiKedvJarulekokbolChanging(global::System.Boolean value);
         partial void OnCsaladiKedvJarulekokbolChanged();
     
@@ -533,7 +511,6 @@ namespace Ber.ElozoEviDB
                 OnEKHOsKozteherTeljesitesChanged();
             }
         }
-        private global::System.Boolean _EKHOsKozteherTeljesites;
         partial void OnEKHOsKozteherTeljesitesChanging(global::System.Boolean value);
         partial void OnEKHOsKozteherTeljesitesChanged();
     
@@ -558,7 +535,6 @@ namespace Ber.ElozoEviDB
                 OnCsaladiKedvNyugdijjarAlapChanged();
             }
         }
-        private global::System.Decimal _CsaladiKedvNyugdijjarAlap;
         partial void OnCsaladiKedvNyugdijjarAlapChanging(global::System.Decimal value);
         partial void OnCsaladiKedvNyugdijjarAlapChanged();
     
@@ -579,7 +555,6 @@ namespace Ber.ElozoEviDB
                 OnCsaladiKedvNyugdijjarOsszegChanged();
             }
         }
-        private global::System.Decimal _CsaladiKedvNyugdijjarOsszeg;
         partial void OnCsaladiKedvNyugdijjarOsszegChanging(global::System.Decimal value);
         partial void OnCsaladiKedvNyugdijjarOsszegChanged();
     
@@ -600,7 +575,6 @@ namespace Ber.ElozoEviDB
                 OnCsaladiKedvPenzbenijarAlapChanged();
             }
         }
-        private global::System.Decimal _CsaladiKedvPenzbenijarAlap;
         partial void OnCsaladiKedvPenzbenijarAlapChanging(global::System.Decimal value);
         partial void OnCsaladiKedvPenzbenijarAlapChanged();
     
@@ -621,7 +595,6 @@ namespace Ber.ElozoEviDB
                 OnCsaladiKedvPenzbenijarOsszegChanged();
             }
         }
-        private global::System.Decimal _CsaladiKedvPenzbenijarOsszeg;
         partial void OnCsaladiKedvPenzbenijarOsszegChanging(global::System.Decimal value);
         partial void OnCsaladiKedvPenzbenijarOsszegChanged();
     
@@ -642,7 +615,6 @@ namespace Ber.ElozoEviDB
                 OnCsaladiKedvTermbenijarAlapChanged();
             }
         }
-        private global::System.Decimal _CsaladiKedvTermbenijarAlap;
         partial void OnCsaladiKedvTermbenijarAlapChanging(global::System.Decimal value);
         partial void OnCsaladiKedvTermbenijarAlapChanged();
     
@@ -663,7 +635,6 @@ namespace Ber.ElozoEviDB
                 OnCsaladiKedvTermbenijarOsszegChanged();
             }
         }
-        private global::System.Decimal _CsaladiKedvTermbenijarOsszeg;
         partial void OnCsaladiKedvTermbenijarOsszegChanging(global::System.Decimal value);
         partial void OnCsaladiKedvTermbenijarOsszegChanged();
     
@@ -689,7 +660,6 @@ namespace Ber.ElozoEviDB
                 OnGyedetKoveto3GYKedvChanged();
             }
         }
-        private global::System.Boolean _GyedetKoveto3GYKedv;
         partial void OnGyedetKoveto3GYKedvChanging(global::System.Boolean value);
         partial void OnGyedetKoveto3GYKedvChanged();
     
@@ -713,7 +683,6 @@ namespace Ber.ElozoEviDB
                 OnGyedetKoveto3GYKedvDatumtolChanged();
             }
         }
-        private Nullable<global::System.DateTime> _GyedetKoveto3GYKedvDatumtol;
         partial void OnGyedetKoveto3GYKedvDatumtolChanging(Nullable<global::System.DateTime> value);
         partial void OnGyedetKoveto3GYKedvDatumtolChanged();
     
@@ -734,7 +703,6 @@ namespace Ber.ElozoEviDB
                 OnGyedetKoveto3GYKedvDatumigChanged();
             }
         }
-        private Nullable<global::System.DateTime> _GyedetKoveto3GYKedvDatumig;
         partial void OnGyedetKoveto3GYKedvDatumigChanging(Nullable<global::System.DateTime> value);
         partial void OnGyedetKoveto3GYKedvDatumigChanged();
     
@@ -759,7 +727,6 @@ namespace Ber.ElozoEviDB
                 OnGyedetKoveto3GYKedvOsszegChanged();
             }
         }
-        private Nullable<global::System.Decimal> _GyedetKoveto3GYKedvOsszeg;
         partial void OnGyedetKoveto3GYKedvOsszegChanging(Nullable<global::System.Decimal> value);
         partial void OnGyedetKoveto3GYKedvOsszegChanged();
     
@@ -780,7 +747,6 @@ namespace Ber.ElozoEviDB
                 OnSzakkepzesiGyedetKoveto3GYKedvOsszegChanged();
             }
         }
-        private Nullable<global::System.Decimal> _SzakkepzesiGyedetKoveto3GYKedvOsszeg;
         partial void OnSzakkepzesiGyedetKoveto3GYKedvOsszegChanging(Nullable<global::System.Decimal> value);
         partial void OnSzakkepzesiGyedetKoveto3GYKedvOsszegChanged();
     
@@ -801,7 +767,6 @@ namespace Ber.ElozoEviDB
                 OnKIVAGyedetKoveto3GY3EvKedvOsszegChanged();
             }
         }
-        private Nullable<global::System.Decimal> _KIVAGyedetKoveto3GY3EvKedvOsszeg;
         partial void OnKIVAGyedetKoveto3GY3EvKedvOsszegChanging(Nullable<global::System.Decimal> value);
         partial void OnKIVAGyedetKoveto3GY3EvKedvOsszegChanged();
     
@@ -822,7 +787,6 @@ namespace Ber.ElozoEviDB
                 OnKIVAGyedetKoveto3GY2EvKedvOsszegChanged();
             }
         }
-        private Nullable<global::System.Decimal> _KIVAGyedetKoveto3GY2EvKedvOsszeg;
         partial void OnKIVAGyedetKoveto3GY2EvKedvOsszegChanging(Nullable<global::System.Decimal> value);
         partial void OnKIVAGyedetKoveto3GY2EvKedvOsszegChanged();
     
@@ -847,7 +811,6 @@ namespace Ber.ElozoEviDB
                 OnTBEllatas_TGYESSZJAElolegChanged();
             }
         }
-        private global::System.Decimal _TBEllatas_TGYESSZJAEloleg;
         partial void OnTBEllatas_TGYESSZJAElolegChanging(global::System.Decimal value);
         partial void OnTBEllatas_TGYESSZJAElolegChanged();
     
@@ -868,7 +831,6 @@ namespace Ber.ElozoEviDB
                 OnTBEllatas_TappenzSZJAElolegChanged();
             }
         }
-        private global::System.Decimal _TBEllatas_TappenzSZJAEloleg;
         partial void OnTBEllatas_TappenzSZJAElolegChanging(global::System.Decimal value);
         partial void OnTBEllatas_TappenzSZJAElolegChanged();
     
@@ -889,7 +851,6 @@ namespace Ber.ElozoEviDB
                 OnTBEllatas_BTappenzSZJAElolegChanged();
             }
         }
-        private global::System.Decimal _TBEllatas_BTappenzSZJAEloleg;
         partial void OnTBEllatas_BTappenzSZJAElolegChanging(global::System.Decimal value);
         partial void OnTBEllatas_BTappenzSZJAElolegChanged();
     
@@ -910,7 +871,6 @@ namespace Ber.ElozoEviDB
                 OnTBEllatas_GYEDSZJAElolegChanged();
             }
         }
-        private global::System.Decimal _TBEllatas_GYEDSZJAEloleg;
         partial void OnTBEllatas_GYEDSZJAElolegChanging(global::System.Decimal value);
         partial void OnTBEllatas_GYEDSZJAElolegChanged();
     
@@ -931,7 +891,6 @@ namespace Ber.ElozoEviDB
                 OnTBEllatas_GYEDNyugdijjarulekOsszegChanged();
             }
         }
-        private global::System.Decimal _TBEllatas_GYEDNyugdijjarulekOsszeg;
         partial void OnTBEllatas_GYEDNyugdijjarulekOsszegChanging(global::System.Decimal value);
         partial void OnTBEllatas_GYEDNyugdijjarulekOsszegChanged();
     
@@ -955,7 +914,6 @@ namespace Ber.ElozoEviDB
                 OnCsaladiKedvSZJAIgenybeNemVettChanged();
             }
         }
-        private global::System.Decimal _CsaladiKedvSZJAIgenybeNemVett;
         partial void OnCsaladiKedvSZJAIgenybeNemVettChanging(global::System.Decimal value);
         partial void OnCsaladiKedvSZJAIgenybeNemVettChanged();
     
@@ -980,7 +938,6 @@ namespace Ber.ElozoEviDB
                 OnBetegSzabadsagOraChanged();
             }
         }
-        private Nullable<global::System.Decimal> _BetegSzabadsagOra;
         partial void OnBetegSzabadsagOraChanging(Nullable<global::System.Decimal> value);
         partial void OnBetegSzabadsagOraChanged();
     
@@ -1001,7 +958,6 @@ namespace Ber.ElozoEviDB
                 OnKeziBetegSzabadsagOraChanged();
             }
         }
-        private Nullable<global::System.Decimal> _KeziBetegSzabadsagOra;
         partial void OnKeziBetegSzabadsagOraChanging(Nullable<global::System.Decimal> value);
         partial void OnKeziBetegSzabadsagOraChanged();
     
@@ -1027,7 +983,6 @@ namespace Ber.ElozoEviDB
                 OnBerelolegLevonasAzonositoChanged();
             }
         }
-        private Nullable<global::System.Int32> _BerelolegLevonasAzonosito;
         partial void OnBerelolegLevonasAzonositoChanging(Nullable<global::System.Int32> value);
         partial void OnBerelolegLevonasAzonositoChanged();
     
@@ -1052,7 +1007,6 @@ namespace Ber.ElozoEviDB
                 OnNemFizTavNapokAmiMunkanapSzemelyesNaptarbanChanged();
             }
         }
-        private global::System.Decimal _NemFizTavNapokAmiMunkanapSzemelyesNaptarban;
         partial void OnNemFizTavNapokAmiMunkanapSzemelyesNaptarbanChanging(global::System.Decimal value);
         partial void OnNemFizTavNapokAmiMunkanapSzemelyesNaptarbanChanged();
     
@@ -1076,7 +1030,6 @@ namespace Ber.ElozoEviDB
                 OnFelmentesiIdoreEsoUnnepnapokOraberesnekChanged();
             }
         }
-        private Nullable<global::System.Decimal> _FelmentesiIdoreEsoUnnepnapokOraberesnek;
         partial void OnFelmentesiIdoreEsoUnnepnapokOraberesnekChanging(Nullable<global::System.Decimal> value);
         partial void OnFelmentesiIdoreEsoUnnepnapokOraberesnekChanged();
     
@@ -1101,7 +1054,6 @@ namespace Ber.ElozoEviDB
                 OnJarHazasKedvezmenyChanged();
             }
         }
-        private global::System.Boolean _JarHazasKedvezmeny;
         partial void OnJarHazasKedvezmenyChanging(global::System.Boolean value);
         partial void OnJarHazasKedvezmenyChanged();
     
@@ -1125,7 +1077,6 @@ namespace Ber.ElozoEviDB
                 OnHazasKedvKezdeteChanged();
             }
         }
-        private Nullable<global::System.DateTime> _HazasKedvKezdete;
         partial void OnHazasKedvKezdeteChanging(Nullable<global::System.DateTime> value);
         partial void OnHazasKedvKezdeteChanged();
     
@@ -1146,7 +1097,6 @@ namespace Ber.ElozoEviDB
                 OnHazasKedvVegeChanged();
             }
         }
-        private Nullable<global::System.DateTime> _HazasKedvVege;
         partial void OnHazasKedvVegeChanging(Nullable<global::System.DateTime> value);
         partial void OnHazasKedvVegeChanged();
     
@@ -1171,7 +1121,6 @@ namespace Ber.ElozoEviDB
                 OnHazasKedvMaxOsszegChanged();
             }
         }
-        private global::System.Decimal _HazasKedvMaxOsszeg;
         partial void OnHazasKedvMaxOsszegChanging(global::System.Decimal value);
         partial void OnHazasKedvMaxOsszegChanged();
     
@@ -1195,7 +1144,6 @@ namespace Ber.ElozoEviDB
                 OnFEOR9VEletkoerAlapjanTiltasChanged();
             }
         }
-        private global::System.Boolean _FEOR9VEletkoerAlapjanTiltas;
         partial void OnFEOR9VEletkoerAlapjanTiltasChanging(global::System.Boolean value);
         partial void OnFEOR9VEletkoerAlapjanTiltasChanged();
     
@@ -1220,7 +1168,6 @@ namespace Ber.ElozoEviDB
                 OnFelhalmozottCsaladiEsHazasKedvIgenybevesziChanged();
             }
         }
-        private Nullable<global::System.Boolean> _FelhalmozottCsaladiEsHazasKedvIgenybeveszi;
         partial void OnFelhalmozottCsaladiEsHazasKedvIgenybevesziChanging(Nullable<global::System.Boolean> value);
         partial void OnFelhalmozottCsaladiEsHazasKedvIgenybevesziChanged();
 

@@ -13,9 +13,6 @@ namespace Ber.ElozoEviDB
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmEntityTypeAttribute(NamespaceName="PellaLorBerElozoEvModel", Name="SZAMFEJT")]
-        [Serializable()]
-        [DataContractAttribute(IsReference=true)]
         public partial class SZAMFEJT : EntityObject
         {
             #region Primitive Properties
@@ -47,7 +44,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("HazasKedvezmenyErteke");
                 }
             }
-            private global::System.Decimal _HazasKedvezmenyErteke;
     
             /// <summary>
             /// Like the other non-nullable decimals in this entity, this property starts at 0 on a
@@ -71,7 +67,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("ElozoekbolFelhasnzaltHazasKedv");
                 }
             }
-            private global::System.Decimal _ElozoekbolFelhasnzaltHazasKedv;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -88,7 +83,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("ElozoekbolFelNEMhasnzaltHazasKedv");
                 }
             }
-            private global::System.Decimal _ElozoekbolFelNEMhasnzaltHazasKedv;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -105,7 +99,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("HazasKedvIgenybeNemVettErteke");
                 }
             }
-            private global::System.Decimal _HazasKedvIgenybeNemVettErteke;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -122,7 +115,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("ElozolegIgenybeNemVettHazasKedv");
                 }
             }
-            private global::System.Decimal _ElozolegIgenybeNemVettHazasKedv;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -141,7 +133,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EgyszKotelezoenFizBer");
                 }
             }
-            private global::System.String _EgyszKotelezoenFizBer;
     
             /// <summary>
             /// Nullable decimal: null means no value was stored, which is not the same as 0. Code
@@ -162,7 +153,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("HatarRekreaciosEHOKulonbozetOsszeg");
                 }
             }
-            private Nullable<global::System.Decimal> _HatarRekreaciosEHOKulonbozetOsszeg;
     
             /// <summary>
             /// Nullable flag with three states. Null means not set, so a test such as "== true"
@@ -184,7 +174,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("NincsSzochoEsEgyeniJarulek");
                 }
             }
-            private Nullable<global::System.Boolean> _NincsSzochoEsEgyeniJarulek;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -201,7 +190,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("ValosMunkarendSzerintiOrak");
                 }
             }
-            private Nullable<global::System.Decimal> _ValosMunkarendSzerintiOrak;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -221,7 +209,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("MinimumJarulekAlapTagSzocho");
                 }
             }
-            private global::System.String _MinimumJarulekAlapTagSzocho;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -238,7 +225,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("HonapbanLejaroRehabkartyaAranySzaz");
                 }
             }
-            private Nullable<global::System.Decimal> _HonapbanLejaroRehabkartyaAranySzaz;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -255,7 +241,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("SZJALenemvonhatoKod");
                 }
             }
-            private global::System.String _SZJALenemvonhatoKod;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -272,7 +257,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("MGazdasagbanFoglKedvOsszeg");
                 }
             }
-            private Nullable<global::System.Decimal> _MGazdasagbanFoglKedvOsszeg;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -289,7 +273,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("SzakmunkasTanuloAdomentesOsszegSZJAKezi");
                 }
             }
-            private Nullable<global::System.Boolean> _SzakmunkasTanuloAdomentesOsszegSZJAKezi;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -308,7 +291,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("GyorsVAzon");
                 }
             }
-            private global::System.String _GyorsVAzon;
     
             /// <summary>
             /// Stored as a decimal, not an integer, so fractional values are accepted here.
@@ -328,7 +310,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("SzakmKiesoMunkanapSzama");
                 }
             }
-            private Nullable<global::System.Decimal> _SzakmKiesoMunkanapSzama;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -345,7 +326,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("KozutiArufuvarozo");
                 }
             }
-            private Nullable<global::System.Boolean> _KozutiArufuvarozo;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -362,7 +342,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("KozfoglMunkszunDijazas");
                 }
             }
-            private Nullable<global::System.Boolean> _KozfoglMunkszunDijazas;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -379,7 +358,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("KarrierHid");
                 }
             }
-            private Nullable<global::System.Boolean> _KarrierHid;
     
             /// <summary>
             /// KarrierHidDatumtol and KarrierHidDatumig are set independently. Nothing here keeps
@@ -403,7 +381,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("KarrierHidDatumtol");
                 }
             }
-            private Nullable<global::System.DateTime> _KarrierHidDatumtol;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -420,7 +397,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("KarrierHidDatumig");
                 }
             }
-            private Nullable<global::System.DateTime> _KarrierHidDatumig;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -437,7 +413,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("KarrierHidKedvOsszeg");
                 }
             }
-            private Nullable<global::System.Decimal> _KarrierHidKedvOsszeg;
     
             /// <summary>
             /// Null here means no sending date has been recorded. Any non-null value is treated as
@@ -458,7 +433,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EmailbanElkuldveDatum");
                 }
             }
-            private Nullable<global::System.DateTime> _EmailbanElkuldveDatum;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -475,7 +449,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EHOSZ1MunkaltatoNemBerenKivuli");
                 }
             }
-            private global::System.Decimal _EHOSZ1MunkaltatoNemBerenKivuli;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -492,7 +465,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EHOSZ1SzakmunkasTanuloAlap");
                 }
             }
-            private global::System.Decimal _EHOSZ1SzakmunkasTanuloAlap;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -509,7 +481,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EHOSZ1SzakmunkasTanuloOsszeg");
                 }
             }
-            private global::System.Decimal _EHOSZ1SzakmunkasTanuloOsszeg;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -526,7 +497,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EHOSZ1MunkaltatoOsszevonando");
                 }
             }
-            private global::System.Decimal _EHOSZ1MunkaltatoOsszevonando;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -543,7 +513,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EHOSZ1HallgatoiSzerzOsszeg");
                 }
             }
-            private global::System.Decimal _EHOSZ1HallgatoiSzerzOsszeg;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -560,7 +529,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EHOSZ1HallgatoiSzerzAlap");
                 }
             }
-            private global::System.Decimal _EHOSZ1HallgatoiSzerzAlap;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
             [DataMemberAttribute()]
@@ -577,7 +545,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EHOSZ1MunkaltatoOsszevonandoAlap");
                 }
             }
-            private global::System.Decimal _EHOSZ1MunkaltatoOsszevonandoAlap;
     
             /// <summary>
             /// The three SzochoKedv base properties are independent nullable columns. The entity
@@ -598,7 +565,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("SzochoKedv000SzazAlap");
                 }
             }
-            private Nullable<global::System.Decimal> _SzochoKedv000SzazAlap;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -615,7 +581,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("SzochoKedv110SzazAlap");
                 }
             }
-            private Nullable<global::System.Decimal> _SzochoKedv110SzazAlap;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -632,7 +597,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("SzochoKedv150SzazAlap");
                 }
             }
-            private Nullable<global::System.Decimal> _SzochoKedv150SzazAlap;
     
             /// <summary>
             /// KIVAMagasabbAlap is nullable like the other flags here, so read it with
@@ -653,7 +617,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("KIVAMagasabbAlap");
                 }
             }
-            private Nullable<global::System.Boolean> _KIVAMagasabbAlap;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -670,7 +633,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("FejlesztoFoglalkoztatas");
                 }
             }
-            private Nullable<global::System.Boolean> _FejlesztoFoglalkoztatas;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -687,7 +649,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("NyugdijasSzovetkezetTag");
                 }
             }
-            private Nullable<global::System.Boolean> _NyugdijasSzovetkezetTag;
     
             [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
             [DataMemberAttribute()]
@@ -704,7 +665,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EKHOHivatasosSportolo");
                 }
             }
-            private Nullable<global::System.Boolean> _EKHOHivatasosSportolo;
     
             /// <summary>
             /// This is the last scalar column. Adding a column to the model means adding its
@@ -726,7 +686,6 @@ namespace Ber.ElozoEviDB
                     ReportPropertyChanged("EKHO36Oras");
                 }
             }
-            private Nullable<global::System.Boolean> _EKHO36Oras;
 
             #endregion
 

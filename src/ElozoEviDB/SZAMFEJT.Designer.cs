@@ -13,9 +13,6 @@ namespace Ber.ElozoEviDB
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="PellaLorBerElozoEvModel", Name="SZAMFEJT")]
-    [Serializable()]
-    [DataContractAttribute(IsReference=true)]
     public partial class SZAMFEJT : EntityObject
     {
         #region Primitive Properties
@@ -37,7 +34,6 @@ namespace Ber.ElozoEviDB
                 OnRehabilitaciosKartyaKedvDatumigChanged();
             }
         }
-        private Nullable<global::System.DateTime> _RehabilitaciosKartyaKedvDatumig;
         partial void OnRehabilitaciosKartyaKedvDatumigChanging(Nullable<global::System.DateTime> value);
         partial void OnRehabilitaciosKartyaKedvDatumigChanged();
     
@@ -58,7 +54,6 @@ namespace Ber.ElozoEviDB
                 OnSzuletesiIdoChanged();
             }
         }
-        private global::System.DateTime _SzuletesiIdo;
         partial void OnSzuletesiIdoChanging(global::System.DateTime value);
         partial void OnSzuletesiIdoChanged();
     
@@ -79,7 +74,6 @@ namespace Ber.ElozoEviDB
                 OnReszmunkaidosKedvChanged();
             }
         }
-        private bool _ReszmunkaidosKedv;
         partial void OnReszmunkaidosKedvChanging(bool value);
         partial void OnReszmunkaidosKedvChanged();
     
@@ -100,7 +94,6 @@ namespace Ber.ElozoEviDB
                 OnReszmunkaidosKedvDatumtolChanged();
             }
         }
-        private Nullable<global::System.DateTime> _ReszmunkaidosKedvDatumtol;
         partial void OnReszmunkaidosKedvDatumtolChanging(Nullable<global::System.DateTime> value);
         partial void OnReszmunkaidosKedvDatumtolChanged();
     
@@ -121,7 +114,6 @@ namespace Ber.ElozoEviDB
                 OnSzakkepzNemIgenyloMunkKedvOsszegChanged();
             }
         }
-        private Nullable<decimal> _SzakkepzNemIgenyloMunkKedvOsszeg;
         partial void OnSzakkepzNemIgenyloMunkKedvOsszegChanging(Nullable<decimal> value);
         partial void OnSzakkepzNemIgenyloMunkKedvOsszegChanged();
     
@@ -142,7 +134,6 @@ namespace Ber.ElozoEviDB
                 OnTartosAllaskeresoKedvOsszegChanged();
             }
         }
-        private Nullable<decimal> _TartosAllaskeresoKedvOsszeg;
         partial void OnTartosAllaskeresoKedvOsszegChanging(Nullable<decimal> value);
         partial void OnTartosAllaskeresoKedvOsszegChanged();
     
@@ -163,7 +154,6 @@ namespace Ber.ElozoEviDB
                 OnGyedetKovetoKedvOsszegChanged();
             }
         }
-        private Nullable<decimal> _GyedetKovetoKedvOsszeg;
         partial void OnGyedetKovetoKedvOsszegChanging(Nullable<decimal> value);
         partial void OnGyedetKovetoKedvOsszegChanged();
     
@@ -184,7 +174,6 @@ namespace Ber.ElozoEviDB
                 OnSzabadValZonaKedvOsszegChanged();
             }
         }
-        private Nullable<decimal> _SzabadValZonaKedvOsszeg;
         partial void OnSzabadValZonaKedvOsszegChanging(Nullable<decimal> value);
         partial void OnSzabadValZonaKedvOsszegChanged();
     
@@ -205,7 +194,6 @@ namespace Ber.ElozoEviDB
                 OnKutatokUtaniKedvOsszegChanged();
             }
         }
-        private Nullable<decimal> _KutatokUtaniKedvOsszeg;
         partial void OnKutatokUtaniKedvOsszegChanging(Nullable<decimal> value);
         partial void OnKutatokUtaniKedvOsszegChanged();
     
@@ -226,7 +214,6 @@ namespace Ber.ElozoEviDB
                 OnReszmunkaidosKedvOsszegChanged();
             }
         }
-        private Nullable<decimal> _ReszmunkaidosKedvOsszeg;
         partial void OnReszmunkaidosKedvOsszegChanging(Nullable<decimal> value);
         partial void OnReszmunkaidosKedvOsszegChanged();
     
@@ -247,7 +234,6 @@ namespace Ber.ElozoEviDB
                 OnRehabilitaciosKartyaKedvOsszegChanged();
             }
         }
-        private Nullable<decimal> _RehabilitaciosKartyaKedvOsszeg;
         partial void OnRehabilitaciosKartyaKedvOsszegChanging(Nullable<decimal> value);
         partial void OnRehabilitaciosKartyaKedvOsszegChanged();
     
@@ -268,7 +254,6 @@ namespace Ber.ElozoEviDB
                 OnSzochoKedvDatumtolChanged();
             }
         }
-        private Nullable<global::System.DateTime> _SzochoKedvDatumtol;
         partial void OnSzochoKedvDatumtolChanging(Nullable<global::System.DateTime> value);
         partial void OnSzochoKedvDatumtolChanged();
     
@@ -289,7 +274,6 @@ namespace Ber.ElozoEviDB
                 OnSzochoKedvDatumigChanged();
             }
         }
-        private Nullable<global::System.DateTime> _SzochoKedvDatumig;
         partial void OnSzochoKedvDatumigChanging(Nullable<global::System.DateTime> value);
         partial void OnSzochoKedvDatumigChanged();
     
@@ -310,7 +294,6 @@ namespace Ber.ElozoEviDB
                 OnAlkMinNyugdijKodChanged();
             }
         }
-        private string _AlkMinNyugdijKod;
         partial void OnAlkMinNyugdijKodChanging(string value);
         partial void OnAlkMinNyugdijKodChanged();
     
@@ -331,7 +314,6 @@ namespace Ber.ElozoEviDB
                 OnAlkMinAzonositoChanged();
             }
         }
-        private string _AlkMinAzonosito;
         partial void OnAlkMinAzonositoChanging(string value);
         partial void OnAlkMinAzonositoChanged();
     
@@ -352,7 +334,6 @@ namespace Ber.ElozoEviDB
                 OnSzamfejtesKezdetChanged();
             }
         }
-        private global::System.DateTime _SzamfejtesKezdet;
         partial void OnSzamfejtesKezdetChanging(global::System.DateTime value);
         partial void OnSzamfejtesKezdetChanged();
     
@@ -373,7 +354,6 @@ namespace Ber.ElozoEviDB
                 OnSzamfejtesVegChanged();
             }
         }
-        private global::System.DateTime _SzamfejtesVeg;
         partial void OnSzamfejtesVegChanging(global::System.DateTime value);
         partial void OnSzamfejtesVegChanged();
     
@@ -394,7 +374,6 @@ namespace Ber.ElozoEviDB
                 OnEgyebJuttatasokDijaKifizetendobenMegjChanged();
             }
         }
-        private decimal _EgyebJuttatasokDijaKifizetendobenMegj;
         partial void OnEgyebJuttatasokDijaKifizetendobenMegjChanging(decimal value);
         partial void OnEgyebJuttatasokDijaKifizetendobenMegjChanged();
     
@@ -415,7 +394,6 @@ namespace Ber.ElozoEviDB
                 OnSZJAMunkaltatoBerenKivuliChanged();
             }
         }
-        private decimal _SZJAMunkaltatoBerenKivuli;
         partial void OnSZJAMunkaltatoBerenKivuliChanging(decimal value);
         partial void OnSZJAMunkaltatoBerenKivuliChanged();
     
@@ -436,7 +414,6 @@ namespace Ber.ElozoEviDB
                 OnEHO14MunkaltatoBerenKivuliChanged();
             }
         }
-        private decimal _EHO14MunkaltatoBerenKivuli;
         partial void OnEHO14MunkaltatoBerenKivuliChanging(decimal value);
         partial void OnEHO14MunkaltatoBerenKivuliChanged();
     
@@ -457,7 +434,6 @@ namespace Ber.ElozoEviDB
                 OnSZJAMunkaltatoNemBerenKivuliChanged();
             }
         }
-        private decimal _SZJAMunkaltatoNemBerenKivuli;
         partial void OnSZJAMunkaltatoNemBerenKivuliChanging(decimal value);
         partial void OnSZJAMunkaltatoNemBerenKivuliChanged();
     
@@ -478,7 +454,6 @@ namespace Ber.ElozoEviDB
                 OnNugdijJarulekAlapFelszDijChanged();
             }
         }
-        private decimal _NugdijJarulekAlapFelszDij;
         partial void OnNugdijJarulekAlapFelszDijChanging(decimal value);
         partial void OnNugdijJarulekAlapFelszDijChanged();
     
@@ -499,7 +474,6 @@ namespace Ber.ElozoEviDB
                 OnNugdijJarulekOsszegFelszDijChanged();
             }
         }
-        private decimal _NugdijJarulekOsszegFelszDij;
         partial void OnNugdijJarulekOsszegFelszDijChanging(decimal value);
         partial void OnNugdijJarulekOsszegFelszDijChanged();
     
@@ -520,7 +494,6 @@ namespace Ber.ElozoEviDB
                 OnNemEKHOSzerintAdozoOsszegChanged();
             }
         }
-        private Nullable<decimal> _NemEKHOSzerintAdozoOsszeg;
         partial void OnNemEKHOSzerintAdozoOsszegChanging(Nullable<decimal> value);
         partial void OnNemEKHOSzerintAdozoOsszegChanged();
     
@@ -541,7 +514,6 @@ namespace Ber.ElozoEviDB
                 OnEKHOFelsoHatChanged();
             }
         }
-        private Nullable<decimal> _EKHOFelsoHatara;
         partial void OnEKHOFelsoHatChanging(Nullable<decimal> value);
         partial void OnEKHOFelsoHatChanged();
     
@@ -562,7 +534,6 @@ namespace Ber.ElozoEviDB
                 OnNyugdijasIdoszakKezdetChanged();
             }
         }
-        private Nullable<global::System.DateTime> _NyugdijasIdoszakKezdet;
         partial void OnNyugdijasIdoszakKezdetChanging(Nullable<global::System.DateTime> value);
         partial void OnNyugdijasIdoszakKezdetChanged();
     
@@ -583,7 +554,6 @@ namespace Ber.ElozoEviDB
                 OnNyugdijasIdoszakVegChanged();
             }
         }
-        private Nullable<global::System.DateTime> _NyugdijasIdoszakVeg;
         partial void OnNyugdijasIdoszakVegChanging(Nullable<global::System.DateTime> value);
         partial void OnNyugdijasIdoszakVegChanged();
     
@@ -604,7 +574,6 @@ namespace Ber.ElozoEviDB
                 OnNyugdijasIdoszakSzunetelChanged();
             }
         }
-        private bool _NyugdijasIdoszakSzuneteltetes;
         partial void OnNyugdijasIdoszakSzunetelChanging(bool value);
         partial void OnNyugdijasIdoszakSzunetelChanged();
     
@@ -625,7 +594,6 @@ namespace Ber.ElozoEviDB
                 OnNyugdijasIdoszakSzunetKezdetChanged();
             }
         }
-        private Nullable<global::System.DateTime> _NyugdijasIdoszakSzunetKezdet;
         partial void OnNyugdijasIdoszakSzunetKezdetChanging(Nullable<global::System.DateTime> value);
         partial void OnNyugdijasIdoszakSzunetKezdetChanged();
     
@@ -646,7 +614,6 @@ namespace Ber.ElozoEviDB
                 OnNyugdijasIdoszakSzunetVegChanged();
             }
         }
-        private Nullable<global::System.DateTime> _NyugdijasIdoszakSzunetVeg;
         partial void OnNyugdijasIdoszakSzunetVegChanging(Nullable<global::System.DateTime> value);
         partial void OnNyugdijasIdoszakSzunetVegChanged();
     
@@ -667,7 +634,6 @@ namespace Ber.ElozoEviDB
                 OnEGTTagChanged();
             }
         }
-        private bool _EGTTag;
         partial void OnEGTTagChanging(bool value);
         partial void OnEGTTagChanged();
     
@@ -688,7 +654,6 @@ namespace Ber.ElozoEviDB
                 OnEKHOEGTOssszegChanged();
             }
         }
-        private decimal _EKHOEGTOsszeg;
         partial void OnEKHOEGTOssszegChanging(decimal value);
         partial void OnEKHOEGTOssszegChanged();
     
@@ -709,7 +674,6 @@ namespace Ber.ElozoEviDB
                 OnEKHONyugdijasOsszegChanged();
             }
         }
-        private decimal _EKHONyugdijasOssszeg;
         partial void OnEKHONyugdijasOsszegChanging(decimal value);
         partial void OnEKHONyugdijasOsszegChanged();
     
@@ -730,7 +694,6 @@ namespace Ber.ElozoEviDB
                 OnEKHOSZJAMaganszemelyOszegChanged();
             }
         }
-        private decimal _EKHOSZJAMaganszemelyOszeg;
         partial void OnEKHOSZJAMaganszemelyOszegChanging(decimal value);
         partial void OnEKHOSZJAMaganszemelyOszegChanged();
     
@@ -751,7 +714,6 @@ namespace Ber.ElozoEviDB
                 OnEKHONyugdijjarulekMaganszemelyOsszegChanged();
             }
         }
-        private decimal _EKHONyugdijjarulekMaganszemelyOsszeg;
         partial void OnEKHONyugdijjarulekMaganszemelyOsszegChanging(decimal value);
         partial void OnEKHONyugdijjarulekMaganszemelyOsszegChanged();
     
@@ -772,7 +734,6 @@ namespace Ber.ElozoEviDB
                 OnEKHOTermEgbiztJarulekMaganszemelyOsszegChanged();
             }
         }
-        private decimal _EKHOTermEgbiztJarulekMaganszemelyOsszeg;
         partial void OnEKHOTermEgbiztJarulekMaganszemelyOsszegChanging(decimal value);
         partial void OnEKHOTermEgbiztJarulekMaganszemelyOsszegChanged();
     
@@ -793,7 +754,6 @@ namespace Ber.ElozoEviDB
                 OnEKHOMunkaadoOsszegChanged();
             }
         }
-        private decimal _EKHOMunkaadoOsszeg;
         partial void OnEKHOMunkaadoOsszegChanging(decimal value);
         partial void OnEKHOMunkaadoOsszegChanged();
     
@@ -814,7 +774,6 @@ namespace Ber.ElozoEviDB
                 OnEKHOsJovedelemChanged();
             }
         }
-        private decimal _EKHOsJovedelem;
         partial void OnEKHOsJovedelemChanging(decimal value);
         partial void OnEKHOsJovedelemChanged();
     
@@ -835,7 +794,6 @@ namespace Ber.ElozoEviDB
                 OnIskolaszovetkezetiTagChanged();
             }
         }
-        private bool _IskolaszovetkezetiTag;
         partial void OnIskolaszovetkezetiTagChanging(bool value);
         partial void OnIskolaszovetkezetiTagChanged();
     
@@ -856,7 +814,6 @@ namespace Ber.ElozoEviDB
                 OnOsztonDijasChanged();
             }
         }
-        private bool _OsztonDijas;
         partial void OnOsztonDijasChanging(bool value);
         partial void OnOsztonDijasChanged();
     
@@ -877,7 +834,6 @@ namespace Ber.ElozoEviDB
                 OnEgyhaziSzemelyChanged();
             }
         }
-        private bool _EgyhaziSzemely;
         partial void OnEgyhaziSzemelyChanging(bool value);
         partial void OnEgyhaziSzemelyChanged();
     
@@ -898,7 +854,6 @@ namespace Ber.ElozoEviDB
                 OnKulfoldonDolgozikChanged();
             }
         }
-        private bool _KulfoldonDolgozik;
         partial void OnKulfoldonDolgozikChanging(bool value);
         partial void OnKulfoldonDolgozikChanged();
     
@@ -919,7 +874,6 @@ namespace Ber.ElozoEviDB
                 OnKulfoldonDolgozikKezdetChanged();
             }
         }
-        private Nullable<global::System.DateTime> _KulfoldonDolgozikKezdet;
         partial void OnKulfoldonDolgozikKezdetChanging(Nullable<global::System.DateTime> value);
         partial void OnKulfoldonDolgozikKezdetChanged();
     
@@ -940,7 +894,6 @@ namespace Ber.ElozoEviDB
                 OnKulfoldonDolgozikVegChanged();
             }
         }
-        private Nullable<global::System.DateTime> _KulfoldonDolgozikVeg;
         partial void OnKulfoldonDolgozikVegChanging(Nullable<global::System.DateTime> value);
         partial void OnKulfoldonDolgozikVegChanged();
     
@@ -961,7 +914,6 @@ namespace Ber.ElozoEviDB
                 OnOsztondijasAdomentesOsszegChanged();
             }
         }
-        private decimal _OsztondijasAdomentesOsszeg;
         partial void OnOsztondijasAdomentesOsszegChanging(decimal value);
         partial void OnOsztondijasAdomentesOsszegChanged();
     
@@ -982,7 +934,6 @@ namespace Ber.ElozoEviDB
                 OnKulfoldonDolgozikAdomentesOsszegChanged();
             }
         }
-        private Nullable<decimal> _KulfoldonDolgozikAdomentesOsszeg;
         partial void OnKulfoldonDolgozikAdomentesOsszegChanging(Nullable<decimal> value);
         partial void OnKulfoldonDolgozikAdomentesOsszegChanged();
     
@@ -1003,7 +954,6 @@ namespace Ber.ElozoEviDB
                 OnKulfoldonDolgozikAdokotelesOsszegChanged();
             }
         }
-        private Nullable<decimal> _KulfoldonDolgozikAdokotelesOsszeg;
         partial void OnKulfoldonDolgozikAdokotelesOsszegChanging(Nullable<decimal> value);
         partial void OnKulfoldonDolgozikAdokotelesOsszegChanged();
     
@@ -1024,7 +974,6 @@ namespace Ber.ElozoEviDB
                 OnSZJALenemvonhatoOsszegChanged();
             }
         }
-        private decimal _SZJALenemvonhatoOsszeg;
         partial void OnSZJALenemvonhatoOsszegChanging(decimal value);
         partial void OnSZJALenemvonhatoOsszegChanged();
     
@@ -1045,7 +994,6 @@ namespace Ber.ElozoEviDB
                 OnEgyebJogviszonyMegnevezeseChanged();
             }
         }
-        private string _EgyebJogviszonyMegnevezese;
         partial void OnEgyebJogviszonyMegnevezeseChanging(string value);
         partial void OnEgyebJogviszonyMegnevezeseChanged();
     
@@ -1066,7 +1014,6 @@ namespace Ber.ElozoEviDB
                 OnEgyebSzerzodesTipusaChanged();
             }
         }
-        private Nullable<int> _EgyebSzerzodesTipusa;
         partial void OnEgyebSzerzodesTipusaChanging(Nullable<int> value);
         partial void OnEgyebSzerzodesTipusaChanged();
     
@@ -1087,7 +1034,6 @@ namespace Ber.ElozoEviDB
                 OnFelhasznalioSzerzodesDatumChanged();
             }
         }
-        private Nullable<global::System.DateTime> _FelhasznalioSzerzodesDatum;
         partial void OnFelhasznalioSzerzodesDatumChanging(Nullable<global::System.DateTime> value);
         partial void OnFelhasznalioSzerzodesDatumChanged();
     
@@ -1108,7 +1054,6 @@ namespace Ber.ElozoEviDB
                 OnFelhasznalioSzerzodesDijaranyChanged();
             }
         }
-        private decimal _FelhasznalioSzerzodesDijarany;
         partial void OnFelhasznalioSzerzodesDijaranyChanging(decimal value);
         partial void OnFelhasznalioSzerzodesDijaranyChanged();
         #endregion

@@ -1,9 +1,6 @@
 using System;
 
 namespace Ber.ElozoEviDB {
-    [System.Serializable()]
-    [System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="PellaLorBerElozoEvModel", Name="SZAMFEJT")]
-    [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     public partial class SZAMFEJT : System.Data.Objects.DataClasses.EntityObject {
         
         /// <summary>

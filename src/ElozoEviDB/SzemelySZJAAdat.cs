@@ -1396,7 +1396,7 @@ namespace Ber.ElozoEviDB
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMember()]
-        [EdmRelationshipNavigationPropertyAttribute("PellaLorBerElozoEvModel", "FK_SZEMELYSZJAADAT_SZEMELY", "SZEMELY")]
+        [EdmRelationshipNavigationPropertyAttribute("DBGalnoDorElozoEvModel", "FK_SZEMELYSZJAADAT_SZEMELY", "SZEMELY")]
         public SZEMELY SZEMELY
         {
             // Value is null when the relationship has not been loaded or no SZEMELY is related.
@@ -1404,13 +1404,13 @@ namespace Ber.ElozoEviDB
             // on for the context.
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SZEMELY>("PellaLorBerElozoEvModel.FK_SZEMELYSZJAADAT_SZEMELY", "SZEMELY").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SZEMELY>("DBGalnoDorElozoEvModel.FK_SZEMELYSZJAADAT_SZEMELY", "SZEMELY").Value;
             }
             // Setting null removes the link to the person. Setting an entity attached to a
             // different context than this one fails in the relationship manager.
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SZEMELY>("PellaLorBerElozoEvModel.FK_SZEMELYSZJAADAT_SZEMELY", "SZEMELY").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SZEMELY>("DBGalnoDorElozoEvModel.FK_SZEMELYSZJAADAT_SZEMELY", "SZEMELY").Value = value;
             }
         }
 
@@ -1428,7 +1428,7 @@ namespace Ber.ElozoEviDB
             // mismatch would address a different or non-existent end of the association.
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SZEMELY>("PellaLorBerElozoEvModel.FK_SZEMELYSZJAADAT_SZEMELY", "SZEMELY");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SZEMELY>("DBGalnoDorElozoEvModel.FK_SZEMELYSZJAADAT_SZEMELY", "SZEMELY");
             }
             // This setter is meant for restoring a deserialized reference. It initializes the
             // relationship rather than changing it.
@@ -1438,7 +1438,7 @@ namespace Ber.ElozoEviDB
                 // unlink the person. Use SZEMELY = null for that.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SZEMELY>("PellaLorBerElozoEvModel.FK_SZEMELYSZJAADAT_SZEMELY", "SZEMELY", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SZEMELY>("DBGalnoDorElozoEvModel.FK_SZEMELYSZJAADAT_SZEMELY", "SZEMELY", value);
                 }
             }
         }

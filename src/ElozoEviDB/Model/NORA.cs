@@ -1,0 +1,10 @@
+using System.Data.Objects.DataClasses;
+
+namespace Ber.ElozoEviDB
+{
+	[EdmEntityType(NamespaceName="PellaLorBerElozoEvModel", Name="NORA")]
+	public partial class NORA : EntityObject
+	{
+		[EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)] public int ID { get => _ID; set { ReportPropertyChanging("ID"); _ID = value; ReportPropertyChanged("ID"); } } int _ID;
+	}
+}

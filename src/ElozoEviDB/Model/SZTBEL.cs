@@ -1,0 +1,10 @@
+using System.Data.Objects.DataClasses;
+
+namespace Ber.ElozoEviDB
+{
+	[EdmEntityType(NamespaceName="PellaLorBerElozoEvModel", Name="SZTBEL")]
+	public partial class SZTBEL : EntityObject
+	{
+		[EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)] public int ID { get => _ID; set { ReportPropertyChanging("ID"); _ID = value; ReportPropertyChanged("ID"); } } int _ID;
+	}
+}

@@ -1,0 +1,292 @@
+using System;
+using System.ComponentModel;
+using System.Data.Objects.DataClasses;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Ber
+{
+    /// <summary>
+    /// Popup of a settlement form that edits one list of the settlement's items (absences,
+    /// supplements, benefits, deductions, ...) in a grid. It is created once and reused: OK (or
+    /// closing) writes the rows back into the settlement, hides the form and raises BezarEvent.
+    /// </summary>
+    public class SzamfejtesTetelForm<T> : OsForm where T : EntityObject, new()
+    {
+        public delegate void BezarEventHandler();
+        public event BezarEventHandler BezarEvent;
+        protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        readonly bool csakMegtekintes;
+        readonly Func<EntityCollection<T>> gyujtemeny;
+        readonly Func<T, bool> szuro;
+        BindingList<T> sorok;
+
+        /// <param name="oszlopok">"property:header" pairs; the columns named in szamitott are computed, not typed.</param>
+        protected SzamfejtesTetelForm(string cim, bool CsakMegtekintes, Func<EntityCollection<T>> tetelek, Func<T, bool> feltetel, string[] oszlopok, params string[] szamitott)
+        {
+            Text = cim;
+            Size = new Size(760, 380);
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            ShowInTaskbar = false;
+            csakMegtekintes = CsakMegtekintes;
+            gyujtemeny = tetelek;
+            szuro = feltetel;
+            foreach (string o in oszlopok)
+            {
+                string[] r = o.Split(':');
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = r[0], Name = r[0], HeaderText = r[r.Length - 1], ReadOnly = szamitott.Contains(r[0]) });
+            }
+            grid.ReadOnly = csakMegtekintes;
+            grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = !csakMegtekintes;
+            grid.CellValueChanged += (s, e) =>
+            {
+                T t = e.RowIndex < 0 ? null : grid.Rows[e.RowIndex].DataBoundItem as T;
+                if (t != null)
+                    SorSzamitas(t, grid.Columns[e.ColumnIndex].DataPropertyName);
+            };
+            grid.DataError += (s, e) => e.ThrowException = false;
+            Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom };
+            ok.Click += (s, e) => Bezar();
+            Controls.Add(grid);
+            Controls.Add(ok);
+            BillentyukezelesOsFormon = true;
+            EscGomb = CtrlEnterGomb = ok;
+            VisibleChanged += (s, e) => { if (Visible) Betolt(); };
+            FormClosing += (s, e) =>
+            {
+                if (e.CloseReason != CloseReason.UserClosing) return;
+                e.Cancel = true;
+                Bezar();
+            };
+        }
+
+        void Betolt()
+        {
+            sorok = new BindingList<T>(gyujtemeny().Where(szuro).ToList()) { AllowNew = !csakMegtekintes };
+            grid.DataSource = sorok;
+        }
+
+        /// <summary>Fills a new row's fixed fields (type flags, modifier) before it joins the settlement.</summary>
+        protected virtual void UjSor(T t) { }
+
+        /// <summary>Recomputes the derived fields of a row after the named field changed.</summary>
+        protected virtual void SorSzamitas(T t, string mezo) { }
+
+        /// <summary>Runs after the rows were written back, before the owner recalculates.</summary>
+        protected virtual void Lezaras() { }
+
+        /// <summary>Removed rows are deleted, new rows are added to the settlement, then the owner is told.</summary>
+        void Bezar()
+        {
+            grid.EndEdit();
+            if (!csakMegtekintes && sorok != null)
+            {
+                EntityCollection<T> tetelek = gyujtemeny();
+                foreach (T t in tetelek.Where(szuro).Except(sorok).ToList())
+                    Adatbazis.DB.PellaLorBer.DeleteObject(t);
+                foreach (T t in sorok.Where(t => !tetelek.Contains(t)))
+                {
+                    UjSor(t);
+                    tetelek.Add(t);
+                }
+                Lezaras();
+            }
+            Hide();
+            BezarEvent?.Invoke();
+        }
+    }
+
+    /// <summary>Paid absences (SZTAVOL with FIZETETT): the days are counted from the personal calendar.</summary>
+    public class SzamfejtesAlkalmazottak_FizTavol : SzamfejtesTetelForm<SZTAVOL>
+    {
+        readonly SzamfejtesAlkalmazott szamfejtes;
+
+        public SzamfejtesAlkalmazottak_FizTavol(SzamfejtesAlkalmazott sz, bool CsakMegtekintes)
+            : base("Fizetett távollétek", CsakMegtekintes, () => sz.szDB.SZTAVOL, t => t.FIZETETT == true,
+                  new[] { "TAVOKAZ:Kód", "TOL:Naptól", "IG:Napig", "NapokSzama:Napok", "OrakSzama:Órák", "OSSZEG:Összeg", "KeziOsszeg:Kézi összeg" }, "NapokSzama", "OSSZEG")
+        {
+            szamfejtes = sz;
+        }
+
+        protected override void UjSor(SZTAVOL t)
+        {
+            t.FIZETETT = true;
+            t.MODDATE = DateTime.Now;
+            t.MODNEV = Globalis.Felhasznalo.Nev;
+        }
+
+        protected override void SorSzamitas(SZTAVOL t, string mezo)
+        {
+            if (mezo != "TOL" && mezo != "IG" && mezo != "TAVOKAZ") return;
+            t.NapokSzama = Math.Max(0, szamfejtes.MunkaEsUnnepnapokSzamaTavollethez(t.TOL ?? 0, t.IG ?? 0, t.TAVOKAZ));
+            t.OrakSzama = t.NapokSzama * szamfejtes.NapiMunkaido();
+        }
+
+        protected override void Lezaras()
+        {
+            szamfejtes.NaptarFrissit(SzamfejtesNaptar.FizetettTavollet);
+        }
+    }
+
+    /// <summary>Unpaid absences (SZTAVOL without FIZETETT): every calendar day of the range counts.</summary>
+    public class Szamfejtes_NemFizTavol : SzamfejtesTetelForm<SZTAVOL>
+    {
+        readonly Szamfejtes szamfejtes;
+
+        public Szamfejtes_NemFizTavol(Szamfejtes sz, bool CsakMegtekintes)
+            : base("Nem fizetett távollétek", CsakMegtekintes, () => sz.szDB.SZTAVOL, t => t.FIZETETT == false,
+                  new[] { "TAVOKAZ:Kód", "TOL:Naptól", "IG:Napig", "NapokSzama:Napok" }, "NapokSzama")
+        {
+            szamfejtes = sz;
+        }
+
+        protected override void UjSor(SZTAVOL t)
+        {
+            t.FIZETETT = false;
+            t.MODDATE = DateTime.Now;
+            t.MODNEV = Globalis.Felhasznalo.Nev;
+        }
+
+        protected override void SorSzamitas(SZTAVOL t, string mezo)
+        {
+            if (mezo == "TOL" || mezo == "IG")
+                t.NapokSzama = Math.Max(0, szamfejtes.NapokSzamaNemFizetettTavollethez(t.TOL ?? 0, t.IG ?? 0));
+        }
+
+        protected override void Lezaras()
+        {
+            szamfejtes.NaptarFrissit(SzamfejtesNaptar.NemFizetettTavollet);
+        }
+    }
+
+    /// <summary>Other benefits of the month (SZEJUT); the settlement computes their amounts.</summary>
+    public class Szamfejtes_EgyebJuttat : SzamfejtesTetelForm<SZEJUT>
+    {
+        public Szamfejtes_EgyebJuttat(Szamfejtes sz, bool CsakMegtekintes)
+            : base("Egyéb juttatások", CsakMegtekintes, () => sz.szDB.SZEJUT, t => true,
+                  new[] { "EGYEBAZ:Kód", "JogviszonyOsszeg:Összeg (jogviszony)", "OSSZEG:Számított összeg", "KeziOsszeg:Kézi összeg" }, "OSSZEG")
+        {
+        }
+
+        /// <summary>The benefit's settings come from its code-list entry (EGYEBJUT).</summary>
+        protected override void UjSor(SZEJUT t)
+        {
+            EGYEBJUT ej = Adatbazis.DB.PellaLorBer.EGYEBJUT.FirstOrDefault(e => e.EGYEBAZ == t.EGYEBAZ);
+            if (ej != null)
+                Szamfejtes.MasolEgyebJut2Szamf(ej, ref t);
+        }
+    }
+
+    /// <summary>Non-regular income of the month (SZNEMREND).</summary>
+    public class SzamfejtesAlkalmazott_NemRendszeres : SzamfejtesTetelForm<SZNEMREND>
+    {
+        public SzamfejtesAlkalmazott_NemRendszeres(SzamfejtesAlkalmazott sz, bool CsakMegtekintes)
+            : base("Nem rendszeres jövedelmek", CsakMegtekintes, () => sz.szDB.SZNEMREND, t => true,
+                  new[] { "NEMRAZ:Kód", "NAPOK:Napok", "OSSZEG:Összeg", "KeziOsszeg:Kézi összeg" })
+        {
+        }
+
+        /// <summary>The type's flags come from its code-list entry (NemRend).</summary>
+        protected override void UjSor(SZNEMREND t)
+        {
+            NemRend nr = Adatbazis.DB.PellaLorBer.NemRend.FirstOrDefault(n => n.NEMRAZ == t.NEMRAZ);
+            if (nr == null) return;
+            t.NEMRJELL = nr.NEMRJELL;
+            t.AdatlapSor = nr.ADLAPSOR;
+            t.EgBiztJarulekKoteles = nr.EBKOT;
+            t.NyugdijJarulekKoteles = nr.NYJKOT;
+            t.SzocHoKoteles = nr.SZOCHOKOT;
+        }
+    }
+
+    /// <summary>Social-insurance benefits of the month (SZTBEL).</summary>
+    public class Szamfejtes_TBEllatas : SzamfejtesTetelForm<SZTBEL>
+    {
+        public Szamfejtes_TBEllatas(Szamfejtes sz, bool CsakMegtekintes)
+            : base("TB ellátások", CsakMegtekintes, () => sz.szDB.SZTBEL, t => true,
+                  new[] { "ELLAZON:Kód", "EVHO:Év/hó", "ELLATAS:Összeg" })
+        {
+        }
+
+        /// <summary>The benefit's settings come from its code-list entry (TBELLATAS).</summary>
+        protected override void UjSor(SZTBEL t)
+        {
+            TBELLATAS tb = Adatbazis.DB.PellaLorBer.TBELLATAS.FirstOrDefault(e => e.ELLAZON == t.ELLAZON);
+            if (tb != null)
+                Szamfejtes.MasolTBEll2Szamf(tb, ref t);
+        }
+    }
+
+    /// <summary>Deductions of the month (SZLEVON), in the order they are taken.</summary>
+    public class Szamfejtes_Levonas : SzamfejtesTetelForm<SZLEVON>
+    {
+        public Szamfejtes_Levonas(Szamfejtes sz, bool CsakMegtekintes)
+            : base("Levonások", CsakMegtekintes, () => sz.szDB.SZLEVON, t => true,
+                  new[] { "Sorrend:Sorrend", "LEVAZON:Kód", "LEVFT:Összeg", "LEVSZAZ:Százalék", "TENYLEV:Levont összeg" }, "TENYLEV")
+        {
+        }
+
+        /// <summary>The deduction's settings come from its code-list entry (Levonas).</summary>
+        protected override void UjSor(SZLEVON t)
+        {
+            Levonas lev = Adatbazis.DB.PellaLorBer.Levonas.FirstOrDefault(l => l.LEVAZON == t.LEVAZON);
+            if (lev != null)
+            {
+                t.AdoalapotCsokkenti = lev.ADOACSOKK ?? false;
+                t.NemKevesebbOregNyugdij = lev.KIFKORLAT ?? false;
+                t.BruttoNettoKifiz = lev.BRUNET;
+                t.AdatlapSor = lev.ADLAPSOR;
+            }
+            t.MODDATE = DateTime.Now;
+            t.MODNEV = Globalis.Felhasznalo.Nev;
+        }
+    }
+
+    /// <summary>Wage supplements of the month (SZBERPOT); the settings come from the supplement's code-list entry.</summary>
+    public class SzamfejtesAlkalmazott_Berpotlek : SzamfejtesTetelForm<SZBERPOT>
+    {
+        readonly SzamfejtesAlkalmazott szamfejtes;
+
+        public SzamfejtesAlkalmazott_Berpotlek(SzamfejtesAlkalmazott sz, bool CsakMegtekintes)
+            : base("Bérpótlékok", CsakMegtekintes, () => sz.szDB.SZBERPOT, t => true,
+                  new[] { "POTAZON:Kód", "Mertek:Mérték", "ORA:Órák", "Nap:Napok", "Osszeg:Összeg", "KeziOsszeg:Kézi összeg" }, "Osszeg")
+        {
+            szamfejtes = sz;
+        }
+
+        protected override void UjSor(SZBERPOT t)
+        {
+            t.MODDATE = DateTime.Now;
+            t.MODNEV = Globalis.Felhasznalo.Nev;
+        }
+
+        protected override void SorSzamitas(SZBERPOT t, string mezo)
+        {
+            if (mezo == "POTAZON")
+            {
+                POTLEK p = Adatbazis.DB.PellaLorBer.POTLEK.FirstOrDefault(x => x.POTAZON == t.POTAZON);
+                if (p == null) return;
+                t.TulorabaSzamit = p.TULORABA;
+                t.SzamitasoMod = p.POTMOD;
+                t.TavolletiDijbaSzamit = p.TAVDIJBA ?? int.Parse((string)Allando.BerpotlekTavolletTipus.NemSzamit0);
+                t.Szorzo = p.POTSZORZO;
+                t.Tulora100AlattAltMunkarend = p.Tulora100AlattAltMunkarend;
+            }
+            if (t.SzamitasoMod == Allando.BerpotlekSzamitasModja.OrazberSzorzo4)
+                t.ORABER = szamfejtes.OraberBerpotlekhoz(t.Szorzo ?? 1, t.Tulora100AlattAltMunkarend);
+            szamfejtes.BerpotlekOsszegKiszamitas(t);
+        }
+    }
+
+    /// <summary>Performance pay: the hours paid by performance and the amount earned.</summary>
+    public class SzamfejtesAlkalmazott_TeljBer : SzamfejtesTetelForm<SZAMFEJT>
+    {
+        public SzamfejtesAlkalmazott_TeljBer(SzamfejtesAlkalmazott sz)
+            : base("Teljesítménybér", false, () => sz.szDB.JOGVISZONY.SZAMFEJT, t => t == sz.szDB,
+                  new[] { "TeljesitemenyBeresOra:Teljesítménybéres órák", "TeljesitmenySzazalek:Teljesítmény %", "TeljesitmenyBer:Teljesítménybér" })
+        {
+            grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = false;
+        }
+    }
+}
