@@ -308,7 +308,8 @@ namespace Ber
             }
             if (jogviszony == null)
             {
-                jogviszony = new JOGVISZONY();
+                jogviszony = new JOGVISZONY { EltartottKedvMegosztasMod = Allando.EltartottMegosztasMod.Nincs1, MinimumJarulekAlap = "",
+                    MinimumJarulekAlapTagSzocho = Allando.MinJarulekAlapTagSzocho.NincsN };
                 szemely.JOGVISZONY.Add(jogviszony);
             }
             kotes.Ment(jogviszony);

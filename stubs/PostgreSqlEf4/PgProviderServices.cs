@@ -15,7 +15,7 @@ namespace PostgreSqlEf4
 
 		protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
 		{
-			return CreateCommandDefinition(PgSqlGenerator.CreateCommand(commandTree));
+			return CreateCommandDefinition(new PgCommand(PgSqlGenerator.CreateCommand(commandTree)));
 		}
 
 		protected override string GetDbProviderManifestToken(DbConnection connection) { return PgProviderManifest.Token; }

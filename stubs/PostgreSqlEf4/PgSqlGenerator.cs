@@ -32,7 +32,7 @@ namespace PostgreSqlEf4
 		bool dml;
 		int n;
 
-		public static DbCommand CreateCommand(DbCommandTree tree)
+		public static NpgsqlCommand CreateCommand(DbCommandTree tree)
 		{
 			var g = new PgSqlGenerator();
 			foreach (var p in tree.Parameters) g.cmd.Parameters.Add(new NpgsqlParameter(p.Key, DbType(p.Value)));

@@ -20,8 +20,8 @@ namespace Ber
             FormBorderStyle = FormBorderStyle.FixedSingle;
             ControlBox = false;
             ShowInTaskbar = false;
-            ClientSize = new Size(560, 520);
-            TabControl tabControl = new TabControl { Location = new Point(8, 8), Size = new Size(544, 460) };
+            ClientSize = new Size(560, 580);
+            TabControl tabControl = new TabControl { Location = new Point(8, 8), Size = new Size(544, 520) };
             TabPage alap = new TabPage("Alapadatok"), kedv = new TabPage("Kedvezmények"), szab = new TabPage("Szabadság, távolléti díj");
             tabControl.TabPages.AddRange(new[] { alap, kedv, szab });
 
@@ -42,6 +42,9 @@ namespace Ber
             ListaUserControl ktghely = new ListaUserControl { LehetUres = true };
             ktghely.ListaMegadas(Adatbazis.DB.vallalat.KTGHELY.OrderBy(k => k.Kod).AsQueryable(), "KTGHELYAZON", "KTGNEV");
             kotes.Mezo(alap, "Költséghely", ktghely, 10, 346, 250, "KTGHELY");
+            kotes.Mezo(alap, "Biztosítási kód", new TextBox(), 10, 374, 50, "ALKMINAZON");
+            kotes.Mezo(alap, "SZJA előleget von (I/N)", new ChooseBox { Text = Allando.SZJAFizetesModja.IgenI }, 10, 402, 30, "ELLEVONMOD");
+            kotes.Mezo(alap, "Költség nyilatkozat", Lista(new Allando.KoltsegelszamoloasiNyilatkozat(), Allando.KoltsegelszamoloasiNyilatkozat.NincsNyil0), 10, 430, 250, "KTGELSZ");
 
             szochoGroupBox = new GroupBox { Text = "Szociális hozzájárulási adó kedvezmények", Location = new Point(6, 6), Size = new Size(524, 360) };
             kedv.Controls.Add(szochoGroupBox);
@@ -100,8 +103,8 @@ namespace Ber
             tavDijVaneListaUserControl.Validating += tavDijVaneListaUserControl_Validating;
 
             Controls.Add(tabControl);
-            Button ment = new Button { Text = "Mentés", Location = new Point(322, 478), Size = new Size(110, 28) };
-            Button megse = new Button { Text = "Mégse", Location = new Point(442, 478), Size = new Size(110, 28) };
+            Button ment = new Button { Text = "Mentés", Location = new Point(322, 538), Size = new Size(110, 28) };
+            Button megse = new Button { Text = "Mégse", Location = new Point(442, 538), Size = new Size(110, 28) };
             ment.Click += (s, e) => Mentes();
             megse.Click += (s, e) => Bezar(DialogResult.Cancel);
             Controls.Add(ment);

@@ -53,7 +53,8 @@ namespace Ber
                     : t == typeof(bool) ? (c.Text == "" ? null : (object)(c.Text == "I"))
                     : t == typeof(DateTime) ? OsForm.DatumDBFormara(c.Text)
                     : (object)c.Text.Trim();
-                if ("".Equals(v)) v = null;
+                // An empty text stays "" in a text column (payroll copies some into non-null columns).
+                if ("".Equals(v) && t != typeof(string)) v = null;
                 // A value type that can't be null gets its default (false, 0).
                 if (v == null && t == p.PropertyType && t.IsValueType) v = Activator.CreateInstance(t);
                 p.SetValue(o, v == null ? null : Convert.ChangeType(v, t), null);
