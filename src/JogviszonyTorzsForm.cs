@@ -216,8 +216,8 @@ namespace Ber
         {
             this.jogviszony = jogviszony;
             this.szemely = szemely ?? jogviszony.SZEMELY;
-            InitializeComponent();
             Text = "Jogviszony - " + Segedeszkoz.TeljesNev(this.szemely);
+            InitializeComponent();
             if (jogviszony != null)
                 kotes.Betolt(jogviszony);
             else

@@ -32,7 +32,7 @@ namespace Ber
 		[EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)] public int? KILEPOK { get => _KILEPOK; set => S(ref _KILEPOK, value); } int? _KILEPOK;
 		[EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)] public int SZEMELYAZ { get => _SZEMELYAZ; set => S(ref _SZEMELYAZ, value); } int _SZEMELYAZ;
 		[EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)] public DateTime? Alatt25PalyakezdoKedvDatumtol { get => _Alatt25PalyakezdoKedvDatumtol; set => S(ref _Alatt25PalyakezdoKedvDatumtol, value); } DateTime? _Alatt25PalyakezdoKedvDatumtol;
-		[EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)] public string EltartottKedvMegosztasMod { get => _EltartottKedvMegosztasMod; set => S(ref _EltartottKedvMegosztasMod, value); } string _EltartottKedvMegosztasMod;
+		[EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)] public string EltartottKedvMegosztasMod { get => _EltartottKedvMegosztasMod; set => S(ref _EltartottKedvMegosztasMod, value); } string _EltartottKedvMegosztasMod = Allando.EltartottMegosztasMod.Nincs1;
 		[EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)] public string FEORSZAM { get => _FEORSZAM; set => S(ref _FEORSZAM, value); } string _FEORSZAM;
 		[EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)] public DateTime? GyedetKovetoKedvDatumtol { get => _GyedetKovetoKedvDatumtol; set => S(ref _GyedetKovetoKedvDatumtol, value); } DateTime? _GyedetKovetoKedvDatumtol;
 		[EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)] public decimal HETIMIDO { get => _HETIMIDO; set => S(ref _HETIMIDO, value); } decimal _HETIMIDO;

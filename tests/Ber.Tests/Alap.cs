@@ -5,10 +5,12 @@ using System.Windows.Forms;
 using Ber;
 using Ber.Adatbazis;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Ber.Tests
 {
     /// <summary>Közös lépések: az adatbázis a Program indításának módján, ügyfél felvétele, az üzenetsor pörgetése.</summary>
-    static class Alap
+    static partial class Alap
     {
         public static void Adatbazis()
         {

@@ -54,16 +54,15 @@ namespace Ber
                         sor.Cells[i].Style.BackColor = Color.MistyRose;
                 }
             }
-            if (grid.Rows.Count > 1)
-                grid.Rows[1].Selected = true;
+            Shown += (s, e) => { if (grid.Rows.Count > 1) grid.CurrentCell = grid.Rows[1].Cells[0]; };
         }
 
         void Valaszt(Akcio valasztas)
         {
             if (valasztas == Akcio.Cserel)
             {
-                DataGridViewRow sor = grid.SelectedRows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Tag != null);
-                if (sor == null)
+                DataGridViewRow sor = grid.CurrentRow;
+                if (sor == null || sor.Tag == null)
                 {
                     MsgBox.Figyelmeztetes("Jelölje ki a meglévő elemet, amelyre cserélni kell!", "Figyelem");
                     return;

@@ -22,7 +22,7 @@ namespace Ber
 
         public CegTorzsForm() : base("Cégadatok", null, new TabControl { Dock = DockStyle.Fill })
         {
-            Size = new Size(780, 480);
+            Size = new Size(1000, 480);
             tabControl = (TabControl)Controls[0];
             TabPage alap = new TabPage("Alapadatok"), auto = new TabPage("Cégautóadó");
             tabControl.TabPages.AddRange(new[] { alap, auto });

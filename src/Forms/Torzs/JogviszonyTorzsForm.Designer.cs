@@ -20,8 +20,8 @@ namespace Ber
             FormBorderStyle = FormBorderStyle.FixedSingle;
             ControlBox = false;
             ShowInTaskbar = false;
-            ClientSize = new Size(560, 580);
-            TabControl tabControl = new TabControl { Location = new Point(8, 8), Size = new Size(544, 520) };
+            ClientSize = new Size(560, 556);
+            TabControl tabControl = new TabControl { Location = new Point(8, 8), Size = new Size(544, 500) };
             TabPage alap = new TabPage("Alapadatok"), kedv = new TabPage("Kedvezmények"), szab = new TabPage("Szabadság, távolléti díj");
             tabControl.TabPages.AddRange(new[] { alap, kedv, szab });
 
@@ -103,8 +103,8 @@ namespace Ber
             tavDijVaneListaUserControl.Validating += tavDijVaneListaUserControl_Validating;
 
             Controls.Add(tabControl);
-            Button ment = new Button { Text = "Mentés", Location = new Point(322, 538), Size = new Size(110, 28) };
-            Button megse = new Button { Text = "Mégse", Location = new Point(442, 538), Size = new Size(110, 28) };
+            Button ment = new Button { Text = "Mentés", Location = new Point(322, 516), Size = new Size(110, 28) };
+            Button megse = new Button { Text = "Mégse", Location = new Point(442, 516), Size = new Size(110, 28) };
             ment.Click += (s, e) => Mentes();
             megse.Click += (s, e) => Bezar(DialogResult.Cancel);
             Controls.Add(ment);

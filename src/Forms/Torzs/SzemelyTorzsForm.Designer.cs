@@ -78,8 +78,8 @@ namespace Ber
             Gomb(csat, "Törlés", 266, CsatTorlesButton_Click);
 
             Controls.Add(tabControl);
-            OKButton = Gomb(this, "Mentés", 522, (s, e) => { if (AdatokMentese()) Bezar(DialogResult.OK); });
-            EscGomb = Gomb(this, "Mégse", 652, (s, e) => Bezar(valtozott ? DialogResult.OK : DialogResult.Cancel));
+            OKButton = Gomb(this, "Mentés", 500, (s, e) => { if (AdatokMentese()) Bezar(DialogResult.OK); });
+            EscGomb = Gomb(this, "Mégse", 630, (s, e) => Bezar(valtozott ? DialogResult.OK : DialogResult.Cancel));
             OKButton.Top = EscGomb.Top = 478;
             CtrlEnterGomb = OKButton;
             FoTabControl = tabControl;

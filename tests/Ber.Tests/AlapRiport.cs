@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Ber.Adatbazis;
+
+namespace Ber.Tests
+{
+    static partial class Alap
+    {
+        public static IEnumerable<T> Vezerlok<T>(Control c) where T : Control
+        {
+            return c.Controls.OfType<T>().Concat(c.Controls.Cast<Control>().SelectMany(Vezerlok<T>));
+        }
+
+        /// <summary>
+        /// Hó végi számfejtés a jogviszonyra a honap hónapra, ahogy a "Hó végi számfejtés" listájából az "Új" gomb,
+        /// a kifizetés napja és a Mentés teszi; a mentett számfejtést adja vissza.
+        /// </summary>
+        public static SZAMFEJT HoVegiSzamfejtes(JOGVISZONY j, int honap = 9)
+        {
+            Globalis.AktualisHonapInt = honap;
+            SzamfejtettListaForm lista = new SzamfejtettListaForm(Szamfejtes.Tipus.Alkalmazott, false);
+            lista.Show();
+            Vezerlok<ListaUserControl>(lista).First().KivalasztottAzon = j.JOGAZON.ToString();
+            using (Valaszol(s => "OK"))
+            {
+                Gomb(lista, "Új").PerformClick();
+                SzamfejtesAlkalmazottForm form = Nyitott<SzamfejtesAlkalmazottForm>();
+                Button mentes = Gomb(form, "Mentés");
+                Var(() => mentes.Enabled);
+                Vezerlok<MaskedTextBox>(form).First().Text = Globalis.SzamfejtesiEvInt + "." + (honap + 1).ToString("00") + ".05";
+                mentes.PerformClick();
+                Var(() => form.IsDisposed);
+            }
+            lista.Close();
+            return DB.PellaLorBer.SZAMFEJT.Where(sz => sz.JOGAZON == j.JOGAZON && !sz.HOKOZI).OrderByDescending(sz => sz.SZAMFAZON).First();
+        }
+    
+
+        /// <summary>
+        /// Amíg él: a riport-paraméter ablakot jóváhagyja, a nyomtatási beállításban a PDF-mentést választja (osszefuz:
+        /// egy állományba fűzve), a mentés ablakába a pdf nevet írja.
+        /// </summary>
+        public static IDisposable PdfMentes(string pdf, bool osszefuz = false)
+        {
+            File.Delete(pdf);
+            HashSet<Form> kesz = new HashSet<Form>();
+            Timer t = new Timer { Interval = 10 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Enabled && kesz.Add(x)).ToList())
+                    if (f is RiportParameterForm) Gomb(f, "OK").PerformClick();
+                    else if (f is NyomtatasBeallitasForm)
+                    {
+                        Vezerlok<RadioButton>(f).First(r => r.Text.StartsWith("Mentés PDF")).Checked = true;
+                        foreach (CheckBox c in Vezerlok<CheckBox>(f))
+                            c.Checked = osszefuz && c.Text.StartsWith("Összefűzés");
+                        Gomb(f, "Nyomtatás/Mentés").PerformClick();
+                    }
+                    else if (f.Modal && f.Text == "Save As")
+                    {
+                        Vezerlok<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pdf;
+                        Gomb(f, "Save").PerformClick();
+                    }
+                    else kesz.Remove(f);
+            };
+            t.Start();
+            return t;
+        }
+
+        /// <summary>A riport (vagy a PDF szövege) "mező: érték" sorai; a számok tagolása szóközzel.</summary>
+        public static Dictionary<string, string> Mezok(string szoveg)
+        {
+            Dictionary<string, string> d = new Dictionary<string, string>();
+            foreach (string sor in szoveg.Replace('\u00a0', ' ').Split('\n').Where(x => x.Contains(": ")))
+                d[sor.Substring(0, sor.IndexOf(": ")).Trim()] = sor.Substring(sor.IndexOf(": ") + 2).Trim();
+            return d;
+        }
+
+        public static string PdfSzoveg(string pdf)
+        {
+            Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            return p.StandardOutput.ReadToEnd();
+        }
+    }
+}

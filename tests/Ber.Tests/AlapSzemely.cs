@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Ber;
+using Ber.Adatbazis;
+
+namespace Ber.Tests
+{
+    static partial class Alap
+    {
+        /// <summary>
+        /// Az ügyfél (vazon, új ügyfél esetén a cégtörzs alapértékeivel felveszi) egy személye egy jogviszonnyal, ahogy a személy- és a
+        /// jogviszony-törzs menti egy teljes munkaidős, havibéres, főfoglalkozású alkalmazottnál kedvezmények
+        /// nélkül (2019.01.01-től); az ügyfél lesz az aktuális. A jogviszonyt adja vissza.
+        /// </summary>
+        public static JOGVISZONY Alkalmazott(string vazon, decimal haviBer = 300000, string nev = "Minta")
+        {
+            DateTime most = DateTime.Now, szuletes = new DateTime(1980, 5, 15), belepes = new DateTime(2019, 1, 1);
+            VALLAL v = Ugyfel(vazon, "Teszt " + vazon + " Kft");
+            // A cégtörzs alapértékei: társas vállalkozás, költséghelyek nélkül.
+            v.VTIPUS = Allando.VallalkozasTipusa.Tarsas1;
+            v.KELLKTG = Allando.KoltseghelyTipusa.Nincs1;
+            DB.AktualisVallalatBeallitasa(vazon);
+            SZEMELY sz = new SZEMELY { VAzon = vazon, VEZNEV = nev, UTONEV = "Anna", TITULUS = "", ADOAZON = "8414071236", TAJ = "123456788",
+                SZULIDO = szuletes, SZULHELY = "Budapest", AVEZNEV = "Kovács", AUTONEV = "Mária", NEME = false, ALLAMPOLG = "magyar", Diak = false,
+                IRSZAM = "1111", HELYSEG = "Budapest", KOZTNEV = "Fő", KOZTER = "utca", HAZSZAM = "1", MODDATE = most, MODNEV = Globalis.Felhasznalo.Nev };
+            DB.vallalat.SZEMELY.Add(sz);
+            int alapSzab = Segedeszkoz.SzabadsagSzamitas(szuletes, Allando.FoglalkoztatasJellege.Alkalmazott2);
+            JOGVISZONY j = new JOGVISZONY { EltartottKedvMegosztasMod = Allando.EltartottMegosztasMod.Nincs1, MinimumJarulekAlap = "",
+                MinimumJarulekAlapTagSzocho = Allando.MinJarulekAlapTagSzocho.NincsN,
+                FoglalkozasJellege = Allando.FoglalkoztatasJellege.Alkalmazott2, FOGMOD = Allando.FoglalkoztatasModja.FoFoglalkozas1, BELEPES = belepes,
+                MUNKAKOR = "ügyintéző", FEORSZAM = "4190", HETIMIDO = 40, MUNKATR = Allando.MunkaidoTipus.TeljesT, BERFORM = Allando.BerezesiForma.Ido1,
+                HAVIBER = haviBer, Oraberes = false, ORABER = 0, ALKMINAZON = "20", ELLEVONMOD = Allando.SZJAFizetesModja.IgenI,
+                KTGELSZ = Allando.KoltsegelszamoloasiNyilatkozat.NincsNyil0, MunkaeroPiacraKedv = false, MunkaeroPiacra3GyerKedv = false, VedettKoruKedv = false,
+                SzocSzovetkezetTagja = false, IALAPSZAB = true, ALAPSZAB = alapSzab, SZABGYER = 0, SzabadsagEgyebAranyositando = 0, SZABELEV = 0, SZABEGY = 0,
+                TavolletiDijSzamitasiMod = "", TAVDIJNAP = 0, TAVDIJORA = 0, MODDATE = most, MODNEV = Globalis.Felhasznalo.Nev };
+            j.SZABTENYL = Segedeszkoz.IdoaranyosSzabadsag(j, alapSzab, 0, 0, 0, 0, belepes, null);
+            sz.JOGVISZONY.Add(j);
+            DB.SaveDB(true);
+            return j;
+        }
+
+        /// <summary>
+        /// Amíg él, a program üzenetablakaiban (MsgBox) megnyomja a valasz(szöveg) feliratú gombot; a szövegeket
+        /// az uzenetek listába gyűjti.
+        /// </summary>
+        public static IDisposable Valaszol(Func<string, string> valasz, List<string> uzenetek = null)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == typeof(Form) && f.Visible).ToList())
+                {
+                    string szoveg = string.Join("\n", f.Controls.OfType<Label>().Select(l => l.Text));
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(g => g.Text == valasz(szoveg));
+                    if (b == null) continue;
+                    uzenetek?.Add(szoveg);
+                    b.PerformClick();
+                }
+            };
+            t.Start();
+            return t;
+        }
+    }
+}
