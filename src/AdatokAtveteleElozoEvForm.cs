@@ -111,7 +111,7 @@ namespace Ber
                         }
                         string alakulas = vallalat.ALAKUL.toStringSpecHu(false);
 
-                        int sorIndex = GridView.Rows.Add(1, foglkod, vallalat.VNEV, cim, alakulas, Segedeszkoz.AdoszamFormazasa(vallalat.ADOSZAM));
+                        int sorIndex = GridView.Rows.Add(true, foglkod, vallalat.VNEV, cim, alakulas, Segedeszkoz.AdoszamFormazasa(vallalat.ADOSZAM));
                         // The row keeps the raw company code in Tag; the transfer loop reads it
                         // back from Tag, because the displayed code in the cell is reformatted.
                         GridView.Rows[sorIndex].Tag = vallalat.VAzon;

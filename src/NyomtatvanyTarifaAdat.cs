@@ -45,7 +45,7 @@ namespace Ber
             string utmutatoKsh = "";
             // The industry code is characters 9 to 12 of the KSH number. A shorter number leaves
             // it empty rather than throwing.
-            if (Adatbazis.DB.vallalat.KSHSZAM.Length >= 12)
+            if ((Adatbazis.DB.vallalat.KSHSZAM ?? "").Length >= 12)
                 utmutatoKsh = Adatbazis.DB.vallalat.KSHSZAM.Substring(8, 4);
 
             lap l = new lap();

@@ -94,7 +94,7 @@ namespace Ber
                 MsgBox.Informacio("Az állomány lértehozása sikeresen megtörtént!", "Információ");
                 // The folder is remembered only after a successful write, because a failure jumps
                 // to the catch first.
-                Properties.Settings.Default.UtolsoFileAtvetelUtvonal = eleresiUtTextBox.Text.GetDirectoryNameEx();
+                Properties.Settings.Default.UtolsoFileAtvetelUtvonal = eleresiUtTextBox.Text;
                 Properties.Settings.Default.Save();
             }
             catch (Exception ex)

@@ -66,6 +66,11 @@ namespace Ber
             ossz["TBJ56A_kulfbiztkotjar"] = o(s => s.TBJA56BiztFoglJarulekOsszeg);
             EzerreKerekit(ossz["TBJ56A_kulfbiztkotjar"], ref ossz, "TBJ56A_kulfbiztkotjar_ker");
 
+            // KIVA: its base (personnel payments), allowances and tax (with the in-kind items), in thousands.
+            EzerreKerekit(o(s => s.KIVAAlap), ref ossz, "jarulekalap_jov_K");
+            EzerreKerekit(lista.Sum(s => Szamfejtes.KIVAKedvezmenyOsszege(s)), ref ossz, "KIVA_kedv_K");
+            EzerreKerekit(o(s => (s.KIVAAdoOsszeg ?? 0) + s.KIVAMunkaltatoBerenKivuliOsszeg + s.KIVAMunkaltatoNEMBerenKivuliOsszeg), ref ossz, "KIVA_osszeg_k");
+
             // Social tax allowances by kind.
             ossz["szoch_kedv_anyasagi"] = o(s => s.GyedetKovetoKedvOsszeg);
             ossz["szoch_kedv_anyasagi3gy"] = o(s => s.GyedetKoveto3GYKedvOsszeg);

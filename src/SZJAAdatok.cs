@@ -140,8 +140,8 @@ namespace Ber
             // 1-D 300000 and 2-D 50000 with the rest empty give 350000.
             AdatlapMezoHozzaad("17-D", SzamM17);
 
-            //55-B mező átvétele
-            decimal SzamM55B = kilepo.Mezok["55-B"].toDecimal();
+            // 55: the tax advance withheld, row 65-B of the exit sheet (its 55-B is the membership fee).
+            decimal SzamM55B = kilepo.Mezok["65-B"].toDecimal();
             AdatlapMezoHozzaad("55-D", SzamM55B);
 
             // Each field moves one column to the right on the certificate: exit-sheet A goes to B,

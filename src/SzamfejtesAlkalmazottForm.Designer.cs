@@ -142,7 +142,7 @@ namespace Ber
             LedolgozotIdoreCalcBox.Validated += LedolgozotIdoreCalcBox_Validated;
             elteroBeosztasKulonbozetLabel = Felirat(groupBox2, 1, "-ebből beosztás nélküli időre:");
             elteroBeosztasKulonbozetTextBox = Osszeg(groupBox2, 1);
-            elteroBeosztasKulonbozetTextBox.ReadOnly = true;
+            elteroBeosztasKulonbozetTextBox.ReadOnly = elteroBeosztasKulonbozetTextBox.LehetUres = true;
             tavIdoLabel = Felirat(groupBox2, 2, "- távollét idejére:");
             tavIdoCalcBox = Osszeg(groupBox2, 2);
             tavIdoCalcBox.ReadOnly = true;

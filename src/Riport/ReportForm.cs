@@ -57,7 +57,7 @@ namespace Ber
 
             Cursor = Cursors.WaitCursor;
             RiportNyomtatas rnyom = new RiportNyomtatas(reportViewer.FoRiport, reportViewer.AlRiport, false);
-            nyomtBeallFrm.RiportNyomtatasElkeszit(ref rnyom, System.IO.Path.GetFileName(fileNev), 1);
+            nyomtBeallFrm.RiportNyomtatasElkeszit(ref rnyom, System.IO.Path.GetFileNameWithoutExtension(nyomtBeallFrm.FileNev), 1);
             Cursor = Cursors.Default;
         }
 

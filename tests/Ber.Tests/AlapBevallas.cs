@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using Ber.Adatbazis;
 
@@ -7,31 +9,56 @@ namespace Ber.Tests
 {
     static partial class Alap
     {
-        /// <summary>A jogviszony hó végi számfejtése a hónapra, ahogy a SzamfejtesAlkalmazottForm új számfejtésnél: új sor, Szamol, mentés.</summary>
-        public static SZAMFEJT HoVegiSzamfejtes(JOGVISZONY j, int honap)
+        /// <summary>
+        /// Belép az ügyfélbe, felveszi a (P1 szerinti, 300 000 Ft havibéres) alkalmazottat, számfejti szeptemberre,
+        /// majd a "Havi járulékbevallás '08\'58" menü Bevallás gombjával elkészíti a '08-at és Kilép a cég menüjébe; az állomány nevét adja.
+        /// </summary>
+        public static string Bevallas08(string vazon)
         {
-            Globalis.AktualisHonapInt = honap;
-            SZAMFEJT szDB = new SZAMFEJT { JOGAZON = j.JOGAZON, GyorsVAzon = Globalis.AktualisVAzon };
-            DB.PellaLorBer.AddToSZAMFEJT(szDB);
-            new SzamfejtesAlkalmazott(szDB, (short)honap, false).Szamol();
-            DB.SaveDB();
-            return szDB;
+            Belepes(vazon, "Teszt " + vazon + " Kft");
+            HoVegiSzamfejtes(Alkalmazott(vazon), 9);
+            HaviJarulekbevallasForm form = Menu<HaviJarulekbevallasForm>("Havi járulékbevallás '08\\'58");
+            Gomb(form, "Bevallás").PerformClick();
+            Gomb(form, "Kilép").PerformClick();
+            return Nyomtatvanyfajl("08");
         }
 
-        /// <summary>Az ÁNYK import mappába írt, az aktuális ügyfél és hónap kódú nyomtatványfájl a modell szerint beolvasva.</summary>
-        public static nyomtatvanyok Nyomtatvanyfajl(string kod)
+        /// <summary>Az aktuális ügyfél és hónap kod kódú nyomtatványának helye az ÁNYK import mappában, ahogy a bevallások elnevezik.</summary>
+        public static string Nyomtatvanyfajl(string kod)
         {
-            string f = Path.Combine(new CustomControls.ANYKControl().ImportMappa(), Segedeszkoz.SzamfDatumEv + kod + "_" + Globalis.AktualisHonapInt.ToString("D2")
+            return Path.Combine(new CustomControls.ANYKControl().ImportMappa(), Segedeszkoz.SzamfDatumEv + kod + "_" + Globalis.AktualisHonapInt.ToString("D2")
                 + "_" + DB.vallalat.VAzon.Trim() + "_" + Segedeszkoz.CleanFileName(DB.vallalat.VNEV) + ".xml");
-            using (StreamReader r = new StreamReader(f))
+        }
+
+        /// <summary>A nyomtatványállomány a modell (nyomtatvanyok) szerint beolvasva.</summary>
+        public static nyomtatvanyok Beolvas(string fajl)
+        {
+            using (StreamReader r = new StreamReader(fajl))
                 return (nyomtatvanyok)new XmlSerializer(typeof(nyomtatvanyok)).Deserialize(r);
         }
 
-        /// <summary>Az űrlap (azonosító végződése szerint) mezőjének értéke; null, ha nincs ilyen mező.</summary>
-        public static string Mezo(this nyomtatvanyok ny, string urlap, string eazon)
+        /// <summary>Az első urlap végű azonosítójú lap mezo nevű (első jogviszonyhoz tartozó) mezőjének értéke; null, ha nincs ilyen.</summary>
+        public static string Mezoertek(this nyomtatvanyok ny, string urlap, string mezo)
         {
             return ny.nyomtatvany.Where(n => n.nyomtatvanyinformacio.nyomtatvanyazonosito.EndsWith(urlap)).SelectMany(n => n.mezok ?? new mezo[0])
-                .Where(m => m.eazon == eazon).Select(m => m.Value).FirstOrDefault();
+                .Where(m => m.eazon == mezo + "_0001").Select(m => m.Value).FirstOrDefault();
+        }
+
+        /// <summary>Amíg él, a megnyitás ablakába a fajl nevét írja és megnyitja; közben a ParbeszedZaro nem zár be semmit.</summary>
+        public static IDisposable Megnyitas(string fajl)
+        {
+            zaro?.Stop();
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && x.Text == "Open");
+                if (f == null) return;
+                Vezerlok<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fajl;
+                Gomb(f, "Open").PerformClick();
+            };
+            t.Disposed += (s, e) => zaro?.Start();
+            t.Start();
+            return t;
         }
     }
 }

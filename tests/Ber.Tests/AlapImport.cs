@@ -80,7 +80,7 @@ namespace Ber.Tests
         }
 
         /// <summary>
-        /// Amíg él, a program üzenetablakaiban és az átvétel felugró ablakaiban (juttatások, levonások) megnyomja a
+        /// Amíg él, a program üzenetablakaiban és az átvétel felugró ablakaiban (juttatások, levonások, eltérő törzsadat: ennek a címe a szöveg) megnyomja a
         /// valasz(szöveg) kezdetű gombot, a szövegeket az uzenetek listába gyűjti; közben a ParbeszedZaro nem zár be semmit.
         /// </summary>
         public static IDisposable Felel(Func<string, string> valasz, List<string> uzenetek)
@@ -89,9 +89,10 @@ namespace Ber.Tests
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f.GetType() == typeof(Form) || f is JuttatasAtvetelForm || f is LevonasAtvetelForm)).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f.GetType() == typeof(Form) || f is JuttatasAtvetelForm || f is LevonasAtvetelForm || f is SorOsszehasonlitForm)).ToList())
                 {
                     string szoveg = string.Join("\n", f.Controls.OfType<Label>().Select(l => l.Text));
+                    if (szoveg == "") szoveg = f.Text;
                     Button b = Gomb(f, valasz(szoveg));
                     if (b == null) continue;
                     uzenetek.Add(szoveg);
@@ -123,6 +124,7 @@ namespace Ber.Tests
         /// </summary>
         public static void ElozoEviUgyfel(string vazon, string nev)
         {
+            Adatbazis();
             string ini = Path.Combine(Path.GetTempPath(), "I5elozo.ini");
             File.WriteAllText(ini, "LokalisHasznalat=1\n");
             var adatok = new KozoasApplikaciosAdatok(ini);

@@ -22,7 +22,6 @@ namespace Ber.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
-                    System.IO.File.AppendAllText("/tmp/t2/menu.log", "zar " + f.GetType().Name + "\n"); //TMP
                     Parbeszedek.Add(f.Text + ": " + string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
                     f.Close();
                 }
@@ -33,6 +32,7 @@ namespace Ber.Tests
         /// <summary>Elindítja a főablakot, ahogy Program.Main, és belép az ügyfélbe (üres vazon: csak a főmenü).</summary>
         public static void Belepes(string vazon, string nev)
         {
+            Adatbazis();
             if (vazon != "") Ugyfel(vazon, nev);
             ParbeszedZaro();
             if (Program.foForm == null || Program.foForm.IsDisposed)
@@ -40,13 +40,13 @@ namespace Ber.Tests
                 Program.foForm = new FoForm();
                 Program.foForm.Show();
             }
-            System.IO.File.AppendAllText("/tmp/t2/menu.log", "show\n"); //TMP
             Var(() => Nyitott<UgyfelKivalasztForm>() != null && Nyitott<UgyfelKivalasztForm>().Visible);
-            System.IO.File.AppendAllText("/tmp/t2/menu.log", "valaszto\n"); //TMP
             if (vazon == "") return;
             UgyfelKivalasztForm valaszto = Nyitott<UgyfelKivalasztForm>();
             valaszto.Controls.OfType<ListBox>().First().SelectedValue = vazon;
+            System.IO.File.AppendAllText("/tmp/t2/menu.log", "klikk\n"); //TMP
             Gomb(valaszto, "Belépés").PerformClick();
+            System.IO.File.AppendAllText("/tmp/t2/menu.log", "klikkelt\n"); //TMP
             Var(() => DB.vallalat != null && DB.vallalat.VAzon == vazon && Program.foForm.menuForm != null && Program.foForm.menuForm.Visible);
         }
 

@@ -47,25 +47,29 @@ namespace Ber.Tests
         public static IDisposable PdfMentes(string pdf, bool osszefuz = false)
         {
             File.Delete(pdf);
-            HashSet<Form> kesz = new HashSet<Form>();
+            int proba = 0;
+            bool bent = false;
             Timer t = new Timer { Interval = 10 };
             t.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Enabled && kesz.Add(x)).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Enabled).ToList())
                     if (f is RiportParameterForm) Gomb(f, "OK").PerformClick();
-                    else if (f is NyomtatasBeallitasForm)
+                    else if (f is NyomtatasBeallitasForm && !bent)
                     {
+                        // Ha a mentés ablaka nem jött létre vagy bezárult, harmadszorra a Mégsem, hogy a teszt ne akadjon el.
+                        if (++proba > 3) { Gomb(f, "Mégsem").PerformClick(); continue; }
                         Vezerlok<RadioButton>(f).First(r => r.Text.StartsWith("Mentés PDF")).Checked = true;
                         foreach (CheckBox c in Vezerlok<CheckBox>(f))
                             c.Checked = osszefuz && c.Text.StartsWith("Összefűzés");
-                        Gomb(f, "Nyomtatás/Mentés").PerformClick();
+                        // Az üzenetsorból nyomja meg, hogy a mentés ablaka alatt is járjon ez az időzítő.
+                        bent = true;
+                        f.BeginInvoke((Action)(() => { Gomb(f, "Nyomtatás/Mentés").PerformClick(); bent = false; }));
                     }
                     else if (f.Modal && f.Text == "Save As")
                     {
                         Vezerlok<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pdf;
                         Gomb(f, "Save").PerformClick();
                     }
-                    else kesz.Remove(f);
             };
             t.Start();
             return t;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using Ber;
 using Ber.Adatbazis;
 
@@ -22,8 +21,14 @@ namespace Ber.Tests
             v.VTIPUS = Allando.VallalkozasTipusa.Tarsas1;
             v.KELLKTG = Allando.KoltseghelyTipusa.Nincs1;
             DB.AktualisVallalatBeallitasa(vazon);
-            SZEMELY sz = new SZEMELY { VAzon = vazon, VEZNEV = nev, UTONEV = "Anna", TITULUS = "", ADOAZON = "8414071236", TAJ = "123456788",
-                SZULIDO = szuletes, SZULHELY = "Budapest", AVEZNEV = "Kovács", AUTONEV = "Mária", NEME = false, ALLAMPOLG = "magyar", Diak = false,
+            // Érvényes adóazonosító jel (a születési nappal) és TAJ szám; a sorszámuk a névből, így egy ügyfél két
+            // személyéé különbözik.
+            string ado = Enumerable.Range(0, 1000).Select(i => "841407" + ((nev.Sum(c => c) + i) % 1000).ToString("000"))
+                .Select(a => a + a.Select((c, k) => (c - '0') * (k + 1)).Sum() % 11).First(a => a.Length == 10);
+            string taj = "1" + ado.Substring(2, 7);
+            taj += taj.Select((c, k) => (c - '0') * (k % 2 == 0 ? 3 : 7)).Sum() % 10;
+            SZEMELY sz = new SZEMELY { VAzon = vazon, VEZNEV = nev, UTONEV = "Anna", TITULUS = "", ADOAZON = ado, TAJ = taj,
+                SZULIDO = szuletes, SZULHELY = "Budapest", AVEZNEV = "Kovács", AUTONEV = "Mária", NEME = false, ALLAMPOLG = "348", Diak = false,
                 IRSZAM = "1111", HELYSEG = "Budapest", KOZTNEV = "Fő", KOZTER = "utca", HAZSZAM = "1", MODDATE = most, MODNEV = Globalis.Felhasznalo.Nev };
             DB.vallalat.SZEMELY.Add(sz);
             int alapSzab = Segedeszkoz.SzabadsagSzamitas(szuletes, Allando.FoglalkoztatasJellege.Alkalmazott2);
@@ -43,24 +48,11 @@ namespace Ber.Tests
 
         /// <summary>
         /// Amíg él, a program üzenetablakaiban (MsgBox) megnyomja a valasz(szöveg) feliratú gombot; a szövegeket
-        /// az uzenetek listába gyűjti.
+        /// az uzenetek listába gyűjti (a Felel-lel, amely közben a ParbeszedZaro-t is szünetelteti).
         /// </summary>
         public static IDisposable Valaszol(Func<string, string> valasz, List<string> uzenetek = null)
         {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == typeof(Form) && f.Visible).ToList())
-                {
-                    string szoveg = string.Join("\n", f.Controls.OfType<Label>().Select(l => l.Text));
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(g => g.Text == valasz(szoveg));
-                    if (b == null) continue;
-                    uzenetek?.Add(szoveg);
-                    b.PerformClick();
-                }
-            };
-            t.Start();
-            return t;
+            return Felel(valasz, uzenetek ?? new List<string>());
         }
     }
 }

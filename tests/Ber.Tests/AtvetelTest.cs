@@ -9,28 +9,41 @@ namespace Ber.Tests
 {
     public class AtvetelTest
     {
-        [Fact]
-        public void ElozoEvbolAzUgyfelSzemelyeiJogviszonyaiEsDecemberiSzamfejteseAtjonnek()
+        /// <summary>
+        /// Az "Átvétel az előző évi programból" képernyőn a felkínált ügyfél céges törzsadatainak és számfejtési adatainak
+        /// átvétele; a program üzeneteit és az átvételi riport sorait adja vissza.
+        /// </summary>
+        static List<string> Atvesz(List<string> riport)
         {
-            // Az előző évi ügyfelek közül csak a 0-val kezdődő kódúak vehetők át.
-            Alap.ElozoEviUgyfel("0I51", "Előző Év Kft");
-            Alap.Belepes("", "");
-            List<string> uzenetek = new List<string>(), riport;
+            var uzenetek = new List<string>();
             using (Alap.Felel(s => s.StartsWith("Ha a törzsadatok átvételét jelölte") ? "Igen" : "OK", uzenetek))
             {
                 var f = Alap.Menu<AdatokAtveteleElozoEvForm>("Átvétel az előző évi programból");
                 DataGridView cegek = Alap.Mezo<DataGridView>(f, "GridView");
                 Assert.True(Alap.Var(() => cegek.Rows.Count > 0));
+                // Az előző évi ügyfelek közül csak a 0-val kezdődő kódúak vehetők át.
                 Assert.Equal(new object[] { "0I51" }, cegek.Rows.Cast<DataGridViewRow>().Select(r => r.Tag));
                 Alap.Mezo<CheckBox>(f, "cegTorzsadatChBox").Checked = true;
                 Alap.Mezo<CheckBox>(f, "SzamfejtesAdatokChBox").Checked = true;
                 Alap.Gomb(f, "OK").PerformClick();
-                riport = Alap.Mezo<DataGridView>(f, "HibaGridView").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToList();
+                riport.AddRange(Alap.Mezo<DataGridView>(f, "HibaGridView").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
                 Alap.Gomb(f, "Kilépés").PerformClick();
             }
-            Assert.Contains(uzenetek, u => u.StartsWith("Az átvétel befejeződött"));
+            return uzenetek;
+        }
+
+        [Fact]
+        public void ElozoEvbolAzUgyfelSzemelyeiJogviszonyaiEsDecemberiSzamfejteseAtjonnek()
+        {
+            Alap.ElozoEviUgyfel("0I51", "Előző Év Kft");
+            Alap.Belepes("", "");
+            List<string> riport = new List<string>(), ujra = new List<string>();
+            Assert.Contains(Atvesz(riport), u => u.StartsWith("Az átvétel befejeződött"));
             // Az idei törzsben nem létező bérpótlék hivatkozása törlődik, és a riport megmondja.
             Assert.Contains(riport, u => u.Contains("Előző Elek1") && u.Contains("951"));
+            // Másodszor a cég már létezik: a riport jelzi, és semmi sem duplázódik.
+            Atvesz(ujra);
+            Assert.Contains(ujra, u => u.StartsWith("A(z) 0I51 kódú cég átvétele nem lehetséges, mert van már"));
 
             DB.AdatbazisContextReset(ref DB.PellaLorBer, false);
             VALLAL v = DB.PellaLorBer.VALLAL.Single(x => x.VAzon == "0I51");

@@ -1,4 +1,7 @@
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
 using Ber.Adatbazis;
 using Xunit;
 
@@ -13,18 +16,181 @@ namespace Ber.Tests
         [Fact]
         public void HaviJarulekbevallas08AzAnykMappaba()
         {
-            Alap.Belepes("D3001", "Teszt D3001 Kft");
-            Alap.HoVegiSzamfejtes(Alap.Alkalmazott("D3001"), 9);
-            Program.foForm.MenuKivalasztas("Havi járulékbevallás '08\\'58", 0, true);
-            HaviJarulekbevallasForm form = Alap.Nyitott<HaviJarulekbevallasForm>();
+            nyomtatvanyok ny = Alap.Beolvas(Alap.Bevallas08("D3001"));
+            string adoazon = DB.vallalat.SZEMELY.Single().ADOAZON;
+            Alap.Kilepes();
+            Assert.Equal(new[] { "45000", "25500", "30000", "58500", "45", "59" }, new[] { "osszevont_levont_adoeloleg", "egbizt_munkjar_osszeg_osszesen",
+                "nyugdijjarulek_adonem_osszesen", "szocho_ado_osseg_osszesen", "mgszam_levont_SZJA_ossz_ezer", "szocho_ado_osseg_osszesen_ezer" }.Select(m => ny.Mezoertek("08A", m)));
+            Assert.Equal(new[] { adoazon, "45000", "30000", "12000", "9000", "4500", "58500" }, new[] { "szemely_adoazon_jel", "tenyleges_levont_adoeloleg",
+                "nyugdijjarulek_osszege_09", "term_egbizt_jar_befiz_osszeg_09", "penzbeli_egbizt_jar_befiz_osszeg_09", "munkaerpiaci_jar_osszeg", "szocho_osszeg" }
+                .Select(m => ny.Mezoertek("08M", m)));
+        }
+
+        /// <summary>
+        /// Ugyanott TBJ 56/A szerinti (külföldi) foglalkoztatónál a '08INT készül el: a cég lapján a szociális hozzájárulási adó
+        /// és a foglalkoztatói járulék összesen, a személy lapján ugyanezek, a számfejtés szerint.
+        /// </summary>
+        [Fact]
+        public void HaviJarulekbevallas08INTKulfoldiFoglalkoztatonak()
+        {
+            Alap.Belepes("D3007", "Teszt D3007 Kft");
+            JOGVISZONY j = Alap.Alkalmazott("D3007");
+            DB.vallalat.TBj56ATipus = Allando.Tbj56A.KulfoldiCeg1;
+            SZAMFEJT sz = Alap.HoVegiSzamfejtes(j, 9);
+            HaviJarulekbevallasForm form = Alap.Menu<HaviJarulekbevallasForm>("Havi járulékbevallás '08\\'58");
             Alap.Gomb(form, "Bevallás").PerformClick();
-            nyomtatvanyok ny = Alap.Nyomtatvanyfajl("08");
+            nyomtatvanyok ny = Alap.Beolvas(Alap.Nyomtatvanyfajl("08INT"));
+            Alap.Kilepes();
+            string szocho = sz.SzocHoOsszeg.ToString("0"), jarulek = (sz.TBJA56BiztFoglJarulekOsszeg ?? 0).ToString("0");
+            Assert.NotEqual("0", jarulek);
+            Assert.Equal(new[] { "58500", jarulek, szocho, jarulek }, new[] { ny.Mezoertek("08INTA", "szocho_ado_ossz"), ny.Mezoertek("08INTA", "TBJ56AJarulek1_ossz"),
+                ny.Mezoertek("08INTM", "szocho_ado_osszeg"), ny.Mezoertek("08INTM", "TBJ56AJarulek_osszeg") });
+        }
+
+        /// <summary>
+        /// Menü "Átvétel '08-as nyomtatványból": a program '08-a (a tavalyi program kiadásaként, 18-as lapazonosítókkal)
+        /// Tallózással megnyitva, az Átvétel új ügyfelet hoz létre a cég nevével és az alkalmazott törzsadataival.
+        /// </summary>
+        [Fact]
+        public void AtvetelA08asNyomtatvanybolUjUgyfel()
+        {
+            nyomtatvanyok ny = Alap.Beolvas(Alap.Bevallas08("D3002"));
+            SZEMELY eredeti = DB.vallalat.SZEMELY.Single();
+            foreach (nyomtatvany n in ny.nyomtatvany)
+                n.nyomtatvanyinformacio.nyomtatvanyazonosito = "18" + n.nyomtatvanyinformacio.nyomtatvanyazonosito.Substring(2);
+            string fajl = Path.Combine(Path.GetTempPath(), "D3002_1808.xml");
+            using (StreamWriter w = new StreamWriter(fajl))
+                new XmlSerializer(typeof(nyomtatvanyok)).Serialize(w, ny);
+            Program.foForm.MenuKivalasztas("Új ügyfél/hónap választás", 0, true);
+            AdatokAtveteleFilebolForm form = Alap.Menu<AdatokAtveteleFilebolForm>("Átvétel '08-as nyomtatványból");
+            using (Alap.Megnyitas(fajl))
+                Alap.Gomb(form, "Tallózás").PerformClick();
+            Alap.Vezerlok<TextBox>(form).First().Text = "D3002U";
+            Alap.Gomb(form, "Átvétel").PerformClick();
             Alap.Kilepes();
 
-            Assert.Equal(new[] { "45000", "25500", "30000", "58500", "45", "59" }, new[] { "osszevont_levont_adoeloleg", "egbizt_munkjar_osszeg_osszesen",
-                "nyugdijjarulek_adonem_osszesen", "szocho_ado_osseg_osszesen", "mgszam_levont_SZJA_ossz_ezer", "szocho_ado_osseg_osszesen_ezer" }.Select(m => ny.Mezo("08A", m + "_0001")));
-            Assert.Equal(new[] { "8414071236", "45000", "30000", "12000", "9000", "4500" }, new[] { "szemely_adoazon_jel", "tenyleges_levont_adoeloleg",
-                "nyugdijjarulek_osszege_09", "term_egbizt_jar_befiz_osszeg_09", "penzbeli_egbizt_jar_befiz_osszeg_09", "munkaerpiaci_jar_osszeg" }.Select(m => ny.Mezo("08M", m + "_0001")));
+            VALLAL v = DB.PellaLorBer.VALLAL.First(x => x.VAzon == "D3002U");
+            SZEMELY sz = v.SZEMELY.Single();
+            Assert.Equal(new object[] { "Teszt D3002 Kft", "Minta Anna", eredeti.ADOAZON, eredeti.TAJ, "Kovács Mária", eredeti.SZULIDO },
+                new object[] { v.VNEV, sz.VEZNEV + " " + sz.UTONEV, sz.ADOAZON, sz.TAJ, sz.AVEZNEV + " " + sz.AUTONEV, sz.SZULIDO });
+        }
+
+        /// <summary>
+        /// A bevallási keret képernyői (menü "KIVA", "Bejelentés iskolaszöv.", "'53 bevallás"), Bevallás: a KIVA-s cég szeptemberi
+        /// 300 000 Ft-os bére a III. negyedéves KIVA alapjában és 13 %-os adójában, a hónapban belépett iskolaszövetkezeti tag
+        /// a T1044D bejelentésben, a kiválasztott személy a '53 fejlécében.
+        /// </summary>
+        [Fact]
+        public void KIVAT1044DEs53ABevallasiKeretbol()
+        {
+            Alap.Belepes("D3003", "Teszt D3003 Kft");
+            JOGVISZONY j = Alap.Alkalmazott("D3003");
+            DB.vallalat.AdofizetesModja = int.Parse(Allando.AdofizetesModja.KIVA5);
+            JOGVISZONY tag = Alap.Alkalmazott("D3003", 100000, "Tanuló");
+            tag.ISKSZOVTAG = true;
+            tag.BELEPES = new System.DateTime(2019, 9, 2);
+            DB.SaveDB();
+            Alap.HoVegiSzamfejtes(j, 9);
+            Alap.Gomb(Alap.Menu<KIVABevallasForm>("KIVA"), "Bevallás").PerformClick();
+            nyomtatvanyok kiva = Alap.Beolvas(Alap.Nyomtatvanyfajl("KIVA"));
+            Alap.Gomb(Alap.Menu<T44DBevallasForm>("Bejelentés iskolaszöv."), "Bevallás").PerformClick();
+            nyomtatvanyok t44 = Alap.Beolvas(Alap.Nyomtatvanyfajl("T1044D"));
+            Alap.Gomb(Alap.Menu<SZJAN53Form>("'53 bevallás"), "Bevallás").PerformClick();
+            nyomtatvanyok n53 = Alap.Beolvas(Alap.Nyomtatvanyfajl("53"));
+            Alap.Kilepes();
+
+            Assert.Equal(new[] { "X", "300", "300", "39" }, new[] { "negyedeves", "KIVA_alap_teljes", "KIVA_alap", "KIVA_osszeg" }.Select(m => kiva.Mezoertek("KIVA", m)));
+            Assert.Equal(new[] { "1", "Tanuló Anna", "20190902" }, new[] { "potlapszam", "szemely_neve", "belepes" }.Select(m => t44.Mezoertek("T1044D", m)));
+            Assert.Equal("Minta Anna", n53.nyomtatvany.Single().nyomtatvanyinformacio.Item.nev);
+        }
+
+        /// <summary>
+        /// Menü "SZJA adatlapok", "Új adatok átvétele": a számfejtett alkalmazott éves SZJA adatlapja (1. sor: 300 000 Ft bér,
+        /// 55. sor: 45 000 Ft levont adóelőleg, így a levont és a fizetendő adó különbsége 0), és az M30 igazolása ("M30 igazolás");
+        /// utána a "K37 adatszolgáltatás" Bevallása a cég lapján egy magánszemélyt, a személyes lapon az adóazonosítóját írja, a munkáltatói
+        /// adómegállapításra jelölt adatlappal az "M29 adatszolgáltatás" a személy lapját.
+        /// </summary>
+        [Fact]
+        public void SZJAAdatlapK37EsM29()
+        {
+            Alap.Belepes("D3004", "Teszt D3004 Kft");
+            SZEMELY sz = Alap.Alkalmazott("D3004").SZEMELY;
+            Alap.HoVegiSzamfejtes(sz.JOGVISZONY.First(), 9);
+            SZJAAdatSzListaForm lista = Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok");
+            Alap.Gomb(lista, "Új adatok átvétele").PerformClick();
+            Alap.Gomb(Alap.Menu<SZJAK37AdatszolgForm>("K37 adatszolgáltatás"), "Bevallás").PerformClick();
+            nyomtatvanyok k37 = Alap.Beolvas(Alap.Nyomtatvanyfajl("K37"));
+            sz.SzemelySZJAAdat.First().MunkaltatoiElszamolas = true;
+            DB.SaveDB();
+            Alap.Gomb(Alap.Menu<SZJAM29Form>("M29 adatszolgáltatás"), "Bevallás").PerformClick();
+            nyomtatvanyok m29 = Alap.Beolvas(Alap.Nyomtatvanyfajl("M29"));
+            SZJAM30IgazolasRiport m30 = new SZJAM30IgazolasRiport(sz, true);
+            m30.Letrehoz();
+            Alap.Kilepes();
+
+            Assert.Equal(new decimal?[] { 300000, 45000, 45000, 0 }, new[] { "1-D", "55-D", "652-B", "653-B" }.Select(c => sz.SZJAAdatlapAdat.First(a => a.Cimke == c).SzamErtek));
+            Assert.Contains(sz.ADOAZON, m30.Mezok["FEJLEC"]);
+            Assert.Matches(@"55\.Levont adóelőleg összege\s+45\s000", m30.Mezok["M30_I"]);
+            Assert.Equal(new[] { "1", sz.ADOAZON, sz.ADOAZON }, new[] { k37.Mezoertek("K37A", "maganszemelyek_szama"), k37.Mezoertek("K37M", "adoazonosito_jel"),
+                m29.nyomtatvany.Single(n => n.nyomtatvanyinformacio.nyomtatvanyazonosito.EndsWith("M29M")).nyomtatvanyinformacio.Item.adoazonosito });
+        }
+
+        /// <summary>
+        /// Menü "Tarifa adatszolgáltatás", Bevallás: a májusban teljes hónapra számfejtett teljes munkaidős szellemi
+        /// alkalmazott egy adatsora a tarifa-állományban, a szakágazat a cég KSH számából.
+        /// </summary>
+        [Fact]
+        public void TarifaAdatszolgaltatasAMajusiBerekbol()
+        {
+            Alap.Belepes("D3005", "Teszt D3005 Kft");
+            Alap.HoVegiSzamfejtes(Alap.Alkalmazott("D3005"), 5);
+            DB.vallalat.KSHSZAM = "12345678692011301";
+            Alap.Gomb(Alap.Menu<TarifaAdatszolgaltatasForm>("Tarifa adatszolgáltatás"), "Bevallás").PerformClick();
+            Tarifa.tarifa_2008 t;
+            using (StreamReader r = new StreamReader(Alap.Nyomtatvanyfajl("Tarifa"), System.Text.Encoding.GetEncoding(1250)))
+                t = (Tarifa.tarifa_2008)new XmlSerializer(typeof(Tarifa.tarifa_2008)).Deserialize(r);
+            Alap.Kilepes();
+            Assert.Single(t.borito.adatlap.Single().adatsor);
+            Assert.Equal("6920", t.borito.adatlap.Single().data.Single(f => f.name == "Szakagazat").Value);
+        }
+
+        /// <summary>
+        /// Menü "Jövedelemigazolás táppénzhez" (alkalmazottak), a jogviszonyra táppénz, Bevallás: a foglalkoztatói igazolás
+        /// a biztosított adataival, a jogviszony kezdetével és heti munkaidejével, a pótlapon a szerződés szerinti (T módszerű távolléti díjból számolt) havi jövedelemmel.
+        /// </summary>
+        [Fact]
+        public void TappenzhezJovedelemigazolas()
+        {
+            Alap.Belepes("D3006", "Teszt D3006 Kft");
+            JOGVISZONY j = Alap.Alkalmazott("D3006");
+            SZEMELY sz = j.SZEMELY;
+            j.TavolletiDijSzamitasiMod = Allando.TavolletiDijSzamMod.TModszerT;
+            Alap.HoVegiSzamfejtes(j, 9);
+            Program.foForm.MenuKivalasztas("Jövedelemigazolás táppénzhez", (int)Szamfejtes.Tipus.Alkalmazott, true);
+            Alap.Gomb(Alap.Nyitott<TappenzIgazolasForm>(), "Bevallás").PerformClick();
+            nyomtatvanyok ny = Alap.Beolvas(Alap.Nyomtatvanyfajl("OEP"));
+            Alap.Kilepes();
+            Assert.Equal(new[] { Allando.OEPIgazolasTipus.Tappenz, "Minta Anna", sz.TAJ, sz.ADOAZON, "20190101", "40", "300000" }, new[] { "ellatas_tipus", "teljes_nev", "taj",
+                "adoazonosito", "bizt_jogv_kezdet", "heti_munkaora", "szerzodeses_jovedelem" }.Select(m => ny.Mezoertek("fogl_ig", m)));
+        }
+
+        /// <summary>
+        /// EKHO-t választó alkalmazott szeptemberi bére az "EKHO igazolás" képernyő igazolásán (ahogy a Nyomtat gombja a
+        /// kiválasztott személyre készíti): 60 millió forintos EKHO-határnál a jogosultsági hónap, az EKHO-s bevétel és a magánszemélyt terhelő 15 %.
+        /// </summary>
+        [Fact]
+        public void EKHOIgazolasAzEKHOsBerrol()
+        {
+            Alap.Belepes("D3008", "Teszt D3008 Kft");
+            JOGVISZONY j = Alap.Alkalmazott("D3008");
+            j.EKHOValasztasa = true;
+            j.FEORSZAM = "2722";
+            j.SZEMELY.EKHOMaximum = 60000000;
+            SZAMFEJT sz = Alap.HoVegiSzamfejtes(j, 9);
+            EKHOIgazolas ig = new EKHOIgazolas(new System.Collections.Generic.List<int> { j.JOGAZON }, new System.Collections.Generic.List<int> { j.SZEMELY.SZEMELYAZ }, true);
+            ig.AdatForras();
+            Alap.Kilepes();
+            Assert.Equal(new decimal[] { 1, 300000, 45000 }, new[] { ig.JogosultsagiHonapol, ig.Bevetel_3_1, ig.EKHO15Szaz_3_1 });
         }
     }
 }

@@ -25,6 +25,7 @@ namespace Ber.Tests
             List<string> hibak = new List<string>();
             Alap.Belepes("", "");
             Bejar("Ügyfél, év kiválasztása", "FoMenuMegjelintese", hibak);
+            System.IO.File.AppendAllText("/tmp/t2/menu.log", "belep " + string.Join(",", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name)) + "\n"); //TMP
             Alap.Belepes("S20001", "Teszt Menü Kft");
             Bejar("Új ügyfél/hónap választás", "CegesMenuMegjelenitese", hibak);
             Program.foForm.MenuKivalasztas("Új ügyfél/hónap választás", 0, true);
@@ -35,7 +36,9 @@ namespace Ber.Tests
         static void Bejar(string elsoPont, string menuVissza, List<string> hibak)
         {
             Func<bool> menuban = () => Program.foForm.menuForm != null && Program.foForm.menuForm.Visible && Program.foForm.menuForm.menuTreeView.Nodes[0].Text == elsoPont;
-            Assert.True(Alap.Var(menuban));
+            System.IO.File.AppendAllText("/tmp/t2/menu.log", System.Diagnostics.Process.GetCurrentProcess().Id + " " + "bejar\n"); //TMP
+            if (!Alap.Var(menuban)) { hibak.Add(elsoPont + ": nincs meg a menü " + string.Join(",", Program.foForm.MdiChildren.Where(f => f.Visible).Select(f => f.GetType().Name)) + " " + string.Join(" | ", Alap.Parbeszedek)); return; }
+            System.IO.File.AppendAllText("/tmp/t2/menu.log", System.Diagnostics.Process.GetCurrentProcess().Id + " " + "menuban\n"); //TMP
             List<TreeNode> pontok = new List<TreeNode>();
             Action<TreeNodeCollection> gyujt = null;
             gyujt = n => { foreach (TreeNode t in n) { if (t.Nodes.Count == 0) pontok.Add(t); else gyujt(t.Nodes); } };
@@ -43,14 +46,16 @@ namespace Ber.Tests
             foreach (TreeNode p in pontok.Where(p => !kihagyott.ContainsKey(p.Text)))
             {
                 string nev = p.FullPath;
-                System.IO.File.AppendAllText("/tmp/t2/menu.log", DateTime.Now.ToString("HH:mm:ss ") + nev + "\n"); //TMP
+                System.IO.File.AppendAllText("/tmp/t2/menu.log", System.Diagnostics.Process.GetCurrentProcess().Id + " " + DateTime.Now.ToString("HH:mm:ss ") + nev + "\n"); //TMP
                 Alap.Parbeszedek.Clear();
                 OsForm kepernyo = null;
                 try
                 {
-                    Program.foForm.MenuKivalasztas(p.Text, (int)p.Tag, p.ForeColor != System.Drawing.SystemColors.GrayText);
+                    // as the click does: after it, through the message loop
+                    Program.foForm.BeginInvoke((Action)(() => Program.foForm.MenuKivalasztas(p.Text, (int)p.Tag, p.ForeColor != System.Drawing.SystemColors.GrayText)));
                     if (p.ForeColor == System.Drawing.SystemColors.GrayText)
                     {
+                        Alap.Var(() => false, 1);
                         if (!menuban()) hibak.Add(nev + ": a tiltott pont elhagyta a menüt");
                         continue;
                     }

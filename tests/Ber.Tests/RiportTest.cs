@@ -10,12 +10,16 @@ namespace Ber.Tests
     /// <summary>Riportok egy hónap (szeptember) számfejtése után: 300 000 Ft havibér.</summary>
     public class RiportTest
     {
-        static string Pdf(string nev) { return Path.Combine(Path.GetTempPath(), nev + ".pdf"); }
+        static string Pdf(string nev) { return Path.Combine(Path.GetTempPath(), nev + "_" + System.Diagnostics.Process.GetCurrentProcess().Id + ".pdf"); }
 
-        /// <summary>Egy alkalmazott szeptemberi számfejtéssel; belép az ügyfélbe a szeptemberi hónapra.</summary>
-        static void Ugyfel(string vazon)
+        /// <summary>Egy alkalmazott (előtte: a jogviszony kiegészítése) szeptemberi számfejtéssel; belép az ügyfélbe a szeptemberi hónapra.</summary>
+        static void Ugyfel(string vazon, System.Action<JOGVISZONY> elotte = null)
         {
-            Alap.HoVegiSzamfejtes(Alap.Alkalmazott(vazon));
+            JOGVISZONY j = Alap.Alkalmazott(vazon);
+            elotte?.Invoke(j);
+            Alap.HoVegiSzamfejtes(j);
+            // Egy elakadt teszt után is a főmenüből indul.
+            if (Program.foForm != null && !Program.foForm.IsDisposed) Alap.Kilepes();
             Alap.Belepes(vazon, "");
             Globalis.AktualisHonapInt = 9;
             Alap.Parbeszedek.Clear();
@@ -33,23 +37,153 @@ namespace Ber.Tests
             return Alap.Vezerlok<TextBoxBase>(c).Single().Text;
         }
 
-        /// <summary>Járulékigazolás menü: az igazolás a hónap járulékaival, és PDF-be mentve ugyanezekkel.</summary>
+        /// <summary>
+        /// A menüpont (kod: a menü kódja, alapból a fáé) képernyőjén a gomb riportja (ReportForm vagy RTF): a szövegét adja,
+        /// előtte a riporttal a kozben lépést teszi, majd bezárja, és a képernyő visszatér a menübe.
+        /// </summary>
+        static string Riport(string menu, string gomb, int? kod = null, System.Action<Form> kozben = null)
+        {
+            System.Func<TreeNodeCollection, TreeNode> keres = null;
+            keres = ns => ns.Cast<TreeNode>().Select(n => n.Text == menu ? n : keres(n.Nodes)).FirstOrDefault(n => n != null);
+            Program.foForm.MenuKivalasztas(menu, kod ?? (int)keres(Program.foForm.menuForm.menuTreeView.Nodes).Tag, true);
+            RiportValasztoForm k = Kepernyo<RiportValasztoForm>();
+            Alap.Gomb(k, gomb).PerformClick();
+            Form r = null;
+            Assert.True(Alap.Var(() => (r = Program.foForm.MdiChildren.FirstOrDefault(f => f.Visible && (f is ReportForm || f is RTFRiportForm))) != null), menu + " " + string.Join(" | ", Alap.Parbeszedek));
+            string s = Szoveg(r);
+            kozben?.Invoke(r);
+            r.Close();
+            k.EscGomb.PerformClick();
+            return s;
+        }
+
+        static void Mezok(string[] mezok, string[] vart, string szoveg)
+        {
+            Dictionary<string, string> d = Alap.Mezok(szoveg);
+            Assert.Equal(vart, mezok.Select(m => d.ContainsKey(m) ? d[m] : m + "?"));
+        }
+
+        /// <summary>
+        /// A riportválasztó képernyők riportjai a hónap adataival: járulékigazolás (PDF-be mentve is), tételes lista,
+        /// TB létszám, egyéb kifizetések igazolása.
+        /// </summary>
         [Fact]
-        public void JarulekIgazolasKepernyonEsPdfben()
+        public void KepernyokRiportjaiAHonapAdataival()
         {
             Ugyfel("M40011");
-            Program.foForm.MenuKivalasztas("Járulékigazolás", (int)Szamfejtes.Tipus.Alkalmazott, true);
-            Alap.Gomb(Kepernyo<JarulekIgazolasForm>(), "Igazolás").PerformClick();
-            ReportForm r = Kepernyo<ReportForm>();
-            string[] mezok = { "SzemelyNev", "NyugAlap", "NyugJar", "EgbiztAlap", "MunkaeroPiaciJar", "Szochj_KIVAAlap" };
-            string[] vart = { "Minta Anna", "300 000", "30 000", "300 000", "4 500", "300 000" };
-            Dictionary<string, string> kep = Alap.Mezok(Szoveg(r));
-            Assert.Equal(vart, mezok.Select(m => kep.ContainsKey(m) ? kep[m] : m + "?"));
-            using (Alap.PdfMentes(Pdf("M40011")))
-                Alap.Gomb(r, "Nyomtat").PerformClick();
-            Dictionary<string, string> pdf = Alap.Mezok(Alap.PdfSzoveg(Pdf("M40011")));
-            Assert.Equal(vart, mezok.Select(m => pdf.ContainsKey(m) ? pdf[m] : m + "?"));
+            string[] mezok = { "SzemelyNev", "NyugAlap", "NyugJar", "CsKedvNyugJar", "EgbiztAlap", "TermEgbiztJar", "PenzEgbiztJar", "CsKEdvPenzEgbiztJar", "MunkaeroPiaciJar", "Szochj_KIVAAlap" };
+            string[] vart = { "Minta Anna", "300 000", "30 000", "0", "300 000", "12 000", "9 000", "0", "4 500", "300 000" };
+            Mezok(mezok, vart, Riport("Járulékigazolás", "Igazolás", (int)Szamfejtes.Tipus.Alkalmazott, r =>
+            {
+                using (Alap.PdfMentes(Pdf("M40011")))
+                    Alap.Gomb(r, "Nyomtat").PerformClick();
+            }));
+            Assert.True(File.Exists(Pdf("M40011")), string.Join(" | ", Alap.Parbeszedek));
+            Mezok(mezok, vart, Alap.PdfSzoveg(Pdf("M40011")));
+
+            string[] teteles = Riport("Tételes lista", "Lista").Split('\n').Select(x => string.Join("|", x.Split('|').Select(c => c.Trim()))).ToArray();
+            Assert.Subset(new HashSet<string>(teteles), new HashSet<string> { "8414075053|Minta Anna|Bruttó alapbér|300000|",
+                "8414075053|Minta Anna|Szocho adó|58500|", "8414075053|Minta Anna|Nettó bér/jövedelem|199500|" });
+            Assert.Contains("5. A kifizetőhely létszáma összesen                        | 1", Riport("TB kifizetőhelyi elszámolás", "Létszám"));
+            string egyeb = Riport("Kilépők igazolásai", "Egyéb kifizetések", (int)Szamfejtes.Tipus.Alkalmazott);
+            Assert.Contains("Összes levont SZJA előleg        | 45000", egyeb);
+            Assert.Contains("Egészségbiztosítási járulék      | 21000", egyeb);
             Alap.Kilepes();
+        }
+
+        /// <summary>Lista szoc.ho.adóról menü a paraméterablakon át: a hónap adóalapja és adója a képernyőn és PDF-ben.</summary>
+        [Fact]
+        public void SzochoListaKepernyonEsPdfben()
+        {
+            Ugyfel("M40012");
+            string kep;
+            using (Alap.PdfMentes(Pdf("M40012")))
+            {
+                Program.foForm.MenuKivalasztas("Lista szoc.ho.adóról és kedvezményről", 0, true);
+                ReportForm r = Kepernyo<ReportForm>();
+                kep = Szoveg(r);
+                Alap.Gomb(r, "Nyomtat").PerformClick();
+            }
+            string[] mezok = { "Idoszak", "SzemelyNev", "Adoalap", "KedvNemErintettAlap", "FizetendoAdo" };
+            string[] vart = { "2019. 09. hó", "Minta Anna", "300000", "300000", "58500" };
+            Mezok(mezok, vart, kep);
+            Mezok(mezok, vart, Alap.PdfSzoveg(Pdf("M40012")));
+            Alap.Kilepes();
+        }
+
+        /// <summary>Az RTF riportok a hónap adataival kitöltve: bérstatisztika, kilépő adatlap, TB kifizetőhelyi elszámolás.</summary>
+        [Fact]
+        public void RtfRiportokKitoltve()
+        {
+            Ugyfel("M40013");
+            System.Func<string, HashSet<string>> sorok = t => new HashSet<string>(t.Replace('\u00a0', ' ').Split('\n'));
+            // Bérstatisztika: 1.2 teljes munkaidős (létszám, bér), 2.2 a hónap órái; adatlap: 65. sor SZJA, IV/9. szeptember.
+            Assert.Subset(sorok(Riport("Bérstatisztika", "Bérstatisztika")), new HashSet<string> { "Időszak:\t2019. 09", "1.2.\t1\t300 000\t0\t0", "2.2.\t168" });
+            Assert.Subset(sorok(Riport("Kilépők igazolásai", "Kilépő adatlap", (int)Szamfejtes.Tipus.Alkalmazott)), new HashSet<string> { "65.\t\t45 000\t\t\t", "IV/9.\t300 000\t51 000\t\t51 000" });
+            Assert.Subset(sorok(Riport("TB kifizetőhelyi elszámolás", "Elszámolás")), new HashSet<string> { "Összesen (E22):\t0", "Egyenleg (E30):\t0" });
+            Alap.Kilepes();
+        }
+
+        /// <summary>Letiltás (bírósági végzés) a jogviszonyon: a részletezett levonás a hónap levonásával, tartozásigazolás és MIL lap a végzéssel.</summary>
+        [Fact]
+        public void LevonasRiportjai()
+        {
+            Ugyfel("M40015", j =>
+            {
+                Levonas l = new Levonas { LEVAZON = 9015, LEVNEV = "Letiltás", BRUNET = "N", BIRVEGZ = true, MILLAPRA = true, ADOACSOKK = false, KIFKORLAT = false, VAzon = "M40015" };
+                JOGLEVON jl = new JOGLEVON { Levonas = l, LEVHAT = "1.Pk.123/2019", LEVFT = 10000, Sorrend = 1000, JutalekJogosult = "Végrehajtó", MODDATE = System.DateTime.Now };
+                jl.JOGLevonasReszlet.Add(new JOGLevonasReszlet { Sorszam = 1, Megnevezes = "Tőke", OsszesLevonandoOsszeg = 100000, Jogosult = "Hitelező" });
+                j.JOGLEVON.Add(jl);
+                DB.SaveDB();
+            });
+            Mezok(new[] { "Megnevezes", "OsszesLevonando", "OsszesLevont", "Hatralek", "Ho09" }, new[] { "Tőke", "100000", "10000", "90000", "10000" },
+                Riport("Lista a részletezett levonásokról", "Részletezés"));
+            foreach (string gomb in new[] { "Tartozásigazolás", "MIL lap" })
+            {
+                string t = Riport("Kilépők igazolásai", gomb, (int)Szamfejtes.Tipus.Alkalmazott);
+                Assert.Contains("1.Pk.123/2019 | Letiltás, Végrehajtó", t);
+                Assert.Contains("A foglalkoztatott bérét terhelő tartozások: 1 db", t);
+            }
+            Alap.Kilepes();
+        }
+
+        /// <summary>Hozott kilépő adatlap: az előző munkahely nyugdíjjáruléka (X: az igazolásra kerül) a járulékigazoláson is.</summary>
+        [Fact]
+        public void HozottKilepoAdatlapAJarulekIgazolason()
+        {
+            Ugyfel("M40016");
+            Program.foForm.MenuKivalasztas("Hozott kilépő adatlap", 0, true);
+            HozottKilepoAdatlapForm h = Kepernyo<HozottKilepoAdatlapForm>();
+            Alap.Vezerlok<TabControl>(h).First().SelectedIndex = 1;
+            ((CalcBox)h.Controls.Find("NyugJarAlapCalcBox", true)[0]).ValueDecimal = 100000;
+            ((CalcBox)h.Controls.Find("NyugJarLevontCalcBox", true)[0]).ValueDecimal = 10000;
+            h.Controls.Find("RakerulChBox", true)[0].Text = "X";
+            Alap.Gomb(h, "Mentés").PerformClick();
+            h.EscGomb.PerformClick();
+            Mezok(new[] { "NyugAlap", "NyugJar" }, new[] { "400 000", "40 000" }, Riport("Járulékigazolás", "Igazolás", (int)Szamfejtes.Tipus.Alkalmazott));
+            Alap.Kilepes();
+        }
+
+        /// <summary>Nyomtatási beállítás csomagban, PDF összefűzéssel: a két riport egy állományban.</summary>
+        [Fact]
+        public void PdfOsszefuzes()
+        {
+            Alap.Alkalmazott("M40014");
+            NyomtatasBeallitasForm np = new NyomtatasBeallitasForm(true, true) { FileNev = "csomag.pdf" };
+            using (Alap.PdfMentes(Pdf("M40014"), true))
+            {
+                OsForm.PopupFormBeallitas(np, OsForm.MegjelenitesiMod.Lentrol);
+                np.VarAmigKeszenlesz();
+            }
+            Assert.Equal(DialogResult.OK, np.DialogResult);
+            foreach (RiportAlap r in new RiportAlap[] { new JarulekIgazolas(null, Szamfejtes.Tipus.Alkalmazott), new SzochoAdoKedvRiport(9, 9) })
+            {
+                RiportNyomtatas rn = new RiportNyomtatas(r, null, false);
+                np.RiportNyomtatasElkeszit(ref rn, "egy", 1);
+            }
+            np.OsszefuzesElkeszit();
+            string s = Alap.PdfSzoveg(Pdf("M40014"));
+            Assert.True(s.Contains("Járulékigazolás") && s.Contains("Szociális hozzájárulási adó kedvezmények") && s.Contains("Minta Anna"), s);
         }
     }
 }

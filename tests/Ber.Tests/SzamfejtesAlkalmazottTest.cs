@@ -1,36 +1,56 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Ber.Adatbazis;
 using Xunit;
 
 namespace Ber.Tests
 {
+    /// <summary>Hó végi számfejtés, bérelőleg, önellenőrzés, nettóból bruttó és bérlap a menü listáján át.</summary>
     public class SzamfejtesAlkalmazottTest
     {
-        static IEnumerable<T> Vezerlok<T>(Control c) where T : Control
+        readonly List<string> uzenetek = new List<string>();
+
+        static T Mezo<T>(object form, string nev)
         {
-            return c.Controls.OfType<T>().Concat(c.Controls.Cast<Control>().SelectMany(Vezerlok<T>));
+            return (T)form.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        /// <summary>A menü listájából "Új" a jogviszonyra, a kifizetés napja, Mentés: a mentett számfejtés.</summary>
-        public static List<string> Uz = new List<string>();
-        static SZAMFEJT Szamfejt(JOGVISZONY j, bool berEloleg, System.Action<SzamfejtesAlkalmazottForm> kitolt = null)
+        /// <summary>Begépeli a szöveget a mezőbe, majd elhagyja (Validating, Validated).</summary>
+        static void Beir(OsForm form, TextBoxBase mezo, string szoveg)
         {
-            SzamfejtettListaForm lista = new SzamfejtettListaForm(Szamfejtes.Tipus.Alkalmazott, berEloleg);
-            lista.Show();
-            Vezerlok<ListaUserControl>(lista).First().KivalasztottAzon = j.JOGAZON.ToString();
-            Alap.Gomb(lista, "Új").PerformClick();
-            SzamfejtesAlkalmazottForm form = Alap.Nyitott<SzamfejtesAlkalmazottForm>();
-            Button mentes = Alap.Gomb(form, "Mentés");
-            Assert.True(Alap.Var(() => mentes.Enabled));
-            Vezerlok<MaskedTextBox>(form).First().Text = "2019.10.05";
-            kitolt?.Invoke(form);
-            mentes.PerformClick();
-            Alap.Var(() => form.IsDisposed);
-            Assert.True(form.IsDisposed, "DIAG " + string.Join(" | ", Vezerlok<Control>(form).Select(c => c.Name + c.GetType().Name + ":" + form.errorProviderAll.GetError(c)).Where(x => !x.EndsWith(":"))) + " MSG " + string.Join(" | ", Uz));
-            lista.Close();
-            return DB.PellaLorBer.SZAMFEJT.Where(sz => sz.JOGAZON == j.JOGAZON && sz.HOKOZI == berEloleg).OrderByDescending(sz => sz.SZAMFAZON).First();
+            mezo.Text = szoveg;
+            mezo.Modified = true;
+            form.ValidateControl(mezo);
+        }
+
+        /// <summary>
+        /// A menü listáján (bérelőleg vagy hó végi) a gomb ("Új" a jogviszonyra, "Önellenőrzés" a kijelölt sorra), a
+        /// számfejtésben a kifizetés napja és a kitöltés, Mentés; a jogviszony utolsó mentett számfejtése.
+        /// </summary>
+        SZAMFEJT Ment(JOGVISZONY j, bool berEloleg, string gomb, Action<SzamfejtesAlkalmazottForm> kitolt = null)
+        {
+            using (Alap.Valaszol(s => s.Contains("?") ? "Igen" : "OK", uzenetek))
+            {
+                SzamfejtettListaForm lista = new SzamfejtettListaForm(Szamfejtes.Tipus.Alkalmazott, berEloleg);
+                lista.Show();
+                Alap.Vezerlok<ListaUserControl>(lista).First().KivalasztottAzon = j.JOGAZON.ToString();
+                Alap.Gomb(lista, gomb).PerformClick();
+                SzamfejtesAlkalmazottForm form = Alap.Nyitott<SzamfejtesAlkalmazottForm>();
+                Button mentes = Alap.Gomb(form, "Mentés");
+                Assert.True(Alap.Var(() => mentes.Enabled), string.Join(" | ", uzenetek));
+                Beir(form, Mezo<MaskedTextBox>(form, "kifnapTextBox"), "2019.10.05");
+                kitolt?.Invoke(form);
+                mentes.PerformClick();
+                Assert.True(Alap.Var(() => form.IsDisposed), string.Join(" | ", uzenetek));
+                lista.Close();
+            }
+            SZAMFEJT sz = DB.PellaLorBer.SZAMFEJT.Where(x => x.JOGAZON == j.JOGAZON && x.HOKOZI == berEloleg).OrderByDescending(x => x.SZAMFAZON).First();
+            DB.Ujratolt(sz);
+            return sz;
         }
 
         [Fact]
@@ -38,13 +58,85 @@ namespace Ber.Tests
         {
             JOGVISZONY j = Alap.Alkalmazott("P101");
             Globalis.AktualisHonapInt = 9;
-            SZAMFEJT sz;
-            using (Alap.Valaszol(s => "OK", Uz))
-                sz = Szamfejt(j, false);
-            DB.Ujratolt(sz);
+            SZAMFEJT sz = Ment(j, false, "Új");
+            Assert.Equal(new DateTime(2019, 10, 5), sz.KIFNAP);
             Assert.Equal(new decimal[] { 300000, 45000, 30000, 12000, 9000, 4500, 58500, 199500 },
                 new[] { sz.OsszesBer, sz.SZJAMerteke, sz.NyugdijjJarulekOsszeg, sz.TermEgeszsegBiztJarulekOsszeg, sz.PenzbeliEgeszsegBiztJarulekOsszeg,
                     sz.MunkaeroPiaciJarulekOsszeg, sz.SzocHoOsszeg, sz.KifizetedoOsszeg ?? 0 });
+        }
+
+        [Fact]
+        public void BerelolegetAHoVegiSzamfejtesLevonja()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("P102");
+            Globalis.AktualisHonapInt = 9;
+            // A levonás jogcímek törzsében az ügyfél bérelőleg jogcíme, ezt választja a számfejtésben.
+            DB.PellaLorBer.AddToLevonas(new Levonas { LEVAZON = 10102, LEVNEV = "Bérelőleg", BRUNET = Allando.LevonasBNK.KifizetendobolK, ADOACSOKK = false,
+                KIFKORLAT = false, MILLAPRA = false, BIRVEGZ = false, VAzon = "P102", MODDATE = DateTime.Now });
+            DB.SaveDB();
+            SZAMFEJT eloleg = Ment(j, true, "Új", f =>
+            {
+                ListaUserControl jogcim = Mezo<ListaUserControl>(f, "berElolegLevonasJogcimListaControl");
+                jogcim.KivalasztottAzon = "10102";
+                f.ValidateControl(jogcim);
+                Beir(f, Mezo<CalcBox>(f, "LedolgozotIdoreCalcBox"), "100000");
+            });
+            Assert.Equal(new decimal?[] { 100000, 66500, 10102 }, new[] { eloleg.OsszesBer, eloleg.KifizetedoOsszeg, eloleg.BerelolegLevonasAzonosito });
+
+            SZAMFEJT hoVegi = Ment(j, false, "Új");
+            Assert.Equal(199500 - 66500, hoVegi.KifizetedoOsszeg);
+            SZLEVON levonas = Assert.Single(hoVegi.SZLEVON);
+            Assert.True(levonas.BerelolegLevonasa);
+            Assert.Equal(66500, levonas.LEVFT);
+        }
+
+        [Fact]
+        public void OnellenorzesMasodikSzamfejteskentMarad()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("P103");
+            Globalis.AktualisHonapInt = 9;
+            SZAMFEJT eredeti = Ment(j, false, "Új");
+            SZAMFEJT onell = Ment(j, false, "Önellenőrzés");
+            DB.Ujratolt(eredeti);
+            Assert.NotEqual(eredeti.SZAMFAZON, onell.SZAMFAZON);
+            Assert.True(onell.ONELL && onell.AKTUALIS && !eredeti.AKTUALIS);
+            Assert.Equal(eredeti.SZAMFAZON, onell.ONELLSZAMF);
+            Assert.Equal(199500, onell.KifizetedoOsszeg);
+            Assert.Equal(onell.SZAMFAZON, DB.Szamfejtesek(Szamfejtes.Tipus.Alkalmazott, 9, 9, false, "P103", true).Single().SZAMFAZON);
+        }
+
+        [Fact]
+        public void KifizetendobolBruttoBer()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("P104");
+            Globalis.AktualisHonapInt = 9;
+            SZAMFEJT sz = Ment(j, false, "Új", f => Beir(f, Mezo<CalcBox>(f, "kifizetendoTextBox"), "133000"));
+            Assert.Contains(uzenetek, u => u.StartsWith("Számítsa ki a program azt a bruttó bért"));
+            Assert.Equal(new decimal[] { 200000, 133000 }, new[] { sz.OsszesBer, sz.KifizetedoOsszeg ?? 0 });
+        }
+
+        [Fact]
+        public void BerlapPDFbenAKifizetendovel()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("P105");
+            Globalis.AktualisHonapInt = 9;
+            SZAMFEJT sz = Ment(j, false, "Új");
+            SzamfejtettListaForm lista = new SzamfejtettListaForm(Szamfejtes.Tipus.Alkalmazott, false);
+            lista.Show();
+            Alap.Gomb(lista, "Bérlap").PerformClick();
+            Assert.True(Alap.Var(() => Alap.Nyitott<ReportForm>() != null));
+            Alap.Gomb(Alap.Nyitott<ReportForm>(), "Bezár").PerformClick();
+            lista.Close();
+            // A Nyomtat gomb PDF választásánál a ReportForm így menti a bérlapot.
+            string pdf = Path.Combine(Path.GetTempPath(), "berlap_P105.pdf");
+            new RiportNyomtatas(new BerlapRiport(sz.SZAMFAZON, Szamfejtes.Tipus.Alkalmazott, true, Allando.Nyelv.Magyar, false), null, false)
+                .Print(1, NyomtatasBeallitasForm.KimenetTipus.PDF, pdf, false, null, 0, 0, "");
+            System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            string szoveg = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            Assert.Contains("Minta Anna", szoveg);
+            Assert.Contains("199500", szoveg.Replace(" ", ""));
         }
     }
 }

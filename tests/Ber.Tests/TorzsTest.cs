@@ -58,6 +58,7 @@ namespace Ber.Tests
             DB.AdatbazisContextReset(ref DB.PellaLorBer);
             SZEMELY uj = DB.Szemelyek(false).Single(s => s.VEZNEV == "Törzs");
             Assert.Equal(new DateTime(1980, 5, 15), uj.SZULIDO);
+            Assert.Equal("348", uj.ALLAMPOLG);
             JOGVISZONY jv = DB.Jogviszonyok(Szamfejtes.Tipus.Alkalmazott, true).Single(x => x.SZEMELYAZ == uj.SZEMELYAZ);
             Assert.Equal(300000, jv.HAVIBER);
             Alap.Kilepes();
@@ -65,7 +66,7 @@ namespace Ber.Tests
             Assert.Equal(new decimal[] { 300000, 45000, 199500 }, new[] { szf.OsszesBer, szf.SZJAMerteke, szf.KifizetedoOsszeg ?? 0 });
         }
 
-        /// <summary>Hibás adóazonosító, születési és belépési dátum: a mentés a kód üzenetével megáll.</summary>
+        /// <summary>Hibás adóazonosító, születési, belépési dátum és cégautó-időszak: a mentés a kód üzenetével megáll.</summary>
         [Fact]
         public void HibasAdoazonositoEsDatumotNemMent()
         {
@@ -90,6 +91,16 @@ namespace Ber.Tests
             Assert.Equal("A kezdő dátum nem lehet későbbi a záró dátumnál!", j.errorProviderAll.GetError(Mezo(j, "Kilépés")));
             Assert.False(j.IsDisposed);
             j.Close();
+
+            CegTorzsForm c = new CegTorzsForm { CegTorzsAktualisVAzon = "M40002" };
+            c.Show();
+            DataGridView g = Alap.Vezerlok<GridViewControl>(c).Single();
+            g.Rows.Add("ABC-123", "2019.13", "", "75", "5", "100");
+            Alap.Gomb(c, "Mentés").PerformClick();
+            Assert.False(c.IsDisposed);
+            Assert.Equal("Hibás dátum! Formátum: EEEE.HH", g.Rows[0].Cells["TOL"].ErrorText);
+            Assert.Empty(DB.vallalat.CegAutoAdo);
+            c.Close();
         }
 
         /// <summary>Cégadatok menü, Cégautóadó fül: 5-ös osztály, 75 kW, 100 % havonta 22 000, mentés után is.</summary>

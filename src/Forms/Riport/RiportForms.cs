@@ -105,7 +105,7 @@ namespace Ber
                 Enabled = true;
                 if (np.DialogResult == DialogResult.Cancel)
                     return;
-                np.RiportNyomtatasElkeszit(ref viewer, fileNev, 1);
+                np.RiportNyomtatasElkeszit(ref viewer, Path.GetFileNameWithoutExtension(np.FileNev), 1);
             });
         }
     }

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ber.CustomControls;
 
@@ -40,7 +41,10 @@ namespace Ber
             kotes.Mezo(alap, "Anyja vezetékneve", new TextBox(), 10, 206, 200, "AVEZNEV");
             kotes.Mezo(alap, "Anyja utóneve", new TextBox(), 10, 234, 200, "AUTONEV");
             kotes.Mezo(alap, "Férfi (I/N)", new ChooseBox(), 10, 262, 30, "NEME");
-            kotes.Mezo(alap, "Állampolgárság", new TextBox(), 10, 290, 200, "ALLAMPOLG");
+            // The citizenship is a country code (Orszag.csv; 348 Hungary), as the declarations and the wage statistics read it.
+            ListaUserControl allampolg = new ListaUserControl { AlapErtek = "348", AzonositoLatszik = true };
+            allampolg.ListaMegadas(CSVReader.Orszag.AsQueryable(), "OrszagAzon", "ISO3166");
+            kotes.Mezo(alap, "Állampolgárság", allampolg, 10, 290, 200, "ALLAMPOLG");
             kotes.Mezo(alap, "Hallgató (I/N)", hallgatoeTextBox = new ChooseBox(), 10, 318, 30, "Diak");
             DiakIgSzamaLabel = kotes.Mezo(alap, "Diákigazolvány száma", DiakIgSzamaTextBox = new TextBox(), 10, 346, 200, "DiakIgazolvanySzama");
             kotes.Mezo(alap, "Irányítószám", new TextBox(), 380, 10, 60, "IRSZAM");

@@ -1,0 +1,36 @@
+using System;
+using System.Linq;
+using Ber.Adatbazis;
+
+namespace Ber.Tests
+{
+    static partial class Alap
+    {
+        /// <summary>
+        /// Az ügyfél (vazon) egy személye egy jelleg jellegű jogviszonnyal: az alkalmazotti jogviszony, amit a
+        /// jogviszony-törzsben a jelleg és a beallit mezői átírnak. A jogviszonyt adja vissza.
+        /// </summary>
+        public static JOGVISZONY Jogviszony(string vazon, string jelleg, Action<JOGVISZONY> beallit = null)
+        {
+            JOGVISZONY j = Alkalmazott(vazon);
+            j.FoglalkozasJellege = jelleg;
+            beallit?.Invoke(j);
+            DB.SaveDB(true);
+            return j;
+        }
+
+        /// <summary>Az összevonandó, pénzbeli, járulék- és szochóköteles egyéb juttatás (6001) a törzsben.</summary>
+        public static EGYEBJUT OsszevonandoJuttatas()
+        {
+            Adatbazis();
+            EGYEBJUT e = DB.PellaLorBer.EGYEBJUT.FirstOrDefault(x => x.EGYEBAZ == 6001);
+            if (e != null) return e;
+            e = new EGYEBJUT { EGYEBAZ = 6001, EGYEBNEV = "Megbízási díj", SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1, NYJKOT = true,
+                SZOCHOKOT = true, SzochjJuttatasokUtaniMunkaltatoKoteles = false, SzochjMaganszemelyKoteles = false, KifizetendoOsszegben = true,
+                MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
+            DB.PellaLorBer.AddToEGYEBJUT(e);
+            DB.SaveDB(true);
+            return e;
+        }
+    }
+}
