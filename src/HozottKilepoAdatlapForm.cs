@@ -161,6 +161,8 @@ namespace Ber
       Object regitag = AdatlapGridView.Rows[ujSor].Cells["AOSZLOP"].Tag;
       DataGridViewComboBoxCell ujCombo = new DataGridViewComboBoxCell();
       AdatlapGridView.Rows[ujSor].Cells["AOSZLOP"] = ujCombo;
+      // Mono inserts the new cell instead of replacing it; the old one, now one place right, is removed.
+      if (AdatlapGridView.Rows[ujSor].Cells.Count > AdatlapGridView.ColumnCount) AdatlapGridView.Rows[ujSor].Cells.RemoveAt(AdatlapGridView.Columns["AOSZLOP"].Index + 1);
       ujCombo.Items.Clear();
       ujCombo.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
       ujCombo.DropDownWidth = 580;
@@ -181,6 +183,8 @@ namespace Ber
       Object regitag = AdatlapGridView.Rows[ujSor].Cells["COSZLOP"].Tag;
       DataGridViewComboBoxCell ujCombo = new DataGridViewComboBoxCell();
       AdatlapGridView.Rows[ujSor].Cells["COSZLOP"] = ujCombo;
+      // Mono inserts the new cell instead of replacing it; the old one, now one place right, is removed.
+      if (AdatlapGridView.Rows[ujSor].Cells.Count > AdatlapGridView.ColumnCount) AdatlapGridView.Rows[ujSor].Cells.RemoveAt(AdatlapGridView.Columns["COSZLOP"].Index + 1);
       ujCombo.Items.Clear();
       ujCombo.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
       ujCombo.DropDownWidth = 250;

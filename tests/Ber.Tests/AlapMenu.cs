@@ -12,7 +12,7 @@ namespace Ber.Tests
         public static readonly List<string> Parbeszedek = new List<string>();
         static Timer zaro;
 
-        /// <summary>Bezár minden felbukkanó modális ablakot (üzenetet), ahogy a felhasználó az Esc-kel; a szövegük a Parbeszedek-be kerül.</summary>
+        /// <summary>Bezár minden felbukkanó modális ablakot (üzenetet; az indulóképet nem, az magától zárul), ahogy a felhasználó az Esc-kel; a szövegük a Parbeszedek-be kerül.</summary>
         public static void ParbeszedZaro()
         {
             if (zaro != null) return;
@@ -20,13 +20,31 @@ namespace Ber.Tests
             zaro = new Timer { Interval = 150 };
             zaro.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is LogoForm)).ToList())
                 {
                     Parbeszedek.Add(f.Text + ": " + string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
                     f.Close();
                 }
             };
             zaro.Start();
+        }
+
+        /// <summary>Amíg él, a cim című bekérő ablakba beírja a szöveget és OK-t nyom; közben a ParbeszedZaro nem zár be semmit.</summary>
+        public static IDisposable Beir(string cim, string szoveg)
+        {
+            zaro?.Stop();
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == cim);
+                if (f == null) return;
+                f.Controls.OfType<TextBox>().First().Text = szoveg;
+                Gomb(f, "OK").PerformClick();
+                t.Dispose();
+            };
+            t.Disposed += (s, e) => zaro?.Start();
+            t.Start();
+            return t;
         }
 
         /// <summary>Elindítja a főablakot, ahogy Program.Main, és belép az ügyfélbe (üres vazon: csak a főmenü).</summary>
@@ -44,9 +62,7 @@ namespace Ber.Tests
             if (vazon == "") return;
             UgyfelKivalasztForm valaszto = Nyitott<UgyfelKivalasztForm>();
             valaszto.Controls.OfType<ListBox>().First().SelectedValue = vazon;
-            System.IO.File.AppendAllText("/tmp/t2/menu.log", "klikk\n"); //TMP
             Gomb(valaszto, "Belépés").PerformClick();
-            System.IO.File.AppendAllText("/tmp/t2/menu.log", "klikkelt\n"); //TMP
             Var(() => DB.vallalat != null && DB.vallalat.VAzon == vazon && Program.foForm.menuForm != null && Program.foForm.menuForm.Visible);
         }
 

@@ -15,30 +15,28 @@ namespace Ber.Tests
             { "Kilépés", "bezárja a programot" },
             { "Ügyfél, év kiválasztása", "a választó a menü mellett nyílik (InditasTest)" },
             { "Új ügyfél/hónap választás", "kilép a cégből a főmenübe: a két menü közti út" },
-            { "DBRep2", "adatbázis-javító futás" },
-            { "DBRep3", "adatbázis-javító futás" },
+            { "DBRep2", "adatbázis-javító futás, képernyő nélkül" },
+            { "DBRep3", "adatbázis-javító futás, képernyő nélkül" },
         };
 
         [Fact]
         public void AFomenuEsACegesMenuMindenPontjaMegnyitjaAKepernyotEsVisszaterAMenube()
         {
             List<string> hibak = new List<string>();
+            Alap.Ugyfel("S20001", "Teszt Menü Kft");
             Alap.Belepes("", "");
             Bejar("Ügyfél, év kiválasztása", "FoMenuMegjelintese", hibak);
-            System.IO.File.AppendAllText("/tmp/t2/menu.log", "belep " + string.Join(",", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name)) + "\n"); //TMP
             Alap.Belepes("S20001", "Teszt Menü Kft");
             Bejar("Új ügyfél/hónap választás", "CegesMenuMegjelenitese", hibak);
             Program.foForm.MenuKivalasztas("Új ügyfél/hónap választás", 0, true);
             Alap.Kilepes();
-            Assert.Empty(hibak);
+            Assert.True(hibak.Count == 0, string.Join("\n", hibak));
         }
 
         static void Bejar(string elsoPont, string menuVissza, List<string> hibak)
         {
             Func<bool> menuban = () => Program.foForm.menuForm != null && Program.foForm.menuForm.Visible && Program.foForm.menuForm.menuTreeView.Nodes[0].Text == elsoPont;
-            System.IO.File.AppendAllText("/tmp/t2/menu.log", System.Diagnostics.Process.GetCurrentProcess().Id + " " + "bejar\n"); //TMP
             if (!Alap.Var(menuban)) { hibak.Add(elsoPont + ": nincs meg a menü " + string.Join(",", Program.foForm.MdiChildren.Where(f => f.Visible).Select(f => f.GetType().Name)) + " " + string.Join(" | ", Alap.Parbeszedek)); return; }
-            System.IO.File.AppendAllText("/tmp/t2/menu.log", System.Diagnostics.Process.GetCurrentProcess().Id + " " + "menuban\n"); //TMP
             List<TreeNode> pontok = new List<TreeNode>();
             Action<TreeNodeCollection> gyujt = null;
             gyujt = n => { foreach (TreeNode t in n) { if (t.Nodes.Count == 0) pontok.Add(t); else gyujt(t.Nodes); } };
@@ -46,25 +44,39 @@ namespace Ber.Tests
             foreach (TreeNode p in pontok.Where(p => !kihagyott.ContainsKey(p.Text)))
             {
                 string nev = p.FullPath;
-                System.IO.File.AppendAllText("/tmp/t2/menu.log", System.Diagnostics.Process.GetCurrentProcess().Id + " " + DateTime.Now.ToString("HH:mm:ss ") + nev + "\n"); //TMP
                 Alap.Parbeszedek.Clear();
-                OsForm kepernyo = null;
+                OsForm kepernyo = null, utolso = null;
+                string hiany = null;
+                // Vissza is pressed from a timer: some screens wait for their user inside the menu choice.
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    // a selector's screen may follow it (the list after the cost-centre choice): that is closed too
+                    OsForm k = Kepernyo();
+                    if (k == null || k == utolso) return;
+                    kepernyo = kepernyo ?? k;
+                    utolso = k;
+                    Button vissza = k.EscGomb ?? new[] { "Vissza", "Bezár", "Kilép", "Mégse" }.Select(g => Alap.Gomb(k, g)).FirstOrDefault(b => b != null);
+                    if (vissza == null) hiany = k.GetType().Name + " nincs Vissza gombja";
+                    else vissza.PerformClick();
+                };
                 try
                 {
+                    bool tiltott = p.ForeColor == System.Drawing.SystemColors.GrayText;
+                    if (!tiltott) t.Start();
                     // as the click does: after it, through the message loop
-                    Program.foForm.BeginInvoke((Action)(() => Program.foForm.MenuKivalasztas(p.Text, (int)p.Tag, p.ForeColor != System.Drawing.SystemColors.GrayText)));
-                    if (p.ForeColor == System.Drawing.SystemColors.GrayText)
+                    Program.foForm.BeginInvoke((Action)(() => Program.foForm.MenuKivalasztas(p.Text, (int)p.Tag, !tiltott)));
+                    if (tiltott)
                     {
                         Alap.Var(() => false, 1);
                         if (!menuban()) hibak.Add(nev + ": a tiltott pont elhagyta a menüt");
                         continue;
                     }
-                    Alap.Var(() => (kepernyo = Kepernyo()) != null, 10);
-                    if (kepernyo == null) { hibak.Add(nev + ": nem nyílt meg képernyő " + string.Join(" | ", Alap.Parbeszedek)); continue; }
-                    Button vissza = kepernyo.EscGomb ?? new[] { "Vissza", "Bezár", "Kilép", "Mégse" }.Select(s => Alap.Gomb(kepernyo, s)).FirstOrDefault(b => b != null);
-                    if (vissza == null) { hibak.Add(nev + ": " + kepernyo.GetType().Name + " nincs Vissza gombja"); continue; }
-                    vissza.PerformClick();
-                    if (!Alap.Var(menuban, 10)) hibak.Add(nev + ": " + kepernyo.GetType().Name + " után nem tért vissza a menü");
+                    Alap.Var(() => kepernyo != null, 10);
+                    if (kepernyo == null) hibak.Add(nev + ": nem nyílt meg képernyő");
+                    else if (hiany != null) hibak.Add(nev + ": " + hiany);
+                    // the shared calendar is the calendar of the shared company "1000": it returns to that company's menu
+                    else if (!Alap.Var(menuban, 10) && !(p.Text == "Közös naptár" && Program.foForm.menuForm != null && Program.foForm.menuForm.Visible)) hibak.Add(nev + ": " + kepernyo.GetType().Name + " után nem tért vissza a menü");
                 }
                 catch (Exception ex)
                 {
@@ -72,6 +84,7 @@ namespace Ber.Tests
                 }
                 finally
                 {
+                    t.Dispose();
                     if (Alap.Parbeszedek.Count > 0) hibak.Add(nev + ": párbeszéd " + string.Join(" | ", Alap.Parbeszedek));
                     if (!menuban())
                     {

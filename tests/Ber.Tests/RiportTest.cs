@@ -152,16 +152,22 @@ namespace Ber.Tests
         public void HozottKilepoAdatlapAJarulekIgazolason()
         {
             Ugyfel("M40016");
-            Program.foForm.MenuKivalasztas("Hozott kilépő adatlap", 0, true);
-            HozottKilepoAdatlapForm h = Kepernyo<HozottKilepoAdatlapForm>();
-            Alap.Vezerlok<TabControl>(h).First().SelectedIndex = 1;
-            ((CalcBox)h.Controls.Find("NyugJarAlapCalcBox", true)[0]).ValueDecimal = 100000;
-            ((CalcBox)h.Controls.Find("NyugJarLevontCalcBox", true)[0]).ValueDecimal = 10000;
-            h.Controls.Find("RakerulChBox", true)[0].Text = "X";
-            Alap.Gomb(h, "Mentés").PerformClick();
-            h.EscGomb.PerformClick();
-            Mezok(new[] { "NyugAlap", "NyugJar" }, new[] { "400 000", "40 000" }, Riport("Járulékigazolás", "Igazolás", (int)Szamfejtes.Tipus.Alkalmazott));
-            Alap.Kilepes();
+            try
+            {
+                Program.foForm.MenuKivalasztas("Hozott kilépő adatlap", 0, true);
+                HozottKilepoAdatlapForm h = Kepernyo<HozottKilepoAdatlapForm>();
+                Alap.Vezerlok<TabControl>(h).First().SelectedIndex = 1;
+                ((CalcBox)h.Controls.Find("NyugJarAlapCalcBox", true)[0]).ValueDecimal = 100000;
+                ((CalcBox)h.Controls.Find("NyugJarLevontCalcBox", true)[0]).ValueDecimal = 10000;
+                h.Controls.Find("RakerulChBox", true)[0].Text = "X";
+                Alap.Gomb(h, "Mentés").PerformClick();
+                h.EscGomb.PerformClick();
+                Mezok(new[] { "NyugAlap", "NyugJar" }, new[] { "400 000", "40 000" }, Riport("Járulékigazolás", "Igazolás", (int)Szamfejtes.Tipus.Alkalmazott));
+            }
+            finally
+            {
+                Alap.Kilepes();
+            }
         }
 
         /// <summary>Nyomtatási beállítás csomagban, PDF összefűzéssel: a két riport egy állományban.</summary>
