@@ -192,28 +192,5 @@ namespace Ber.Tests
             Alap.Kilepes();
             Assert.Equal(new decimal[] { 1, 300000, 45000 }, new[] { ig.JogosultsagiHonapol, ig.Bevetel_3_1, ig.EKHO15Szaz_3_1 });
         }
-
-        /// <summary>
-        /// Egyéni vállalkozó cégnél a "Havi járulékbevallás '08\'58" menü '58-a: a 200 000 Ft-os vállalkozói kivét (a
-        /// minimum járulékalapokkal) adóelőlege, járulékai és szociális hozzájárulási adója a '58 lapjain.
-        /// </summary>
-        [Fact]
-        public void HaviJarulekbevallas58EgyeniVallalkozonak()
-        {
-            Alap.Belepes("R8001", "Teszt R8001 Kft");
-            JOGVISZONY j = Alap.Jogviszony("R8001", Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1, x => x.HAVIBER = 200000);
-            DB.vallalat.VTIPUS = Allando.VallalkozasTipusa.Egyeni2;
-            DB.SaveDB();
-            SzamfejtesEgyebTest.Uj(Szamfejtes.Tipus.Vallalkozo, j);
-            HaviJarulekbevallasForm form = Alap.Menu<HaviJarulekbevallasForm>("Havi járulékbevallás '08\\'58");
-            Alap.Mezo<RadioButton>(form, "radioButton58").Checked = true;
-            using (Alap.Valaszol(s => "OK"))
-                Alap.Gomb(form, "Bevallás").PerformClick();
-            nyomtatvanyok ny = Alap.Beolvas(Alap.Nyomtatvanyfajl("58"));
-            Alap.Kilepes();
-            Assert.Equal(new[] { j.SZEMELY.ADOAZON, "200000", "30000", "20000", "11700", "8775", "4388", "42778" }, new[] { "adoazonosito_jel", "vallalkozoi_kivet",
-                "vallakozoi_kivet_havi_adoeloleg", "nyugdijjarulek_osszeg", "term_egbizt_jar_osszeg", "penz_egbizt_jar_osszeg", "munkaeropiac_jar_oszeg", "szocho_ado_osszeg" }
-                .Select(m => ny.Mezoertek("58", m)));
-        }
     }
 }

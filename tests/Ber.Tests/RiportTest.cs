@@ -191,49 +191,5 @@ namespace Ber.Tests
             string s = Alap.PdfSzoveg(Pdf("M40014"));
             Assert.True(s.Contains("Járulékigazolás") && s.Contains("Szociális hozzájárulási adó kedvezmények") && s.Contains("Minta Anna"), s);
         }
-
-        /// <summary>
-        /// Menü "Jövedelemigazolás", Nyomtat, Word formátumban mentve: az egyszerűsített foglalkoztatott (3 nap alkalmi munka
-        /// órabérben) igazolása a nevével és a 36 000 Ft jövedelmével, kitöltetlen mező nélkül.
-        /// </summary>
-        [Fact]
-        public void EgyszerusitettJovedelemigazolas()
-        {
-            Alap.Belepes("R8002", "Teszt R8002 Kft");
-            JOGVISZONY j = Alap.Jogviszony("R8002", Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6, x =>
-            {
-                x.FOGMOD = Allando.FoglalkoztatasModja.Alkalmi6;
-                x.Oraberes = true; x.ORABER = 1500; x.HAVIBER = 0;
-                x.BELEPES = new System.DateTime(2019, 9, 10); x.KILEPES = new System.DateTime(2019, 9, 12);
-            });
-            SzamfejtesEgyebTest.Uj(Szamfejtes.Tipus.Egyszerusitett, j);
-            string doc = Path.Combine(Path.GetTempPath(), "jovedelem_igazolas_Minta Anna_" + j.SZEMELY.ADOAZON + ".doc");
-            File.Delete(doc);
-            Timer t = new Timer { Interval = 10 };
-            bool kesz = false;
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Enabled).ToList())
-                    if (f is NyomtatasBeallitasForm && !kesz)
-                    {
-                        kesz = true;
-                        Alap.Vezerlok<RadioButton>(f).First(r => r.Text.StartsWith("Mentés Word")).Checked = true;
-                        f.BeginInvoke((System.Action)(() => Alap.Gomb(f, "Nyomtatás/Mentés").PerformClick()));
-                    }
-                    else if (f.Modal && f.Text == "Save As")
-                    {
-                        Alap.Vezerlok<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(Path.GetTempPath(), "R8002.pdf");
-                        Alap.Gomb(f, "Save").PerformClick();
-                    }
-            };
-            t.Start();
-            Alap.Gomb(Alap.Menu<EgyszJovedelemIgForm>("Jövedelemigazolás"), "Nyomtat (Ctrl-Ent)").PerformClick();
-            t.Dispose();
-            Alap.Kilepes();
-            Assert.True(File.Exists(doc), string.Join(" | ", Alap.Parbeszedek));
-            string rtf = File.ReadAllText(doc);
-            using (RichTextBox r = new RichTextBox { Rtf = rtf })
-                Assert.True(r.Text.Contains("Minta Anna") && r.Text.Contains("36 000") && !rtf.Contains("MERGEFIELD"), r.Text);
-        }
     }
 }

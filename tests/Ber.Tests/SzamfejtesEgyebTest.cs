@@ -17,7 +17,7 @@ namespace Ber.Tests
         /// A típus listájából "Új" a jogviszonyra; egyéb jövedelemnél a számfejtés ablakában a juttatás típusa és a bruttó
         /// jövedelem (mezőnként elhagyva), majd Mentés. A kérdésekre "Nem" a válasz. A mentett számfejtést adja vissza.
         /// </summary>
-        internal static SZAMFEJT Uj(Szamfejtes.Tipus tipus, JOGVISZONY j, int egyebAzon = 0, string brutto = "")
+        static SZAMFEJT Uj(Szamfejtes.Tipus tipus, JOGVISZONY j, int egyebAzon = 0, string brutto = "")
         {
             Globalis.AktualisHonapInt = 9;
             SzamfejtettListaForm lista = new SzamfejtettListaForm(tipus, false);
