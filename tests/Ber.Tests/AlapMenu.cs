@@ -53,6 +53,10 @@ namespace Ber.Tests
             Adatbazis();
             if (vazon != "") Ugyfel(vazon, nev);
             ParbeszedZaro();
+            // A main window left by an earlier test may stand in a company menu, or its selector may list the clients
+            // of before: every entry starts the main window anew.
+            if (Program.foForm != null && !Program.foForm.IsDisposed)
+                Kilepes();
             if (Program.foForm == null || Program.foForm.IsDisposed)
             {
                 Program.foForm = new FoForm();
