@@ -83,8 +83,9 @@ namespace Ber.Tests
         /// Amíg él, a program üzenetablakaiban és az átvétel felugró ablakaiban (juttatások, levonások, eltérő törzsadat: ennek a címe a szöveg) megnyomja a
         /// valasz(szöveg) kezdetű gombot, a szövegeket az uzenetek listába gyűjti; közben a ParbeszedZaro nem zár be semmit.
         /// </summary>
-        public static IDisposable Felel(Func<string, string> valasz, List<string> uzenetek)
+        public static IDisposable Felel(Func<string, string> valasz, List<string> uzenetek = null)
         {
+            uzenetek = uzenetek ?? new List<string>();
             zaro?.Stop();
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>

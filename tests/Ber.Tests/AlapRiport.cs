@@ -25,7 +25,7 @@ namespace Ber.Tests
             SzamfejtettListaForm lista = new SzamfejtettListaForm(Szamfejtes.Tipus.Alkalmazott, false);
             lista.Show();
             Vezerlok<ListaUserControl>(lista).First().KivalasztottAzon = j.JOGAZON.ToString();
-            using (Valaszol(s => "OK"))
+            using (Felel(s => "OK"))
             {
                 Gomb(lista, "Új").PerformClick();
                 SzamfejtesAlkalmazottForm form = Nyitott<SzamfejtesAlkalmazottForm>();

@@ -45,14 +45,5 @@ namespace Ber.Tests
             DB.SaveDB(true);
             return j;
         }
-
-        /// <summary>
-        /// Amíg él, a program üzenetablakaiban (MsgBox) megnyomja a valasz(szöveg) feliratú gombot; a szövegeket
-        /// az uzenetek listába gyűjti (a Felel-lel, amely közben a ParbeszedZaro-t is szünetelteti).
-        /// </summary>
-        public static IDisposable Valaszol(Func<string, string> valasz, List<string> uzenetek = null)
-        {
-            return Felel(valasz, uzenetek ?? new List<string>());
-        }
     }
 }

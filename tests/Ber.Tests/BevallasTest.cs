@@ -192,5 +192,44 @@ namespace Ber.Tests
             Alap.Kilepes();
             Assert.Equal(new decimal[] { 1, 300000, 45000 }, new[] { ig.JogosultsagiHonapol, ig.Bevetel_3_1, ig.EKHO15Szaz_3_1 });
         }
+
+        /// <summary>
+        /// Egyéni vállalkozó cégnél a "Havi járulékbevallás '08\'58" menü '58-a: a 200 000 Ft-os vállalkozói kivét szociális
+        /// hozzájárulási adója és járulékai a '58 01-es lapján, a számfejtés szerinti minimum alapokkal (a garantált bérminimum
+        /// 150 és 112,5 %-a) és összegekkel;
+        /// vállalkozói jogviszony nélkül a bevallás hibalistája a program saját hibaüzenetét írja.
+        /// </summary>
+        [Fact]
+        public void HaviJarulekbevallas58EgyeniVallalkozonak()
+        {
+            Alap.Belepes("R8001", "Teszt R8001 Kft");
+            DB.vallalat.VTIPUS = Allando.VallalkozasTipusa.Egyeni2;
+            DB.SaveDB();
+            string hiba = Bevallas58();
+            JOGVISZONY j = Alap.Jogviszony("R8001", Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1, x => x.HAVIBER = 200000);
+            SZAMFEJT sz = SzamfejtesEgyebTest.Uj(Szamfejtes.Tipus.Vallalkozo, j);
+            string hibatlan = Bevallas58();
+            nyomtatvanyok ny = Alap.Beolvas(Alap.Nyomtatvanyfajl("58"));
+            Alap.Kilepes();
+            Assert.Equal(new decimal[] { 292500, 11700, 8775, 4388, 20000, 42778 }, new[] { sz.TermEgeszsegBiztJarulekAlap, sz.TermEgeszsegBiztJarulekOsszeg,
+                sz.PenzbeliEgeszsegBiztJarulekOsszeg, sz.MunkaeroPiaciJarulekOsszeg, sz.NyugdijjJarulekOsszeg, sz.SzocHoOsszeg });
+            Assert.Equal(new[] { j.SZEMELY.ADOAZON, "292500", "219375", "11700", "8775", "4388", "20000", "42778" }, new[] { "adoazonosito01", "egbizt_alap",
+                "szocho_ado_alap", "term_egbizt_jar_osszeg", "penz_egbizt_jar_osszeg", "munkaeropiac_jar_oszeg", "nyugdijjarulek_osszeg", "szocho_ado_osszeg" }
+                .Select(m => ny.Mezoertek("58", m)));
+            Assert.Equal("Hiba: Nincsen érvényes vállalkozói jogviszony az aktuális hónapban az egyéni vállalkozó cégben!", hiba);
+            Assert.Equal("A nyomtatvány hibátlan.", hibatlan);
+        }
+
+        /// <summary>A "Havi járulékbevallás '08\'58" menüben a '58 Bevallása; a bevallás hibalistájának sorait adja, miután Kilép a cég menüjébe.</summary>
+        static string Bevallas58()
+        {
+            HaviJarulekbevallasForm form = Alap.Menu<HaviJarulekbevallasForm>("Havi járulékbevallás '08\\'58");
+            Alap.Mezo<RadioButton>(form, "radioButton58").Checked = true;
+            using (Alap.Felel(s => "OK"))
+                Alap.Gomb(form, "Bevallás").PerformClick();
+            string lista = string.Join("\n", Alap.Vezerlok<ListBox>(form).Single().Items.Cast<string>());
+            Alap.Gomb(form, "Kilép").PerformClick();
+            return lista;
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace Ber.Tests
         /// </summary>
         SZAMFEJT Ment(JOGVISZONY j, bool berEloleg, string gomb, Action<SzamfejtesAlkalmazottForm> kitolt = null)
         {
-            using (Alap.Valaszol(s => s.Contains("?") ? "Igen" : "OK", uzenetek))
+            using (Alap.Felel(s => s.Contains("?") ? "Igen" : "OK", uzenetek))
             {
                 SzamfejtettListaForm lista = new SzamfejtettListaForm(Szamfejtes.Tipus.Alkalmazott, berEloleg);
                 lista.Show();

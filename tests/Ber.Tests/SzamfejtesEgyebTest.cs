@@ -17,13 +17,13 @@ namespace Ber.Tests
         /// A típus listájából "Új" a jogviszonyra; egyéb jövedelemnél a számfejtés ablakában a juttatás típusa és a bruttó
         /// jövedelem (mezőnként elhagyva), majd Mentés. A kérdésekre "Nem" a válasz. A mentett számfejtést adja vissza.
         /// </summary>
-        static SZAMFEJT Uj(Szamfejtes.Tipus tipus, JOGVISZONY j, int egyebAzon = 0, string brutto = "")
+        internal static SZAMFEJT Uj(Szamfejtes.Tipus tipus, JOGVISZONY j, int egyebAzon = 0, string brutto = "")
         {
             Globalis.AktualisHonapInt = 9;
             SzamfejtettListaForm lista = new SzamfejtettListaForm(tipus, false);
             lista.Show();
             List<string> uz = new List<string>();
-            using (Alap.Valaszol(s => s.Contains("?") ? "Nem" : "OK", uz))
+            using (Alap.Felel(s => s.Contains("?") ? "Nem" : "OK", uz))
             {
                 Alap.Vezerlok<ListaUserControl>(lista).First().KivalasztottAzon = j.JOGAZON.ToString();
                 Alap.Gomb(lista, "Új").PerformClick();
@@ -98,7 +98,7 @@ namespace Ber.Tests
             lista.Show();
             DataGridView sorok = Alap.Vezerlok<DataGridView>(lista).First();
             sorok.CurrentCell = sorok.Rows.Cast<DataGridViewRow>().First(r => ((SzamfejtettListaForm.Sor)r.DataBoundItem).Azonosito == sz.SZAMFAZON).Cells[0];
-            using (Alap.Valaszol(s => s.Contains("Frissíteni") ? "Igen" : s.Contains("?") ? "Nem" : "OK", uz))
+            using (Alap.Felel(s => s.Contains("Frissíteni") ? "Igen" : s.Contains("?") ? "Nem" : "OK", uz))
             {
                 Alap.Gomb(lista, "Megnyitás").PerformClick();
                 SzamfejtesEgyebForm form = Alap.Nyitott<SzamfejtesEgyebForm>();
