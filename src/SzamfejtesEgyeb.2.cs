@@ -99,9 +99,10 @@ namespace Ber
 
                     EGYEBJUT dejDotEgyebJut = Adatbazis.DB.PellaLorBer.EGYEBJUT.FirstOrDefault();
                     if (dejDotEgyebJut != null)
+                    {
                         dotElso.EGYEBAZ = dejDotEgyebJut.EGYEBAZ;
-
-                    Szamfejtes.MasolEgyebJut2Szamf(dotElso.EGYEBJUT, ref dotElso);
+                        Szamfejtes.MasolEgyebJut2Szamf(dotElso.EGYEBJUT, ref dotElso);
+                    }
                 }
             }
 
