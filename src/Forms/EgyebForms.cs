@@ -127,8 +127,6 @@ namespace Ber
         public SzabadsagForm(int TavolletAzon, bool HaviBontas) : base((TavolletAzon == -1 ? "Távollétek" : "Szabadság") + (HaviBontas ? " havi bontásban" : " összesítés")) { }
     }
 
-    public class NyilvantartoLapForm : KeretForm { public NyilvantartoLapForm(Szamfejtes.Tipus tipus) : base("Nyilvántartó lap") { } }
-
     public class SzamfejtesiJegyzekForm : KeretForm
     {
         public SzamfejtesiJegyzekForm(Szamfejtes.Tipus tipus, bool bereloleg) : base(bereloleg ? "Bérelőleg számfejtési jegyzék" : "Számfejtési jegyzék") { }

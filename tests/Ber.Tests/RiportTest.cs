@@ -65,7 +65,7 @@ namespace Ber.Tests
 
         /// <summary>
         /// A riportválasztó képernyők riportjai a hónap adataival: járulékigazolás (PDF-be mentve is), tételes lista,
-        /// TB létszám, egyéb kifizetések igazolása.
+        /// TB létszám, egyéb kifizetések igazolása, a nyilvántartó lap szeptemberi oszlopa.
         /// </summary>
         [Fact]
         public void KepernyokRiportjaiAHonapAdataival()
@@ -88,6 +88,9 @@ namespace Ber.Tests
             string egyeb = Riport("Kilépők igazolásai", "Egyéb kifizetések", (int)Szamfejtes.Tipus.Alkalmazott);
             Assert.Contains("Összes levont SZJA előleg        | 45000", egyeb);
             Assert.Contains("Egészségbiztosítási járulék      | 21000", egyeb);
+            string[] lap = Riport("Nyilvántartó lap", "Nyilvántartó lap", (int)Szamfejtes.Tipus.Alkalmazott).Replace("\r", "").Split(new[] { "\n\n" }, System.StringSplitOptions.None)
+                .Select(Alap.Mezok).Where(d => d.ContainsKey("Ho09")).Select(d => d["Megnevezes"] + "=" + d["Ho09"]).ToArray();
+            Assert.Subset(new HashSet<string>(lap), new HashSet<string> { "Ledolgozott idő - nap=21", "Munkabér=300 000", "SZJA=45 000", "Nyugdíjjárulék 10%=30 000" });
             Alap.Kilepes();
         }
 
@@ -190,6 +193,29 @@ namespace Ber.Tests
             np.OsszefuzesElkeszit();
             string s = Alap.PdfSzoveg(Pdf("M40014"));
             Assert.True(s.Contains("Járulékigazolás") && s.Contains("Szociális hozzájárulási adó kedvezmények") && s.Contains("Minta Anna"), s);
+        }
+
+        /// <summary>
+        /// Menü "Jövedelemigazolás", Nyomtat, PDF-be összefűzve: az egyszerűsített foglalkoztatott (3 nap alkalmi munka
+        /// órabérben) igazolása a nevével és a 36 000 Ft jövedelmével, kitöltetlen mező nélkül.
+        /// </summary>
+        [Fact]
+        public void EgyszerusitettJovedelemigazolas()
+        {
+            Alap.Belepes("R8002", "Teszt R8002 Kft");
+            JOGVISZONY j = Alap.Jogviszony("R8002", Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6, x =>
+            {
+                x.FOGMOD = Allando.FoglalkoztatasModja.Alkalmi6;
+                x.Oraberes = true; x.ORABER = 1500; x.HAVIBER = 0;
+                x.BELEPES = new System.DateTime(2019, 9, 10); x.KILEPES = new System.DateTime(2019, 9, 12);
+            });
+            SzamfejtesEgyebTest.Uj(Szamfejtes.Tipus.Egyszerusitett, j);
+            using (Alap.PdfMentes(Pdf("R8002"), true))
+                Alap.Gomb(Alap.Menu<EgyszJovedelemIgForm>("Jövedelemigazolás"), "Nyomtat (Ctrl-Ent)").PerformClick();
+            Alap.Kilepes();
+            Assert.True(File.Exists(Pdf("R8002")), string.Join(" | ", Alap.Parbeszedek));
+            string s = Alap.PdfSzoveg(Pdf("R8002"));
+            Assert.True(s.Contains("Minta Anna") && s.Contains("36 000") && !s.Contains("MERGEFIELD"), s);
         }
     }
 }

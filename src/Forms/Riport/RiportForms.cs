@@ -110,6 +110,21 @@ namespace Ber
         }
     }
 
+    /// <summary>Record sheet of the chosen employment (the current one when none is ticked) for the chosen months.</summary>
+    public class NyilvantartoLapForm : RiportValasztoForm
+    {
+        public NyilvantartoLapForm(Szamfejtes.Tipus tipus) : base("Nyilvántartó lap", tipus, true)
+        {
+            NyilvantartoLap.Tipus lapTipus = new[] { NyilvantartoLap.Tipus.Vallakozo, NyilvantartoLap.Tipus.Alkalmazott, NyilvantartoLap.Tipus.Egyeb,
+                NyilvantartoLap.Tipus.Egysz }[(int)tipus];
+            Gomb("Nyilvántartó lap", (s, e) =>
+            {
+                foreach (int j in Kivalasztott().Take(1))
+                    Megjelenit(new NyilvantartoLap(j, lapTipus, false, HonapTol, HonapIg) { FileNev = Segedeszkoz.CegDatumosString("nyilvantarto_lap") });
+            });
+        }
+    }
+
     /// <summary>Contribution certificates of the chosen employments (all when none is ticked).</summary>
     public class JarulekIgazolasForm : RiportValasztoForm
     {
