@@ -254,7 +254,6 @@ namespace Ber
 				BeallitasokForm beallitasokForm = new BeallitasokForm();
 				FormBeallitas(beallitasokForm);
 				beallitasokForm.VarAmigKeszenlesz();
-				CaptionEsStatuszSavFrissites();
 				// Left with Kilép and still no database: the start ends here, as after a failed login.
 				if (DB.PellaLorBer == null || DB.PellaLorBer.Connection.State != ConnectionState.Open)
 				{
@@ -262,6 +261,7 @@ namespace Ber
 					Application.Exit();
 					return;
 				}
+				CaptionEsStatuszSavFrissites();
 			}
 			// From here on, closing the window goes through the confirmation and cleanup steps in
 			// FormClosing.
