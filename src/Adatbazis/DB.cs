@@ -27,12 +27,12 @@ namespace Ber.Adatbazis
         public static IsolationLevel TransactionIsolationLevel { get { return IsolationLevel.ReadCommitted; } }
 
         /// <summary>
-        /// Új kontextus az App.config PellaLorBerEntities kapcsolatán, nyitott kapcsolattal; a régit eldobja.
+        /// Új kontextus a mentett beállításokból (mint az előző évi), nyitott kapcsolattal; a régit eldobja.
         /// vallalatUjra: az aktuális vállalatot az új kontextusból olvassa be újra.
         /// </summary>
         public static void AdatbazisContextReset(ref PellaLorBerEntities ctx, bool vallalatUjra = true)
         {
-            var uj = new PellaLorBerEntities(ModelMetadata.Kapcsolodas(ConfigurationManager.ConnectionStrings["PellaLorBerEntities"].ConnectionString, "PellaLorBerModel"));
+            var uj = new PellaLorBerEntities(ModelMetadata.Kapcsolodas(Kapcsolat("PellaLorBerEntities", Globalis.kozoasApplikaciosAdatok), "PellaLorBerModel"));
             uj.Connection.Open();
             if (ctx != null) ctx.Dispose();
             ctx = uj;
@@ -44,12 +44,11 @@ namespace Ber.Adatbazis
         }
 
         /// <summary>
-        /// Az előző évi adatbázis kontextusa az előző év beállításaiból: helyi használatnál az App.config
-        /// PellaLorBerElozoEvEntities kapcsolata, szervernél a megadott szerver, adatbázis, felhasználó és jelszó.
+        /// Helyi használatnál az App.config nev kapcsolata, szervernél a megadott szerver, adatbázis, felhasználó és jelszó.
         /// </summary>
-        internal static bool AdatbazisContextFelepiteseElozoEvi(ref ElozoEviDB.PellaLorBerElozoEvEntities ctx, KozoasApplikaciosAdatok adatok)
+        static string Kapcsolat(string nev, KozoasApplikaciosAdatok adatok)
         {
-            var cs = new DbConnectionStringBuilder { ConnectionString = ConfigurationManager.ConnectionStrings["PellaLorBerElozoEvEntities"].ConnectionString };
+            var cs = new DbConnectionStringBuilder { ConnectionString = ConfigurationManager.ConnectionStrings[nev].ConnectionString };
             if (!adatok.LokalisHasznalat)
             {
                 cs["Host"] = adatok.SQLServerConnectionString;
@@ -57,7 +56,13 @@ namespace Ber.Adatbazis
                 cs["Username"] = adatok.SQLServerUserNev;
                 cs["Password"] = adatok.SQLServerJelszo;
             }
-            var uj = new ElozoEviDB.PellaLorBerElozoEvEntities(ModelMetadata.Kapcsolodas(cs.ConnectionString, "PellaLorBerElozoEvModel", "DBGalnoDorElozoEvModel"));
+            return cs.ConnectionString;
+        }
+
+        /// <summary>Az előző évi adatbázis kontextusa az előző év beállításaiból (App.config PellaLorBerElozoEvEntities).</summary>
+        internal static bool AdatbazisContextFelepiteseElozoEvi(ref ElozoEviDB.PellaLorBerElozoEvEntities ctx, KozoasApplikaciosAdatok adatok)
+        {
+            var uj = new ElozoEviDB.PellaLorBerElozoEvEntities(ModelMetadata.Kapcsolodas(Kapcsolat("PellaLorBerElozoEvEntities", adatok), "PellaLorBerElozoEvModel", "DBGalnoDorElozoEvModel"));
             uj.Connection.Open();
             if (ctx != null) ctx.Dispose();
             ctx = uj;

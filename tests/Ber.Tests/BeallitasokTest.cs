@@ -1,8 +1,11 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Ber.Adatbazis;
 using Ber.Properties;
+using Npgsql;
 using Xunit;
 
 namespace Ber.Tests
@@ -52,6 +55,69 @@ namespace Ber.Tests
             Assert.Contains(Alap.Parbeszedek, p => p.Contains("nem érhető el"));
             f.EscGomb.PerformClick();
             Assert.True(Alap.Var(() => Program.foForm.menuForm != null && Program.foForm.menuForm.Visible));
+        }
+
+        static void Sql(string kapcsolat, string sql)
+        {
+            using (NpgsqlConnection k = new NpgsqlConnection(kapcsolat))
+            {
+                k.Open();
+                new NpgsqlCommand(sql, k).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>A Beállításokban lokálisra vagy a szerver adatbázisra (db) állít Alkalmazzal; az újraindított főablak ügyfélválasztójának ügyfelei.</summary>
+        static string[] Adatbazisra(string db)
+        {
+            BeallitasokForm f = Megnyit();
+            Mezo<CheckBox>(f, db == null ? "LokalisChBox" : "SzerverChBox").Checked = true;
+            if (db != null)
+            {
+                Mezo<TextBox>(f, "SzerverConStringTextBox").Text = "127.0.0.1";
+                Mezo<TextBox>(f, "SzerverDBNevTextBox").Text = db;
+                Mezo<TextBox>(f, "SzerverFelhnevTextBox").Text = "postgres";
+                Mezo<TextBox>(f, "SzerverJelszoTextBox").Text = "";
+            }
+            f.CtrlEnterGomb.PerformClick();
+            Assert.True(Alap.Var(() => !f.Visible), string.Join(" | ", Alap.Parbeszedek));
+            if (db != null) Alap.Ugyfel("Q25003", "Szerver Kft");
+            Alap.Belepes("", "");
+            ListBox lista = Alap.Nyitott<UgyfelKivalasztForm>().Controls.OfType<ListBox>().First();
+            return lista.Items.Cast<object>().Select(lista.GetItemText).ToArray();
+        }
+
+        [Fact]
+        public void ASzerverAdatbazisUgyfeleitListazzaALokalisraVisszaAHelyieket()
+        {
+            Alap.Ugyfel("Q25002", "Helyi Kft");
+            KozoasApplikaciosAdatok kad = Globalis.kozoasApplikaciosAdatok;
+            bool lokalis = kad.LokalisHasznalat;
+            string[] eredeti = { kad.SQLServerConnectionString, kad.SQLServerDBNev, kad.SQLServerUserNev, kad.SQLServerJelszo };
+            NpgsqlConnectionStringBuilder cs = new NpgsqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["PellaLorBerEntities"].ConnectionString);
+            string helyi = cs.ConnectionString;
+            cs.Database = "q25_szerver";
+            try
+            {
+                Sql(helyi, "DROP DATABASE IF EXISTS q25_szerver");
+                Sql(helyi, "CREATE DATABASE q25_szerver");
+                Sql(cs.ConnectionString, ModelMetadata.Ddl("PellaLorBerModel"));
+                Assert.Equal(new[] { "Q25003  Szerver Kft" }, Adatbazisra("q25_szerver"));
+                string[] helyiek = Adatbazisra(null);
+                Assert.Contains("Q25002  Helyi Kft", helyiek);
+                Assert.DoesNotContain("Q25003  Szerver Kft", helyiek);
+            }
+            finally
+            {
+                kad.LokalisHasznalat = lokalis;
+                kad.SQLServerConnectionString = eredeti[0];
+                kad.SQLServerDBNev = eredeti[1];
+                kad.SQLServerUserNev = eredeti[2];
+                kad.SQLServerJelszo = eredeti[3];
+                kad.AdatokMentese();
+                DB.AdatbazisContextReset(ref DB.PellaLorBer);
+                Sql(helyi, "DROP DATABASE IF EXISTS q25_szerver WITH (FORCE)");
+                Alap.Kilepes();
+            }
         }
 
         [Fact]
