@@ -39,13 +39,32 @@ namespace Ber
             }
         }
 
-        /// <summary>The lines on A4 pages in DejaVu Sans Mono, as many pages as they need.</summary>
+        /// <summary>
+        /// The lines on A4 pages in DejaVu Sans Mono, as many pages as they need: tabs stop at every 12th column (the report columns),
+        /// a line longer than the page is wrapped at its last space that fits.
+        /// </summary>
         public static byte[] Szovegbol(IList<string> sorok)
         {
             if (GlobalFontSettings.FontResolver == null)
                 GlobalFontSettings.FontResolver = new DejaVuBetukeszlet();
             XFont font = new XFont("DejaVu Sans Mono", 9);
-            const int laponkent = 70;
+            const int laponkent = 70, szelesseg = 95;
+            List<string> tordelt = new List<string>();
+            foreach (string sor in sorok)
+            {
+                string s = "";
+                foreach (char c in sor)
+                    s += c == '\t' ? new string(' ', 12 - s.Length % 12) : c.ToString();
+                while (s.Length > szelesseg)
+                {
+                    int v = s.LastIndexOf(' ', szelesseg);
+                    if (v <= 0) v = szelesseg;
+                    tordelt.Add(s.Substring(0, v));
+                    s = s.Substring(v).TrimStart();
+                }
+                tordelt.Add(s);
+            }
+            sorok = tordelt;
             using (PdfDocument doc = new PdfDocument())
             {
                 for (int i = 0; i == 0 || i < sorok.Count; i += laponkent)
