@@ -42,9 +42,9 @@ namespace Ber.Tests
 
         /// <summary>
         /// Amíg él: a riport-paraméter ablakot jóváhagyja, a nyomtatási beállításban a PDF-mentést választja (osszefuz:
-        /// egy állományba fűzve), a mentés ablakába a pdf nevet írja.
+        /// egy állományba fűzve; jelszo: jelszavas védelemmel), a mentés ablakába a pdf nevet írja.
         /// </summary>
-        public static IDisposable PdfMentes(string pdf, bool osszefuz = false)
+        public static IDisposable PdfMentes(string pdf, bool osszefuz = false, string jelszo = null)
         {
             File.Delete(pdf);
             int proba = 0;
@@ -60,7 +60,9 @@ namespace Ber.Tests
                         if (++proba > 3) { Gomb(f, "Mégsem").PerformClick(); continue; }
                         Vezerlok<RadioButton>(f).First(r => r.Text.StartsWith("Mentés PDF")).Checked = true;
                         foreach (CheckBox c in Vezerlok<CheckBox>(f))
-                            c.Checked = osszefuz && c.Text.StartsWith("Összefűzés");
+                            c.Checked = osszefuz && c.Text.StartsWith("Összefűzés") || jelszo != null && c.Text.StartsWith("A PDF dokumentum jelszavas");
+                        foreach (TextBox x in Vezerlok<TextBox>(f))
+                            x.Text = jelszo ?? "";
                         // Az üzenetsorból nyomja meg, hogy a mentés ablaka alatt is járjon ez az időzítő.
                         bent = true;
                         f.BeginInvoke((Action)(() => { Gomb(f, "Nyomtatás/Mentés").PerformClick(); bent = false; }));

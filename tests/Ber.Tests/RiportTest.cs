@@ -127,6 +127,42 @@ namespace Ber.Tests
             Alap.Kilepes();
         }
 
+        /// <summary>
+        /// Jelszavas PDF (járulékigazolás) után a megjegyzett jelszó-pipával is nyílik a nyomtatás: a bérstatisztika sima
+        /// PDF-je elkészül, oszlopai elválnak, az 1.17. sor a részei (1.8.-1.15.) összege.
+        /// </summary>
+        [Fact]
+        public void JelszavasPdfUtanMasikRiportPdfje()
+        {
+            bool jelszavas = Properties.Settings.Default.NyomtatJelszo;
+            Ugyfel("Q25001");
+            try
+            {
+                Riport("Járulékigazolás", "Igazolás", (int)Szamfejtes.Tipus.Alkalmazott, r =>
+                {
+                    using (Alap.PdfMentes(Pdf("Q25001j"), false, "titok"))
+                        Alap.Gomb(r, "Nyomtat").PerformClick();
+                });
+                Assert.Contains("/Encrypt", File.ReadAllText(Pdf("Q25001j")));
+                Riport("Bérstatisztika", "Bérstatisztika", null, r =>
+                {
+                    using (Alap.PdfMentes(Pdf("Q25001")))
+                        Alap.Gomb(r, "Nyomtat").PerformClick();
+                });
+                Assert.True(File.Exists(Pdf("Q25001")), string.Join(" | ", Alap.Parbeszedek));
+                string[] sorok = Alap.PdfSzoveg(Pdf("Q25001")).Replace(" 000", "000").Split('\n');
+                System.Func<string, long> b = sor => long.Parse(sorok.First(x => x.TrimStart().StartsWith(sor + " ")).Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries)[2]);
+                Assert.Equal(300000, b("1.2."));
+                Assert.Equal(new[] { "1.8.", "1.10.", "1.11.", "1.12.", "1.13.", "1.14.", "1.15." }.Sum(b), b("1.17."));
+            }
+            finally
+            {
+                Properties.Settings.Default.NyomtatJelszo = jelszavas;
+                Properties.Settings.Default.Save();
+                Alap.Kilepes();
+            }
+        }
+
         /// <summary>Letiltás (bírósági végzés) a jogviszonyon: a részletezett levonás a hónap levonásával, tartozásigazolás és MIL lap a végzéssel.</summary>
         [Fact]
         public void LevonasRiportjai()

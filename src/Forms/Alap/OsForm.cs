@@ -224,12 +224,12 @@ namespace Ber
             base.OnKeyDown(e);
         }
 
-        /// <summary>Every text box under szulo selects its whole text when entered, so typing replaces it.</summary>
+        /// <summary>Every text box under szulo selects its whole text when entered (once the window is shown), so typing replaces it.</summary>
         public void AltalanosEventekBeallitasa(Control szulo)
         {
             foreach (Control c in szulo.Controls)
             {
-                if (c is TextBoxBase) c.Enter += (s, e) => BeginInvoke((Action)((TextBoxBase)s).SelectAll);
+                if (c is TextBoxBase) c.Enter += (s, e) => { if (IsHandleCreated) BeginInvoke((Action)((TextBoxBase)s).SelectAll); };
                 AltalanosEventekBeallitasa(c);
             }
         }
