@@ -1,6 +1,9 @@
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Ber.Adatbazis;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -97,7 +100,6 @@ namespace Ber
 
     public class AdatokAtveteleCegtolForm : KeretForm { public AdatokAtveteleCegtolForm() : base("Adatok átvétele másik cégtől") { } }
     public class AdatokModositasaForm : KeretForm { public AdatokModositasaForm() : base("Számított adatok módosítása") { } }
-    public class AtadasFokonyvbeForm : KeretForm { public AtadasFokonyvbeForm() : base("Átadás a főkönyvbe") { } }
     public class AtadasFokonyvbeMinovelForm : KeretForm { public AtadasFokonyvbeMinovelForm() : base("Átadás a főkönyvbe: Infotéka") { } }
     public class AtadasFokonyvbeQualitySoftForm : KeretForm { public AtadasFokonyvbeQualitySoftForm() : base("Átadás a főkönyvbe: QualitySoft") { } }
     public class AtadasFokonyvbePRECIZForm : KeretForm { public AtadasFokonyvbePRECIZForm() : base("Átadás a főkönyvbe: PRECÍZ - Clean-Soft") { } }
@@ -114,12 +116,73 @@ namespace Ber
     public class ElozmenyAdatokFelvitelForm : KeretForm { public ElozmenyAdatokFelvitelForm() : base("Előzmény adatok") { } }
     public class EgyszTablazatosRogzitesForm : KeretForm { public EgyszTablazatosRogzitesForm() : base("Táblázatos rögzítés") { } }
     public class EgyszFoglJovedelme : KeretForm { public EgyszFoglJovedelme() : base("Egysz. fogl. jövedelme") { } }
-    public class OsszesitoKimutatasForm : KeretForm { public OsszesitoKimutatasForm() : base("Összesítő kimutatás") { } }
     public class SzabadsagReszletezesForm : KeretForm { public SzabadsagReszletezesForm() : base("Szabadság részletes") { } }
-    public class TobbcegesOsszesitoForm : KeretForm { public TobbcegesOsszesitoForm() : base("Összesítő kimutatás nyomtatása") { } }
     public class TobbcegesNyomtatvanyForm : KeretForm { public TobbcegesNyomtatvanyForm() : base("Havi járulékbevallás '08") { } }
     public class TobbcegesSzamfejtettLetszamForm : KeretForm { public TobbcegesSzamfejtettLetszamForm() : base("Számfejtett létszám") { } }
     public class TobbcegesCsaladiKedvEllForm : KeretForm { public TobbcegesCsaladiKedvEllForm() : base("Családi kedvezmény lista") { } }
+
+    /// <summary>Az aktuális hónap könyvelési sorai (OsszesitoSzamitas) a megadott állományba: megnevezés;tartozik;követel;összeg, 1250-es kódlappal.</summary>
+    public class AtadasFokonyvbeForm : KeretForm
+    {
+        public AtadasFokonyvbeForm() : base("Átadás a főkönyvbe: " + Globalis.AktualisHonap + ". hónap")
+        {
+            Gomb("Átadás...", (s, e) =>
+            {
+                using (SaveFileDialog d = new SaveFileDialog { Filter = "CSV állomány (*.csv)|*.csv", FileName = Segedeszkoz.CegDatumosString("fokonyv") + ".csv" })
+                {
+                    if (d.ShowDialog() != DialogResult.OK) return;
+                    OsszesitoSzamitas ossz = new OsszesitoSzamitas();
+                    ossz.Szamol(false, null);
+                    File.WriteAllLines(d.FileName, ossz.ExportAdatok(Globalis.AktualisHonapInt).Select(x => x.Megnevezes + ";" + x.Tartozik + ";" + x.Kovetel + ";" + x.Osszeg.KerekitNull()), Encoding.GetEncoding(1250));
+                    MsgBox.Informacio("Az állomány elkészült.", "Átadás a főkönyvbe");
+                }
+            });
+        }
+    }
+
+    /// <summary>Összesítő kimutatás a választott hónapokra.</summary>
+    public class OsszesitoKimutatasForm : RiportValasztoForm
+    {
+        public OsszesitoKimutatasForm() : base("Összesítő kimutatás", null, true)
+        {
+            Gomb("Lista", (s, e) => Megjelenit(new RiportKeretVallalati("Összesítő kimutatás", HonapTol, HonapIg, HonapTol == 1 && HonapIg == 12),
+                new OsszesitoKimutatasRiport(HonapTol, HonapIg)));
+        }
+    }
+
+    /// <summary>Az összesítő kimutatás a kijelölt ügyfelekre (a választott hónapokra), egy nyomtatásban.</summary>
+    public class TobbcegesOsszesitoForm : RiportValasztoForm
+    {
+        public TobbcegesOsszesitoForm() : base("Összesítő kimutatás nyomtatása", null, true, DB.PellaLorBer.VALLAL.Where(v => v.VAzon != DB.PeldaCegVAzon).OrderBy(v => v.VAzon).ToList())
+        {
+            Gomb("Nyomtatás", (s, e) =>
+            {
+                NyomtatasBeallitasForm np = new NyomtatasBeallitasForm(false, true) { FileNev = Segedeszkoz.CegDatumosString("osszesito_kimutatas") + ".pdf" };
+                Enabled = false;
+                PopupFormBeallitas(np, MegjelenitesiMod.Lentrol, false, true);
+                np.VarAmigKeszenlesz();
+                Enabled = true;
+                if (np.DialogResult == DialogResult.Cancel) return;
+                string aktualis = Globalis.AktualisVAzon;
+                try
+                {
+                    // A kimutatás az aktuális ügyfél adataiból készül: ügyfelenként az lesz az aktuális.
+                    foreach (VALLAL v in GridView.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => (VALLAL)r.DataBoundItem))
+                    {
+                        DB.AktualisVallalatBeallitasa(v.VAzon);
+                        RiportNyomtatas rn = new RiportNyomtatas(new RiportKeretVallalati("Összesítő kimutatás", HonapTol, HonapIg, HonapTol == 1 && HonapIg == 12),
+                            new OsszesitoKimutatasRiport(HonapTol, HonapIg), false);
+                        np.RiportNyomtatasElkeszit(ref rn, Segedeszkoz.CegDatumosString("osszesito_kimutatas"), 1);
+                    }
+                }
+                finally
+                {
+                    DB.AktualisVallalatBeallitasa(aktualis ?? "");
+                }
+                np.OsszefuzesElkeszit();
+            });
+        }
+    }
 
     /// <summary>Távollétek listája; TavolletAzon = -1: összesítve, egyébként az adott távollét.</summary>
     public class SzabadsagForm : KeretForm

@@ -21,7 +21,7 @@ namespace Ber.Tests
             }
         }
 
-        /// <summary>Új ügyfél a mintacég naptárával, ahogy a program új ügyfélnél teszi.</summary>
+        /// <summary>Új ügyfél a mintacég naptárával és könyvelési számláival, ahogy a program új ügyfélnél teszi.</summary>
         public static VALLAL Ugyfel(string vazon, string nev)
         {
             Adatbazis();
@@ -30,6 +30,7 @@ namespace Ber.Tests
             v = new VALLAL { VAzon = vazon, VNEV = nev };
             DB.PellaLorBer.AddToVALLAL(v);
             DB.SorokKlonozasa(DB.PellaLorBer.NAPTAR.Where(t => t.VAzon == DB.PeldaCegVAzon), vazon, "VAzon");
+            DB.SorokKlonozasa(DB.PellaLorBer.KontirElemAdat.Where(t => t.Vazon == DB.PeldaCegVAzon), vazon, "Vazon");
             DB.SaveDB();
             return v;
         }

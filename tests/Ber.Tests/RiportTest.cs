@@ -173,6 +173,107 @@ namespace Ber.Tests
             }
         }
 
+        /// <summary>A kimutatás sorai (üres sorral elválasztott "mező: érték" blokkok) "Megnevezés=03. hó/04. hó/összes" alakban.</summary>
+        static HashSet<string> OsszesitoSorok(string szoveg)
+        {
+            return new HashSet<string>(szoveg.Replace("\r", "").Replace(":\n", ": \n").Split(new[] { "\n\n" }, System.StringSplitOptions.None).Select(Alap.Mezok)
+                .Where(d => d.ContainsKey("Ho04")).Select(d => d["Megnevezes"] + "=" + d["Ho03"] + "/" + d["Ho04"] + "/" + d["Osszes"]));
+        }
+
+        /// <summary>Az ügyfél márciusi és áprilisi számfejtéseiből a kimutatás várt sorai: SZJA, nyugdíj-, egészségbiztosítási, munkaerő-piaci járulék, szocho.</summary>
+        static HashSet<string> OsszesitoVart(string vazon)
+        {
+            List<SZAMFEJT> l = DB.PellaLorBer.SZAMFEJT.Where(sz => sz.GyorsVAzon == vazon && sz.AKTUALIS).ToList();
+            System.Func<string, System.Func<SZAMFEJT, decimal?>, string> sor = (nev, f) =>
+                nev + "=" + string.Join("/", new[] { 3, 4, 0 }.Select(h => l.Where(sz => h == 0 || sz.IDOSZAK == h).Sum(sz => f(sz) ?? 0)).Select(o => o == 0 ? "" : o.ToString("0")));
+            return new HashSet<string> { sor("Levont személyi jövedelemadó-előleg", sz => sz.SZJAMerteke), sor("Nyugdíjjárulék", sz => sz.NyugdijjJarulekOsszeg),
+                sor("Természetbeni egészségbiztosítási járulék", sz => sz.TermEgeszsegBiztJarulekOsszeg), sor("Pénzbeli egészségbiztosítási járulék", sz => sz.PenzbeliEgeszsegBiztJarulekOsszeg),
+                sor("Munkaerő-piaci járulék", sz => sz.MunkaeroPiaciJarulekOsszeg), sor("Szociális hozzájárulási adó", sz => sz.SzocHoOsszeg) };
+        }
+
+        /// <summary>
+        /// Összesítő kimutatás két alkalmazott márciusi és áprilisi számfejtése után: a 4-3. hónap 3-3. lesz; a 3-4. hónap
+        /// SZJA-ja, járulékai és szochója havonta és összesen a számfejtésekből, a képernyőn és PDF-ben. Többcéges nyomtatás
+        /// a két kijelölt ügyfélre, egy PDF-be fűzve.
+        /// </summary>
+        [Fact]
+        public void OsszesitoKimutatasHavontaEsTobbCegre()
+        {
+            int honap = Globalis.AktualisHonapInt;
+            JOGVISZONY[] j = { Alap.Alkalmazott("Q26001"), Alap.Alkalmazott("Q26001", 200000, "Próba") };
+            foreach (int h in new[] { 3, 4 })
+                foreach (JOGVISZONY x in j)
+                    Alap.HoVegiSzamfejtes(x, h);
+            Alap.HoVegiSzamfejtes(Alap.Alkalmazott("Q26002", 250000), 4);
+            HashSet<string> vart = OsszesitoVart("Q26001");
+            Alap.Belepes("Q26001", "");
+            Globalis.AktualisHonapInt = 4;
+            try
+            {
+                Program.foForm.MenuKivalasztas("Összesítő kimutatás", 0, true);
+                RiportValasztoForm k = Kepernyo<RiportValasztoForm>();
+                NumericUpDown[] honapok = Alap.Vezerlok<NumericUpDown>(k).ToArray();
+                honapok[1].Value = 4;
+                honapok[0].Value = 3;
+                Assert.Equal(new[] { 3m, 3m }, honapok.Select(n => n.Value));
+                honapok[0].Value = 4;
+                Alap.Gomb(k, "Lista").PerformClick();
+                ReportForm r = Kepernyo<ReportForm>();
+                Assert.Subset(OsszesitoSorok(Szoveg(r)), vart);
+                Assert.DoesNotContain("Hiba!", Szoveg(r));
+                using (Alap.PdfMentes(Pdf("Q26001")))
+                    Alap.Gomb(r, "Nyomtat").PerformClick();
+                Assert.Subset(OsszesitoSorok(Alap.PdfSzoveg(Pdf("Q26001"))), vart);
+                r.Close();
+                k.EscGomb.PerformClick();
+
+                Alap.Belepes("", "");
+                Program.foForm.MenuKivalasztas("Összesítő kimutatás nyomtatása", 0, true);
+                k = Kepernyo<RiportValasztoForm>();
+                honapok = Alap.Vezerlok<NumericUpDown>(k).ToArray();
+                honapok[1].Value = 3;
+                honapok[0].Value = 4;
+                DataGridView ugyfelek = Alap.Vezerlok<DataGridView>(k).Single();
+                string elotte = Globalis.AktualisVAzon;
+                foreach (DataGridViewRow sor in ugyfelek.Rows)
+                    sor.Selected = ((VALLAL)sor.DataBoundItem).VAzon.StartsWith("Q2600");
+                using (Alap.PdfMentes(Pdf("Q26002"), true))
+                    Alap.Gomb(k, "Nyomtatás").PerformClick();
+                string pdf = Alap.PdfSzoveg(Pdf("Q26002"));
+                Assert.True(pdf.Contains("Teszt Q26001 Kft") && pdf.Contains("Teszt Q26002 Kft"), pdf + string.Join(" | ", Alap.Parbeszedek));
+                Assert.Subset(OsszesitoSorok(pdf), new HashSet<string>(vart.Concat(OsszesitoVart("Q26002"))));
+                Assert.Equal(elotte, Globalis.AktualisVAzon);
+            }
+            finally
+            {
+                Alap.Kilepes();
+                Globalis.AktualisHonapInt = honap;
+            }
+        }
+
+        /// <summary>Átadás a főkönyvbe áprilisra: az állomány (1250-es kódlap) SZJA sora a mintacég számláival és a hónap levont SZJA-jával.</summary>
+        [Fact]
+        public void AtadasFokonyvbeAHonapSoraival()
+        {
+            int honap = Globalis.AktualisHonapInt;
+            SZAMFEJT sz = Alap.HoVegiSzamfejtes(Alap.Alkalmazott("Q26003"), 4);
+            Alap.Belepes("Q26003", "");
+            Globalis.AktualisHonapInt = 4;
+            string csv = Path.Combine(Path.GetTempPath(), "Q26003_" + System.Diagnostics.Process.GetCurrentProcess().Id + ".csv");
+            try
+            {
+                using (Alap.PdfMentes(csv))
+                    Alap.Gomb(Alap.Menu<AtadasFokonyvbeForm>("Átadás a főkönyvbe"), "Átadás").PerformClick();
+                Assert.True(File.Exists(csv), string.Join(" | ", Alap.Parbeszedek));
+                Assert.Contains("Levont személyi jövedelemadó-előleg;471;462;" + sz.SZJAMerteke.ToString("0"), File.ReadAllLines(csv, System.Text.Encoding.GetEncoding(1250)));
+            }
+            finally
+            {
+                Alap.Kilepes();
+                Globalis.AktualisHonapInt = honap;
+            }
+        }
+
         /// <summary>Nyomtatási beállítás csomagban, PDF összefűzéssel: a két riport egy állományban.</summary>
         [Fact]
         public void PdfOsszefuzes()

@@ -94,6 +94,7 @@ namespace Ber
                     kotes.Ment(vallalat);
                     DB.PellaLorBer.AddToVALLAL(vallalat);
                     DB.SorokKlonozasa(DB.PellaLorBer.NAPTAR.Where(t => t.VAzon == DB.PeldaCegVAzon), vazon, "VAzon");
+                    DB.SorokKlonozasa(DB.PellaLorBer.KontirElemAdat.Where(t => t.Vazon == DB.PeldaCegVAzon), vazon, "Vazon");
                 }
                 else
                     kotes.Ment(vallalat);
