@@ -72,9 +72,9 @@ namespace Ber
         }
     }
 
-    /// <summary>A gépjármű környezetvédelmi osztálya (a cégautóadó alapja).</summary>
+    /// <summary>A gépjármű környezetvédelmi osztálya (a cégautóadó alapja): KVn az n-1. osztály (0-10, 14, 15).</summary>
     public enum KornyVedelmiOsztaly
     {
-        KV1 = 1, KV2, KV3, KV4, KV5, KV6, KV7, KV8, KV9, KV10, KV11, KV15 = 15, KV16
+        KV1 = 0, KV2, KV3, KV4, KV5, KV6, KV7, KV8, KV9, KV10, KV11, KV15 = 14, KV16
     }
 }
