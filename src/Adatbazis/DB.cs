@@ -72,7 +72,7 @@ namespace Ber.Adatbazis
         }
 
         /// <summary>
-        /// Menti a kontextus változásait; a hiba a hívóhoz jut. naplozas: a hibát naplózza is;
+        /// Menti a kontextus változásait; a hiba a hívóhoz jut, a sikertelen változások elvesznek. naplozas: a hibát naplózza is;
         /// frissites: mentés után frissíti az alaptáblákat és a számfejtéseket (tetelekkel: a tételeiket is).
         /// </summary>
         public static bool SaveDB(bool naplozas = false, bool frissites = false, bool tetelekkel = false)
@@ -84,6 +84,9 @@ namespace Ber.Adatbazis
             catch (Exception ex)
             {
                 if (naplozas) log.Error(ex);
+                // The failed changes are dropped, or every later save would fail on them too.
+                foreach (ObjectStateEntry e in PellaLorBer.ObjectStateManager.GetObjectStateEntries(EntityState.Added | EntityState.Deleted | EntityState.Modified).Where(e => !e.IsRelationship).ToList())
+                    if (e.State == EntityState.Added) PellaLorBer.Detach(e.Entity); else PellaLorBer.Refresh(RefreshMode.StoreWins, e.Entity);
                 throw;
             }
             if (frissites) AlaptablakSzamfejtesekFrissitese(tetelekkel);

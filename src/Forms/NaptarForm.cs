@@ -42,7 +42,7 @@ namespace Ber
                 napok.EndEdit();
                 foreach (DataGridViewRow r in napok.Rows.Cast<DataGridViewRow>().Where(r => r.Tag != null))
                     for (int i = 1; i <= 31; i++)
-                        typeof(NAPTAR).GetProperty("NAP" + i).SetValue(r.Tag, Convert.ToString(r.Cells[i - 1].Value).Trim().ToUpper());
+                        typeof(NAPTAR).GetProperty("NAP" + i).SetValue(r.Tag, Convert.ToString(r.Cells[i - 1].Value).Trim('\0', ' ').ToUpper());
                 DB.SaveDB();
             });
         }
