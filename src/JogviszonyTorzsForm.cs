@@ -227,6 +227,7 @@ namespace Ber
                     c.ValueDecimal = c.ValueDecimal;
                 MunkaeroPiacraChBox.Text = MunkaeroPiacra3GyerChBox.Text = VedettKoruChBox.Text = "N";
             }
+            ekhoMaximumListaControl.KivalasztottAzon = Convert.ToString(this.szemely.EKHOMaximum);
             KontrollokBeallitasa();
         }
 
@@ -290,6 +291,19 @@ namespace Ber
                 errorProviderAll.SetError(k, k.Text == "I" ? hiba : "");
         }
 
+        /// <summary>
+        /// The family allowance as the payroll checks it: no more beneficiaries than dependants, and a share the
+        /// allowance covers (Szamfejtes.CsaladiKedvezmenyMaximuma).
+        /// </summary>
+        private void CsaladiKedvezmenyValidalasa()
+        {
+            JOGVISZONY j = new JOGVISZONY { EltartottakSzama = (int)eltartottakBox.ValueDecimal, KedvezEltartottakSzama = kedvezEltartottakBox.ValueDecimal,
+                EltartottKedvMegosztasMod = megosztasListaControl.KivalasztottAzon, EltartottKedvMegosztasErteke = megosztasErtekeBox.ValueDecimal };
+            decimal kedvezmeny;
+            errorProviderAll.SetError(megosztasListaControl, j.KedvezEltartottakSzama > j.EltartottakSzama ? "A kedvezményezettek száma nem lehet több az eltartottakénál!"
+                : Szamfejtes.CsaladiKedvezmenyMaximuma(out kedvezmeny, j) ? "" : "Hibás a megosztás értéke!");
+        }
+
         private void TextBoxs_Enter(object sender, EventArgs e)
         {
             TextBoxBase t = sender as TextBoxBase;
@@ -308,12 +322,13 @@ namespace Ber
             }
             if (jogviszony == null)
             {
-                jogviszony = new JOGVISZONY { EltartottKedvMegosztasMod = Allando.EltartottMegosztasMod.Nincs1, MinimumJarulekAlap = "",
-                    MinimumJarulekAlapTagSzocho = Allando.MinJarulekAlapTagSzocho.NincsN };
+                jogviszony = new JOGVISZONY { MinimumJarulekAlapTagSzocho = Allando.MinJarulekAlapTagSzocho.NincsN };
                 szemely.JOGVISZONY.Add(jogviszony);
             }
             kotes.Ment(jogviszony);
             jogviszony.SzocSzovetkezetTagja = jogviszony.SzocSzovetkezetTagjaDatumtol != null;
+            if (jogviszony.EKHOValasztasa == true)
+                szemely.EKHOMaximum = decimal.Parse(ekhoMaximumListaControl.KivalasztottAzon);
             jogviszony.MODDATE = DateTime.Now;
             jogviszony.MODNEV = Globalis.Felhasznalo.Nev;
             try

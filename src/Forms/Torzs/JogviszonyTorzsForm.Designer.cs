@@ -7,12 +7,12 @@ namespace Ber
     partial class JogviszonyTorzsForm
     {
         private readonly MezoKotes kotes = new MezoKotes();
-        private ListaUserControl foglJellListaControl, tavDijVaneListaUserControl;
+        private ListaUserControl foglJellListaControl, tavDijVaneListaUserControl, megosztasListaControl, ekhoMaximumListaControl;
         private MaskedTextBox belepDatumTextBox, kilepDatumTextBox, MunkaeroPiacraTolTextBox, MunkaeroPiacraIgTextBox, MunkaeroPiacra3GyerTolTextBox,
             MunkaeroPiacra3GyerIgTextBox, VedettKoruMTextBox, szocSzovTolTextBox;
         private ChooseBox MunkaeroPiacraChBox, MunkaeroPiacra3GyerChBox, AdokedvKerelemChBox, VedettKoruChBox, szabAlapaSzerkTextBox;
         private Label MunkaeroPiacraTolLabel, MunkaeroPiacraIgLabel, MunkaeroPiacra3GyerTolLabel, MunkaeroPiacra3GyerIgLabel, AdokedvKerelemLabel, VedettKoruLabel;
-        private CalcBox szabAlapTextBox, szabGyerTextBox, szabTanTextBox, szabElozoTextBox, szabEgyebTextBox, szabIdoAranyBox;
+        private CalcBox szabAlapTextBox, szabGyerTextBox, szabTanTextBox, szabElozoTextBox, szabEgyebTextBox, szabIdoAranyBox, eltartottakBox, kedvezEltartottakBox, megosztasErtekeBox;
         private GroupBox szochoGroupBox, tavDijGroupBox, TavolletiDijKeziGroupBox;
 
         private void InitializeComponent()
@@ -22,8 +22,8 @@ namespace Ber
             ShowInTaskbar = false;
             ClientSize = new Size(560, 556);
             TabControl tabControl = new TabControl { Location = new Point(8, 8), Size = new Size(544, 500) };
-            TabPage alap = new TabPage("Alapadatok"), kedv = new TabPage("Kedvezmények"), szab = new TabPage("Szabadság, távolléti díj");
-            tabControl.TabPages.AddRange(new[] { alap, kedv, szab });
+            TabPage alap = new TabPage("Alapadatok"), kedv = new TabPage("Kedvezmények"), szab = new TabPage("Szabadság, távolléti díj"), ado = new TabPage("Adózás");
+            tabControl.TabPages.AddRange(new[] { alap, kedv, szab, ado });
 
             kotes.Mezo(alap, "Foglalkoztatás jellege", foglJellListaControl = Lista(new Allando.FoglalkoztatasJellege(), Allando.FoglalkoztatasJellege.Alkalmazott2), 10, 10, 250, "FoglalkozasJellege");
             kotes.Mezo(alap, "Foglalkoztatás módja", Lista(new Allando.FoglalkoztatasModja(), Allando.FoglalkoztatasModja.FoFoglalkozas1), 10, 38, 250, "FOGMOD");
@@ -71,13 +71,34 @@ namespace Ber
             kotes.Mezo(szab, "Időarányos szabadság", szabIdoAranyBox = new CalcBox { ReadOnly = true, TabStop = false }, 10, 178, 60, "SZABTENYL");
             tavDijGroupBox = new GroupBox { Text = "Távolléti díj", Location = new Point(6, 214), Size = new Size(524, 150) };
             szab.Controls.Add(tavDijGroupBox);
-            tavDijVaneListaUserControl = new ListaUserControl { LehetUres = true };
+            tavDijVaneListaUserControl = new ListaUserControl { AlapErtek = Allando.TavolletiDijSzamMod.TModszerT };
             tavDijVaneListaUserControl.ListaMegadas(new[] { new { Azon = Allando.TavolletiDijSzamMod.AModszerA, Szoveg = "A módszer" }, new { Azon = Allando.TavolletiDijSzamMod.TModszerT, Szoveg = "T módszer" } }.AsQueryable(), "Azon", "Szoveg");
             kotes.Mezo(tavDijGroupBox, "Számítás módja", tavDijVaneListaUserControl, 10, 24, 200, "TavolletiDijSzamitasiMod");
             TavolletiDijKeziGroupBox = new GroupBox { Text = "Kézi távolléti díj", Location = new Point(6, 56), Size = new Size(510, 86), Visible = false, Enabled = false };
             tavDijGroupBox.Controls.Add(TavolletiDijKeziGroupBox);
             kotes.Mezo(TavolletiDijKeziGroupBox, "Napi", new CalcBox { MaxTizedesJegy = 2, LehetUres = true }, 10, 22, 100, "TAVDIJNAP");
             kotes.Mezo(TavolletiDijKeziGroupBox, "Órai", new CalcBox { MaxTizedesJegy = 2, LehetUres = true }, 10, 50, 100, "TAVDIJORA");
+
+            kotes.Mezo(ado, "Eltartottak száma", eltartottakBox = new CalcBox(), 10, 10, 60, "EltartottakSzama");
+            kotes.Mezo(ado, "Kedvezményezettek", kedvezEltartottakBox = new CalcBox(), 10, 38, 60, "KedvezEltartottakSzama");
+            megosztasListaControl = new ListaUserControl { AlapErtek = Allando.EltartottMegosztasMod.Nincs1 };
+            megosztasListaControl.ListaMegadas(new[] { new { Azon = Allando.EltartottMegosztasMod.Nincs1, Szoveg = "Nincs megosztás" }, new { Azon = Allando.EltartottMegosztasMod.Osszeg2, Szoveg = "Összeg szerint" },
+                new { Azon = Allando.EltartottMegosztasMod.GyerekekSzama3, Szoveg = "Gyermekek száma szerint" }, new { Azon = Allando.EltartottMegosztasMod.OsszegSajatJogv4, Szoveg = "Összeg szerint, saját jogviszonyok között" } }.AsQueryable(), "Azon", "Szoveg");
+            kotes.Mezo(ado, "Megosztás módja", megosztasListaControl, 10, 66, 250, "EltartottKedvMegosztasMod");
+            kotes.Mezo(ado, "Megosztás értéke", megosztasErtekeBox = new CalcBox { LehetUres = true }, 10, 94, 120, "EltartottKedvMegosztasErteke");
+            ListaUserControl evszja = new ListaUserControl { AlapErtek = Allando.EgyeniSZJAFizetesModja.VallalSZJA1 };
+            evszja.ListaMegadas(new[] { new { Azon = Allando.EgyeniSZJAFizetesModja.VallalSZJA1, Szoveg = "Vállalkozói SZJA" }, new { Azon = Allando.EgyeniSZJAFizetesModja.Atalanyado2, Szoveg = "Átalányadó" },
+                new { Azon = Allando.EgyeniSZJAFizetesModja.EVA3, Szoveg = "EVA" }, new { Azon = Allando.EgyeniSZJAFizetesModja.KATA4, Szoveg = "KATA" } }.AsQueryable(), "Azon", "Szoveg");
+            kotes.Mezo(ado, "Vállalkozó adózása", evszja, 10, 122, 250, "EVSZJAMOD");
+            kotes.Mezo(ado, "EKHO szerint adózik (I/N)", new ChooseBox { Text = "N" }, 10, 150, 30, "EKHOValasztasa");
+            // The person's yearly EKHO ceiling (SZEMELY.EKHOMaximum), one of the three the EKHO certificate knows.
+            ekhoMaximumListaControl = new ListaUserControl { AlapErtek = "60000000" };
+            ekhoMaximumListaControl.ListaMegadas(new[] { 60000000, 250000000, 500000000 }.Select(x => new { Azon = x, Szoveg = x / 1000000 + " millió Ft" }).AsQueryable(), "Azon", "Szoveg");
+            kotes.Mezo(ado, "EKHO felső határa", ekhoMaximumListaControl, 10, 178, 150);
+            kotes.Mezo(ado, "Iskolaszöv. tag (I/N)", new ChooseBox { Text = "N" }, 10, 206, 30, "ISKSZOVTAG");
+            ListaUserControl minJarAlap = new ListaUserControl { AlapErtek = Allando.MinJarulekAlap.GarantaltMinimalberG };
+            minJarAlap.ListaMegadas(new[] { new { Azon = Allando.MinJarulekAlap.GarantaltMinimalberG, Szoveg = "Garantált bérminimum" }, new { Azon = Allando.MinJarulekAlap.MinimalberM, Szoveg = "Minimálbér" } }.AsQueryable(), "Azon", "Szoveg");
+            kotes.Mezo(ado, "Minimum járulékalap", minJarAlap, 10, 234, 250, "MinimumJarulekAlap");
 
             foglJellListaControl.Validating += (s, e) => KontrollokBeallitasa();
             belepDatumTextBox.Validating += (s, e) => DatumValidalas(belepDatumTextBox, errorProviderAll);
@@ -101,6 +122,8 @@ namespace Ber
             belepDatumTextBox.Validated += szabTextBox_Validated;
             kilepDatumTextBox.Validated += szabTextBox_Validated;
             tavDijVaneListaUserControl.Validating += tavDijVaneListaUserControl_Validating;
+            foreach (Control c in new Control[] { eltartottakBox, kedvezEltartottakBox, megosztasListaControl, megosztasErtekeBox })
+                c.Validated += (s, e) => CsaladiKedvezmenyValidalasa();
 
             Controls.Add(tabControl);
             Button ment = new Button { Text = "Mentés", Location = new Point(322, 516), Size = new Size(110, 28) };
