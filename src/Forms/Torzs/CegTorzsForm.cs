@@ -47,6 +47,12 @@ namespace Ber
             kotes.Mezo(alap, "Telefon", new TextBox(), 380, 234, 200, "TELEFON");
             kotes.Mezo(alap, "E-mail", new TextBox(), 380, 262, 200, "EMAIL");
             kotes.Mezo(alap, "Ügyintéző", new TextBox(), 380, 290, 200, "UGYINT");
+            ListaUserControl adozas = new ListaUserControl { AlapErtek = Allando.AdofizetesModja.TAO1.Azon };
+            adozas.ListaMegadas(new[] { Allando.AdofizetesModja.TAO1, Allando.AdofizetesModja.EVA3, Allando.AdofizetesModja.KATA4, Allando.AdofizetesModja.KIVA5 }.AsQueryable(), "Azon", "Szoveg");
+            kotes.Mezo(alap, "Adózás módja", adozas, 380, 318, 200, "AdofizetesModja");
+            ListaUserControl tbj56A = new ListaUserControl { LehetUres = true };
+            tbj56A.ListaMegadas(new Allando.Tbj56A());
+            kotes.Mezo(alap, "TBJ 56/A", tbj56A, 380, 346, 200, "TBj56ATipus");
             foreach (Control c in kotes.Keys.OfType<MaskedTextBox>().Where(m => m.Mask.Contains("\\.")))
                 c.Validating += (s, e) => DatumValidalas((MaskedTextBox)s, errorProviderAll, true);
             cegautoAdoControl = new CegautoAdoControl { Dock = DockStyle.Fill, errorProvider = errorProviderAll };
