@@ -103,7 +103,10 @@ namespace Ber.Tests
             c.Close();
         }
 
-        /// <summary>Cégadatok menü, Cégautóadó fül: 5-ös osztály, 75 kW, 100 % havonta 22 000, mentés után is.</summary>
+        /// <summary>
+        /// Cégadatok menü, Cégautóadó fül: 100 %-ban a 0-s osztályú 40 kW-os autó havonta 16 500, a 6-os osztályú 85 kW-os
+        /// 11 000, mentés után is.
+        /// </summary>
         [Fact]
         public void CegautoAdoHaviOsszege()
         {
@@ -113,20 +116,88 @@ namespace Ber.Tests
             Assert.True(Alap.Var(() => Alap.Nyitott<CegTorzsForm>() != null));
             CegTorzsForm f = Alap.Nyitott<CegTorzsForm>();
             DataGridView g = Alap.Vezerlok<GridViewControl>(Alap.Vezerlok<CegautoAdoControl>(f).Single()).Single();
-            g.Rows.Add();
-            DataGridViewRow r = g.Rows[0];
-            foreach (var c in new[] { new[] { "RENDSZAM", "ABC-123" }, new[] { "TOL", Globalis.SzamfejtesiEvInt + ".01" }, new[] { "KW", "75" }, new[] { "OSZTALY", "5" }, new[] { "TULHANYAD", "100" } })
-                r.Cells[c[0]].Value = c[1];
+            foreach (string[] auto in new[] { new[] { "ABC-123", "40", "0" }, new[] { "ABC-124", "85", "6" } })
+            {
+                DataGridViewRow r = g.Rows[g.Rows.Add()];
+                foreach (var c in new[] { new[] { "RENDSZAM", auto[0] }, new[] { "TOL", Globalis.SzamfejtesiEvInt + ".01" }, new[] { "KW", auto[1] }, new[] { "OSZTALY", auto[2] }, new[] { "TULHANYAD", "100" } })
+                    r.Cells[c[0]].Value = c[1];
+            }
             Alap.Gomb(f, "Mentés").PerformClick();
             Assert.True(Alap.Var(() => f.IsDisposed));
             Assert.Empty(Alap.Parbeszedek);
-            Assert.Equal(22000, DB.vallalat.CegAutoAdo.Single().HaviAdoOsszege);
-            Assert.Equal(22000, CegautoAdoSzamitas.CegautoAdoOsszesenHonapra(3));
+            Assert.Equal(new decimal[] { 16500, 11000 }, DB.vallalat.CegAutoAdo.OrderBy(a => a.Rendszam).Select(a => a.HaviAdoOsszege));
+            Assert.Equal(27500, CegautoAdoSzamitas.CegautoAdoOsszesenHonapra(3));
             Program.foForm.MenuKivalasztas("Cégadatok", 0, true);
             Assert.True(Alap.Var(() => Alap.Nyitott<CegTorzsForm>() != f && Alap.Nyitott<CegTorzsForm>() != null));
             g = Alap.Vezerlok<GridViewControl>(Alap.Nyitott<CegTorzsForm>()).Single();
-            Assert.Equal(new[] { 22000m.toStringHu(), 264000m.toStringHu() }, new[] { "ADOHONAP", "OSSZADO" }.Select(c => g.Rows[0].Cells[c].FormattedValue.ToString()));
+            Assert.Equal(new[] { 16500m.toStringHu(), 198000m.toStringHu() }, new[] { "ADOHONAP", "OSSZADO" }.Select(c => g.Rows[0].Cells[c].FormattedValue.ToString()));
             Alap.Kilepes();
+        }
+
+        /// <summary>
+        /// Naptár menü: a február 4. szabadnapra írva és mentve új kontextusban is megvan; egy elbukó mentés változása elvész,
+        /// a következő mentés sikerül.
+        /// </summary>
+        [Fact]
+        public void NaptarNapjaMegmaradEsElbukoMentesUtanIsMent()
+        {
+            Alap.Belepes("Q22001", "Teszt Naptár Kft");
+            Alap.Parbeszedek.Clear();
+            NaptarForm f = Alap.Menu<NaptarForm>("Naptár");
+            Alap.Vezerlok<DataGridView>(f).Single().Rows[1].Cells[3].Value = "s";
+            Alap.Gomb(f, "Mentés").PerformClick();
+            DB.vallalat.VNEV = "Hibás\0";
+            Assert.ThrowsAny<Exception>(() => DB.SaveDB());
+            DB.vallalat.TELEFON = "123";
+            DB.SaveDB();
+            Alap.Kilepes();
+            Assert.Empty(Alap.Parbeszedek);
+            DB.AdatbazisContextReset(ref DB.PellaLorBer);
+            VALLAL v = DB.PellaLorBer.VALLAL.Single(x => x.VAzon == "Q22001");
+            Assert.Equal(new[] { "S", "Teszt Naptár Kft", "123" }, new[] { v.NAPTAR.Single(n => n.HONAP == 2).NAP4, v.VNEV, v.TELEFON });
+        }
+
+        /// <summary>
+        /// Jogviszony-törzs, Adózás fül: több kedvezményezett, mint eltartott, nem menthető; két eltartott és két kedvezményezett
+        /// mellett a 300 000 Ft-os bér számfejtése a családi kedvezményt levonja.
+        /// </summary>
+        [Fact]
+        public void CsaladiKedvezmenyKetEltartottra()
+        {
+            Alap.Belepes("Q22002", "Teszt Családi Kft");
+            JOGVISZONY jv = Alap.Alkalmazott("Q22002");
+            JogviszonyTorzsForm j = new JogviszonyTorzsForm(jv);
+            j.Show();
+            Kitolt(j, "Eltartottak száma", "2", "Kedvezményezettek", "3");
+            Alap.Gomb(j, "Mentés").PerformClick();
+            Assert.Equal("A kedvezményezettek száma nem lehet több az eltartottakénál!", j.errorProviderAll.GetError(Mezo(j, "Megosztás módja")));
+            Kitolt(j, "Kedvezményezettek", "2");
+            Alap.Gomb(j, "Mentés").PerformClick();
+            Assert.True(Alap.Var(() => j.IsDisposed));
+            SZAMFEJT sz = Alap.HoVegiSzamfejtes(jv);
+            Alap.Kilepes();
+            Assert.Equal(new decimal[] { 266660, 5001, 239499 }, new[] { sz.EltartottKedvezmenyErteke, sz.SZJAMerteke, sz.KifizetedoOsszeg ?? 0 });
+        }
+
+        /// <summary>
+        /// Egyéni vállalkozó cégben a jogviszony-törzsben vállalkozóvá tett 150 000 Ft-os jogviszony a vállalkozói SZJA-t kapja
+        /// (az alapérték), így a vállalkozói számfejtés járulékai a minimum alapokról számolnak.
+        /// </summary>
+        [Fact]
+        public void EgyeniVallalkozoMinimumJarulekalapokkal()
+        {
+            Alap.Belepes("Q22003", "Teszt Egyéni Vállalkozó");
+            JOGVISZONY jv = Alap.Alkalmazott("Q22003", 150000);
+            DB.vallalat.VTIPUS = Allando.VallalkozasTipusa.Egyeni2;
+            DB.SaveDB();
+            JogviszonyTorzsForm j = new JogviszonyTorzsForm(jv);
+            j.Show();
+            ((ListaUserControl)Mezo(j, "Foglalkoztatás jellege")).KivalasztottAzon = Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1;
+            Alap.Gomb(j, "Mentés").PerformClick();
+            Assert.True(Alap.Var(() => j.IsDisposed));
+            SZAMFEJT sz = SzamfejtesEgyebTest.Uj(Szamfejtes.Tipus.Vallalkozo, jv);
+            Alap.Kilepes();
+            Assert.Equal(new decimal[] { 150000, 19500, 292500, 219375, 83137 }, new[] { sz.AlapBer, sz.NyugdijjJarulekOsszeg, sz.TermEgeszsegBiztJarulekAlap, sz.SzocHoAdoAlap, sz.KifizetedoOsszeg ?? 0 });
         }
     }
 }
