@@ -27,6 +27,45 @@ namespace Ber.Tests
         }
 
         /// <summary>
+        /// Ugyanott helyesbítés ("I"), a Kiválaszt gombbal a két számfejtett alkalmazott közül a 200 000 Ft-os: a '08-ban csak az
+        /// ő személyes lapja, a cég lapján az ő adója és járulékai.
+        /// </summary>
+        [Fact]
+        public void HaviJarulekbevallas08HelyesbitesAKivalasztottSzemelyre()
+        {
+            Alap.Belepes("Q24001", "Teszt Q24001 Kft");
+            JOGVISZONY j = Alap.Alkalmazott("Q24001", 200000, "Második");
+            Alap.HoVegiSzamfejtes(Alap.Alkalmazott("Q24001"), 9);
+            Alap.HoVegiSzamfejtes(j, 9);
+            HaviJarulekbevallasForm form = Alap.Menu<HaviJarulekbevallasForm>("Havi járulékbevallás '08\\'58");
+            ChooseBox helyesbites = Alap.Mezo<ChooseBox>(form, "helyesbitesCooseBox");
+            helyesbites.Text = "I";
+            form.ValidateControl(helyesbites);
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                HaviJarulekbevallasKivalasztForm k = Alap.Nyitott<HaviJarulekbevallasKivalasztForm>();
+                if (k == null || !k.Visible) return;
+                t.Stop();
+                DataGridView g = Alap.Vezerlok<DataGridView>(k).Single();
+                g.ClearSelection();
+                g.Rows.Cast<DataGridViewRow>().Single(r => ((SZEMELY)r.DataBoundItem).VEZNEV == "Második").Selected = true;
+                Alap.Gomb(k, "OK").PerformClick();
+            };
+            using (t)
+            {
+                t.Start();
+                Alap.Gomb(form, "Kiválaszt").PerformClick();
+            }
+            Alap.Gomb(form, "Bevallás").PerformClick();
+            nyomtatvanyok ny = Alap.Beolvas(Alap.Nyomtatvanyfajl("08"));
+            Alap.Kilepes();
+            Assert.Single(ny.nyomtatvany, n => n.nyomtatvanyinformacio.nyomtatvanyazonosito.EndsWith("08M"));
+            Assert.Equal(new[] { j.SZEMELY.ADOAZON, "30000", "20000", "39000" }, new[] { ny.Mezoertek("08M", "szemely_adoazon_jel") }.Concat(new[] {
+                "osszevont_levont_adoeloleg", "nyugdijjarulek_adonem_osszesen", "szocho_ado_osseg_osszesen" }.Select(m => ny.Mezoertek("08A", m))));
+        }
+
+        /// <summary>
         /// Ugyanott TBJ 56/A szerinti (külföldi) foglalkoztatónál a '08INT készül el: a cég lapján a szociális hozzájárulási adó
         /// és a foglalkoztatói járulék összesen, a személy lapján ugyanezek, a számfejtés szerint.
         /// </summary>
