@@ -17,6 +17,8 @@ namespace Ber
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         tarifa_2008 Tarifa;
+        /// <summary>The fields that came out "HIBA", with the person.</summary>
+        public readonly List<string> HibaLista = new List<string>();
 
         bool Letszam50feletti;
         string Telepules;           // Telepules
@@ -142,9 +144,9 @@ namespace Ber
                     continue;
 
                 // The work-time code and FEOR code are taken from the legal relationship as of the
-                // end of month 5. First() throws if no entry exists at that date.
+                // end of month 5. A missing FEOR code is empty, which V15 reports as "HIBA".
                 string AktualisMunkaido = Segedeszkoz.OsszefuzMunkaido(sz.JOGVISZONY, Segedeszkoz.HonapVege(5), Segedeszkoz.HonapVege(5)).First().Kod;
-                string AktualisFEOR = Segedeszkoz.OsszefuzFEOR(sz.JOGVISZONY, Segedeszkoz.HonapVege(5), Segedeszkoz.HonapVege(5)).First().Kod;
+                string AktualisFEOR = Segedeszkoz.OsszefuzFEOR(sz.JOGVISZONY, Segedeszkoz.HonapVege(5), Segedeszkoz.HonapVege(5)).Select(f => f.Kod).FirstOrDefault() ?? "";
 
                 // Teljes/részmunka összeszámolása
                 if(AktualisMunkaido == Allando.MunkaidoTipus.TeljesT)
@@ -211,6 +213,7 @@ namespace Ber
                         datarow dr = new datarow();
 
                         dr.data = AdatsorKitoltese(sz, aktualisSorszam++, AktualisMunkaido, AktualisFEOR).ToArray();
+                        HibaLista.AddRange(dr.data.Where(f => f.Value == "HIBA").Select(f => "Hibás vagy hiányzó '" + f.name + "' mező! személy: " + Segedeszkoz.TeljesNev(sz)));
 
                         adatsorok.Add(dr);
                     }

@@ -37,7 +37,7 @@ namespace Ber
     /// <summary>'53 bevallás a kiválasztott személyről.</summary>
     public class SZJAN53Form : BevallasKeretForm
     {
-        private readonly ComboBox szemelyek = new ComboBox { Width = 350, DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox szemelyek = new ComboBox { Width = 350, DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
 
         public SZJAN53Form() : base("'53 bevallás", "53")
         {
@@ -79,7 +79,7 @@ namespace Ber
             t.Letrehoz(telepules.Text, letszam50.Checked, reszmunk10.Checked, etkezes.Checked, allamiArany.Text, kulfoldiArany.Text);
             Cursor = Cursors.Default;
             anykControl.FileNev = FileNev();
-            anykControl.HibaLista(null, null, true);
+            anykControl.HibaLista(t.HibaLista, null, true);
             t.LemezreMent(anykControl.FileNev);
         }
     }
