@@ -206,8 +206,8 @@ namespace Ber
 
             List<Ertekek> ertekek = new List<Ertekek>();
             // Only slots with a non-empty code become entries, so 0 to 3 entries are paged; a null
-            // code also passes this test.
-            if (sjad.K71Kod1 != "")
+            // (never saved) code is empty too.
+            if (!string.IsNullOrEmpty(sjad.K71Kod1))
             {
                 Ertekek ert = new Ertekek();
                 ert.Kod = sjad.K71Kod1;
@@ -218,7 +218,7 @@ namespace Ber
                 ertekek.Add(ert);
             }
 
-            if (sjad.K71Kod2 != "")
+            if (!string.IsNullOrEmpty(sjad.K71Kod2))
             {
                 Ertekek ert = new Ertekek();
                 ert.Kod = sjad.K71Kod2;
@@ -229,7 +229,7 @@ namespace Ber
                 ertekek.Add(ert);
             }
 
-            if (sjad.K71Kod3 != "")
+            if (!string.IsNullOrEmpty(sjad.K71Kod3))
             {
                 Ertekek ert = new Ertekek();
                 ert.Kod = sjad.K71Kod3;
