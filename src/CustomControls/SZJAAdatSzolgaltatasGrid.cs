@@ -269,9 +269,8 @@ namespace Ber.CustomControls
             {
                 for (int i = 0; i < this.Rows.Count; i++)
                 {
-                    // 1 and 0 work here because the check-box cell formats them as checked and
-                    // unchecked.
-                    this.Rows[i].Cells["KIVALASZT"].Value = Kivalaszt ? 1 : 0;
+                    // A bool, as the selection is read back as bool (Mono does not format 1/0 as such).
+                    this.Rows[i].Cells["KIVALASZT"].Value = Kivalaszt;
                 }
             }
         }
@@ -280,7 +279,7 @@ namespace Ber.CustomControls
         {
             if (sor != null)
             {
-                sor.Cells["KIVALASZT"].Value = Kivalaszt ? 1 : 0;
+                sor.Cells["KIVALASZT"].Value = Kivalaszt;
             }
         }
 
