@@ -273,6 +273,8 @@ namespace Ber
             // The new cell has to be placed into the row before its properties are set, so it
             // inherits the row and column it now belongs to.
             this.AdatokGridView.Rows[ujSor].Cells["DOSZLOP"] = cell;
+            // Mono inserts the new cell instead of replacing it; the old one, now one place right, is removed.
+            if (this.AdatokGridView.Rows[ujSor].Cells.Count > this.AdatokGridView.ColumnCount) this.AdatokGridView.Rows[ujSor].Cells.RemoveAt(this.DOSZLOP.Index + 1);
             cell.Items.Clear();
             cell.DropDownWidth = 320;
             cell.FlatStyle = FlatStyle.Flat;

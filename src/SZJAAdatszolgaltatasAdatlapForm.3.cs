@@ -332,8 +332,10 @@ namespace Ber
             szjaAdatok.Letrehoz(szemely);
 
             Adatbazis.DB.SaveDB(true, true, false);
+            // The old record was deleted: the form shows and saves the new one.
+            adat = szemely.SzemelySZJAAdat.FirstOrDefault();
             AdatokGridLetrehozasa();
-            AdatokGrifFeltoltese();
+            AdatokBetoltese();
         }
 
         /// <summary>

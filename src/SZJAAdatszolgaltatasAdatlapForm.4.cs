@@ -142,7 +142,8 @@ namespace Ber
 
         private void PenztarAdoszam_TextBox_Validating(object sender, CancelEventArgs e)
         {
-            if (!Segedeszkoz.AdoszamEllenorzes((sender as MaskedTextBox).Text, true))
+            // Like the tax-id boxes, an empty tax number is accepted.
+            if ((sender as MaskedTextBox).Text != "" && !Segedeszkoz.AdoszamEllenorzes((sender as MaskedTextBox).Text, true))
             {
                 errorProviderAll.SetError((sender as MaskedTextBox), "Hibás adószám!");
             }

@@ -149,7 +149,7 @@ namespace Ber
             N08_OsszLevontCalcBox = Mezo(new CalcBox { ReadOnly = true }, p, "Összes levont:", 5, 245, 110);
             N08_OsszBehajtCalcBox = Mezo(new CalcBox { ReadOnly = true }, p, "Összes behajtandó:", 450, 245, 110);
             N08_MegElszLevontCalcBox = Mezo(new CalcBox { ReadOnly = true }, p, "Elszámolt levont:", 5, 272, 110);
-            N08_MegElszBehajtCalcBox = Mezo(new CalcBox { ReadOnly = true }, p, "Elszámolt behajtandó:", 450, 272, 110);
+            N08_MegElszBehajtCalcBox = Mezo(new CalcBox { ReadOnly = true, LehetUres = true }, p, "Elszámolt behajtandó:", 450, 272, 110);
             N08_491CalcBox = Mezo(new CalcBox { ReadOnly = true }, p, "491.", 5, 302, 110);
             N08_492CalcBox = Mezo(new CalcBox { ReadOnly = true }, p, "492.", 450, 302, 110);
             N08_493CalcBox = Mezo(new CalcBox { ReadOnly = true }, p, "493.", 5, 329, 110);

@@ -15,5 +15,7 @@ namespace Ber
         public q(T1 azon, T2 szoveg) { Azon = azon; Szoveg = szoveg; }
         public T1 Azon { get; set; }
         public T2 Szoveg { get; set; }
+        /// <summary>Mono's grid combo cell ignores ValueMember and keeps the item's text: that text is the code.</summary>
+        public override string ToString() { return Azon?.ToString(); }
     }
 }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Ber.Adatbazis;
@@ -172,6 +173,64 @@ namespace Ber.Tests
             Assert.Matches(@"55\.Levont adóelőleg összege\s+45\s000", m30.Mezok["M30_I"]);
             Assert.Equal(new[] { "1", sz.ADOAZON, sz.ADOAZON }, new[] { k37.Mezoertek("K37A", "maganszemelyek_szama"), k37.Mezoertek("K37M", "adoazonosito_jel"),
                 m29.nyomtatvany.Single(n => n.nyomtatvanyinformacio.nyomtatvanyazonosito.EndsWith("M29M")).nyomtatvanyinformacio.Item.adoazonosito });
+        }
+
+        static T Mezo<T>(object form, string nev)
+        {
+            return (T)form.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>
+        /// Menü "SZJA adatlapok", Módosítás: az Újraszámol után munkáltatói adómegállapítással, a 655. sorban "Jogosult"
+        /// választással és az önkéntes pénztár nevével a Rendben hibás pénztári adószámra nem ment, üresre ment; újra megnyitva
+        /// ugyanezek látszanak, a 655. sor kódja tárolódik, és a személy M30-a "JOGOSULT".
+        /// </summary>
+        [Fact]
+        public void SZJAAdatlapMenteseEsUjramegnyitasa()
+        {
+            Alap.Belepes("Q24002", "Teszt Q24002 Kft");
+            SZEMELY sz = Alap.Alkalmazott("Q24002").SZEMELY;
+            Alap.HoVegiSzamfejtes(sz.JOGVISZONY.First(), 9);
+            SZJAAdatSzListaForm lista = Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok");
+            Alap.Gomb(lista, "Új adatok átvétele").PerformClick();
+            System.Func<SZJAAdatszolgaltatasAdatlapForm> megnyit = () =>
+            {
+                Alap.Gomb(lista, "Módosítás").PerformClick();
+                Alap.Var(() => Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>() != null && Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>().Visible);
+                return Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>();
+            };
+            SZJAAdatszolgaltatasAdatlapForm f = megnyit();
+            Alap.Gomb(f, "Újraszámol").PerformClick();
+            ChooseBox munkaltatoi = Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox");
+            munkaltatoi.Text = "I";
+            f.ValidateControl(munkaltatoi);
+            DataGridView g = Mezo<DataGridView>(f, "AdatokGridView");
+            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "655-B");
+            g.BeginEdit(true);
+            ((ComboBox)g.EditingControl).SelectedIndex = 1;
+            g.EndEdit();
+            Mezo<TextBox>(f, "PenzterNeve139_TextBox").Text = "Teszt Pénztár";
+            MaskedTextBox adoszam = Mezo<MaskedTextBox>(f, "PenztarAdoszam_139TextBox");
+            adoszam.Text = "12345678-1-12";
+            f.ValidateControl(adoszam);
+            Alap.Gomb(f, "Rendben").PerformClick();
+            string hiba = f.errorProviderAll.GetError(adoszam);
+            bool nyitva = f.Visible;
+            adoszam.Text = "";
+            f.ValidateControl(adoszam);
+            Alap.Gomb(f, "Rendben").PerformClick();
+            bool mentve = f.IsDisposed;
+            f = megnyit();
+            string[] ujra = { Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox").Text, (string)ClassExtensions.MyExtensions.FindCellbyTag(Mezo<DataGridView>(f, "AdatokGridView"), "655-B").Value,
+                Mezo<TextBox>(f, "PenzterNeve139_TextBox").Text };
+            f.Close();
+            SZJAM30IgazolasRiport m30 = new SZJAM30IgazolasRiport(sz, true);
+            m30.Letrehoz();
+            Alap.Kilepes();
+            Assert.Equal(new object[] { "Hibás adószám!", true, true }, new object[] { hiba, nyitva, mentve });
+            Assert.Equal(new[] { "I", "2", "Teszt Pénztár" }, ujra);
+            Assert.Equal(2, sz.SZJAAdatlapAdat.Single(a => a.Cimke == "655-B").SzamErtek);
+            Assert.Equal("JOGOSULT", m30.Mezok["M30_JOGOS2"]);
         }
 
         /// <summary>
