@@ -96,7 +96,7 @@ namespace Ber
 				String FEORs = "";
 				// A non-empty legacy code takes priority over the current code. Distinct() keeps a
 				// shared code from being listed twice when several relationships carry it.
-				foreach (var fe in item.JOGVISZONY.Where(j => JogviszonyLista.Contains(j.JOGAZON)).Select(j => j.FEORREGI == "" ? j.FEORSZAM : j.FEORREGI).Distinct())
+				foreach (var fe in item.JOGVISZONY.Where(j => JogviszonyLista.Contains(j.JOGAZON)).Select(j => string.IsNullOrEmpty(j.FEORREGI) ? j.FEORSZAM : j.FEORREGI).Distinct())
 				{
 					FEOR feorElem = CSVReader.FEOR.FirstOrDefault(fe1 => fe1.FEORSZAM == fe);
 					// The current FEOR table is searched first, then the 1993 table. A code found

@@ -273,22 +273,27 @@ namespace Ber.Tests
         }
 
         /// <summary>
-        /// EKHO-t választó alkalmazott szeptemberi bére az "EKHO igazolás" képernyő igazolásán (ahogy a Nyomtat gombja a
-        /// kiválasztott személyre készíti): 60 millió forintos EKHO-határnál a jogosultsági hónap, az EKHO-s bevétel és a magánszemélyt terhelő 15 %.
+        /// EKHO-t választó alkalmazott szeptemberi bére, "Új adatok átvétele" után az "EKHO igazolás" képernyő Nyomtat gombjával
+        /// PDF-be mentve: 60 millió forintos EKHO-határnál a FEOR szám, a jogosultsági hónap, az EKHO-s bevétel és a magánszemélyt terhelő 15 %.
         /// </summary>
         [Fact]
         public void EKHOIgazolasAzEKHOsBerrol()
         {
-            Alap.Belepes("D3008", "Teszt D3008 Kft");
-            JOGVISZONY j = Alap.Alkalmazott("D3008");
+            string pdf = Path.Combine(Path.GetTempPath(), "Q24003_EKHO.pdf");
+            Alap.Belepes("Q24003", "Teszt Q24003 Kft");
+            JOGVISZONY j = Alap.Alkalmazott("Q24003");
             j.EKHOValasztasa = true;
-            j.FEORSZAM = "2722";
+            j.FEORSZAM = "2512";
             j.SZEMELY.EKHOMaximum = 60000000;
-            SZAMFEJT sz = Alap.HoVegiSzamfejtes(j, 9);
-            EKHOIgazolas ig = new EKHOIgazolas(new System.Collections.Generic.List<int> { j.JOGAZON }, new System.Collections.Generic.List<int> { j.SZEMELY.SZEMELYAZ }, true);
-            ig.AdatForras();
+            Alap.HoVegiSzamfejtes(j, 9);
+            Alap.Gomb(Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok"), "Új adatok átvétele").PerformClick();
+            using (Alap.PdfMentes(pdf, true))
+                Alap.Gomb(Alap.Menu<SZJAEKHOForm>("EKHO igazolás"), "Nyomtat").PerformClick();
             Alap.Kilepes();
-            Assert.Equal(new decimal[] { 1, 300000, 45000 }, new[] { ig.JogosultsagiHonapol, ig.Bevetel_3_1, ig.EKHO15Szaz_3_1 });
+            Assert.True(File.Exists(pdf), string.Join(" | ", Alap.Parbeszedek));
+            var d = Alap.Mezok(Alap.PdfSzoveg(pdf));
+            Assert.Equal(new[] { "Minta Anna", "2512 - Szoftverfejlesztő", "1", "300000", "45000" },
+                new[] { "SzemelyNev", "FEORszam", "JogosultsagiHonapol", "Bevetel_3_1", "EKHO15Szaz_3_1" }.Select(m => d[m]));
         }
 
         /// <summary>
