@@ -243,17 +243,17 @@ namespace Ber
             this.AdatokGridView.BelsoFejlecSor(this.AdatokGridView.Rows.Add(new object[] { "", "IV. ADÓNYILATKOZATTAL KAPCSOLATOS TÁJÉKOZTATÁS", "", "", "", "b)" }));
             this.SorHozzaadAdatlap(650, "A családi kedvezménnyel nem csökkentett összevont adóalap és valamennyi, bevallási kötelezettséggel járó külön adózó jövedelmek együttes összege [17. sor + 176. sor]", null, null, null, "650-B");
             MyExtensions.SzamitottMezo(MyExtensions.FindCellbyTag(this.AdatokGridView, "650-B"), true);
-            this.SorHozzaadAdatlap(0x28f, "A jövedelmet terhelő személyi jövedelemadó kötelezettség összege [((650. sor - 21. sor) x 0,16) - 34. sor]", null, null, null, "651-B");
+            this.SorHozzaadAdatlap(651, "A jövedelmet terhelő személyi jövedelemadó kötelezettség összege [((650. sor - 21. sor) x 0,16) - 34. sor]", null, null, null, "651-B");
             MyExtensions.SzamitottMezo(MyExtensions.FindCellbyTag(this.AdatokGridView, "651-B"), true);
-            this.SorHozzaadAdatlap(0x290, "A munkáltató / kifizető által levont személyi jövedelemadó és adóelőleg együttes összege [55. + 57. sorok összege]", null, null, null, "652-B");
+            this.SorHozzaadAdatlap(652, "A munkáltató / kifizető által levont személyi jövedelemadó és adóelőleg együttes összege [55. + 57. sorok összege]", null, null, null, "652-B");
             MyExtensions.SzamitottMezo(MyExtensions.FindCellbyTag(this.AdatokGridView, "652-B"), true);
-            this.SorHozzaadAdatlap(0x291, "A munkáltatóként levont (megfizetett) adó, adóelőleg és a jövedelmet ténylegesen terhelő adó különbözete*", null, null, null, "653-B");
+            this.SorHozzaadAdatlap(653, "A munkáltatóként levont (megfizetett) adó, adóelőleg és a jövedelmet ténylegesen terhelő adó különbözete*", null, null, null, "653-B");
             MyExtensions.SzamitottMezo(MyExtensions.FindCellbyTag(this.AdatokGridView, "653-B"), true);
-            this.SorHozzaadAdatlap(0x292, "A kifizetőként levont és a jövedelmet ténylegesen terhelő adó különbözete*", null, null, null, "654-B");
+            this.SorHozzaadAdatlap(654, "A kifizetőként levont és a jövedelmet ténylegesen terhelő adó különbözete*", null, null, null, "654-B");
             MyExtensions.SzamitottMezo(MyExtensions.FindCellbyTag(this.AdatokGridView, "654-B"), true);
             // Row 655 gets a combo box in place of a text cell. Its "655-B" tag is kept, so the
             // stored choice still loads by label.
-            num = this.SorHozzaadAdatlap(0x293, "Tájékoztatjuk, hogy az igazoláson feltüntetett jövedelmei alapján az adónyilatkozat (1453ADÓNYILATKOZAT) benyújtására jogosult", null, null, null, "655-B");
+            num = this.SorHozzaadAdatlap(655, "Tájékoztatjuk, hogy az igazoláson feltüntetett jövedelmei alapján az adónyilatkozat (1453ADÓNYILATKOZAT) benyújtására jogosult", null, null, null, "655-B");
             this.JogosultComboCombo(num);
             // The empty header row closes the table after the last section.
             this.AdatokGridView.BelsoFejlecSor(this.AdatokGridView.Rows.Add(new object[] { "", "", "", "", "", "" }));
