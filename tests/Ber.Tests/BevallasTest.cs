@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Ber.Adatbazis;
@@ -24,6 +25,45 @@ namespace Ber.Tests
             Assert.Equal(new[] { adoazon, "45000", "30000", "12000", "9000", "4500", "58500" }, new[] { "szemely_adoazon_jel", "tenyleges_levont_adoeloleg",
                 "nyugdijjarulek_osszege_09", "term_egbizt_jar_befiz_osszeg_09", "penzbeli_egbizt_jar_befiz_osszeg_09", "munkaerpiaci_jar_osszeg", "szocho_osszeg" }
                 .Select(m => ny.Mezoertek("08M", m)));
+        }
+
+        /// <summary>
+        /// Ugyanott helyesbítés ("I"), a Kiválaszt gombbal a két számfejtett alkalmazott közül a 200 000 Ft-os: a '08-ban csak az
+        /// ő személyes lapja, a cég lapján az ő adója és járulékai.
+        /// </summary>
+        [Fact]
+        public void HaviJarulekbevallas08HelyesbitesAKivalasztottSzemelyre()
+        {
+            Alap.Belepes("Q24001", "Teszt Q24001 Kft");
+            JOGVISZONY j = Alap.Alkalmazott("Q24001", 200000, "Második");
+            Alap.HoVegiSzamfejtes(Alap.Alkalmazott("Q24001"), 9);
+            Alap.HoVegiSzamfejtes(j, 9);
+            HaviJarulekbevallasForm form = Alap.Menu<HaviJarulekbevallasForm>("Havi járulékbevallás '08\\'58");
+            ChooseBox helyesbites = Alap.Mezo<ChooseBox>(form, "helyesbitesCooseBox");
+            helyesbites.Text = "I";
+            form.ValidateControl(helyesbites);
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                HaviJarulekbevallasKivalasztForm k = Alap.Nyitott<HaviJarulekbevallasKivalasztForm>();
+                if (k == null || !k.Visible) return;
+                t.Stop();
+                DataGridView g = Alap.Vezerlok<DataGridView>(k).Single();
+                g.ClearSelection();
+                g.Rows.Cast<DataGridViewRow>().Single(r => ((SZEMELY)r.DataBoundItem).VEZNEV == "Második").Selected = true;
+                Alap.Gomb(k, "OK").PerformClick();
+            };
+            using (t)
+            {
+                t.Start();
+                Alap.Gomb(form, "Kiválaszt").PerformClick();
+            }
+            Alap.Gomb(form, "Bevallás").PerformClick();
+            nyomtatvanyok ny = Alap.Beolvas(Alap.Nyomtatvanyfajl("08"));
+            Alap.Kilepes();
+            Assert.Single(ny.nyomtatvany, n => n.nyomtatvanyinformacio.nyomtatvanyazonosito.EndsWith("08M"));
+            Assert.Equal(new[] { j.SZEMELY.ADOAZON, "30000", "20000", "39000" }, new[] { ny.Mezoertek("08M", "szemely_adoazon_jel") }.Concat(new[] {
+                "osszevont_levont_adoeloleg", "nyugdijjarulek_adonem_osszesen", "szocho_ado_osseg_osszesen" }.Select(m => ny.Mezoertek("08A", m))));
         }
 
         /// <summary>
@@ -135,6 +175,64 @@ namespace Ber.Tests
                 m29.nyomtatvany.Single(n => n.nyomtatvanyinformacio.nyomtatvanyazonosito.EndsWith("M29M")).nyomtatvanyinformacio.Item.adoazonosito });
         }
 
+        static T Mezo<T>(object form, string nev)
+        {
+            return (T)form.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>
+        /// Menü "SZJA adatlapok", Módosítás: az Újraszámol után munkáltatói adómegállapítással, a 655. sorban "Jogosult"
+        /// választással és az önkéntes pénztár nevével a Rendben hibás pénztári adószámra nem ment, üresre ment; újra megnyitva
+        /// ugyanezek látszanak, a 655. sor kódja tárolódik, és a személy M30-a "JOGOSULT".
+        /// </summary>
+        [Fact]
+        public void SZJAAdatlapMenteseEsUjramegnyitasa()
+        {
+            Alap.Belepes("Q24002", "Teszt Q24002 Kft");
+            SZEMELY sz = Alap.Alkalmazott("Q24002").SZEMELY;
+            Alap.HoVegiSzamfejtes(sz.JOGVISZONY.First(), 9);
+            SZJAAdatSzListaForm lista = Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok");
+            Alap.Gomb(lista, "Új adatok átvétele").PerformClick();
+            System.Func<SZJAAdatszolgaltatasAdatlapForm> megnyit = () =>
+            {
+                Alap.Gomb(lista, "Módosítás").PerformClick();
+                Alap.Var(() => Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>() != null && Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>().Visible);
+                return Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>();
+            };
+            SZJAAdatszolgaltatasAdatlapForm f = megnyit();
+            Alap.Gomb(f, "Újraszámol").PerformClick();
+            ChooseBox munkaltatoi = Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox");
+            munkaltatoi.Text = "I";
+            f.ValidateControl(munkaltatoi);
+            DataGridView g = Mezo<DataGridView>(f, "AdatokGridView");
+            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "655-B");
+            g.BeginEdit(true);
+            ((ComboBox)g.EditingControl).SelectedIndex = 1;
+            g.EndEdit();
+            Mezo<TextBox>(f, "PenzterNeve139_TextBox").Text = "Teszt Pénztár";
+            MaskedTextBox adoszam = Mezo<MaskedTextBox>(f, "PenztarAdoszam_139TextBox");
+            adoszam.Text = "12345678-1-12";
+            f.ValidateControl(adoszam);
+            Alap.Gomb(f, "Rendben").PerformClick();
+            string hiba = f.errorProviderAll.GetError(adoszam);
+            bool nyitva = f.Visible;
+            adoszam.Text = "";
+            f.ValidateControl(adoszam);
+            Alap.Gomb(f, "Rendben").PerformClick();
+            bool mentve = f.IsDisposed;
+            f = megnyit();
+            string[] ujra = { Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox").Text, (string)ClassExtensions.MyExtensions.FindCellbyTag(Mezo<DataGridView>(f, "AdatokGridView"), "655-B").Value,
+                Mezo<TextBox>(f, "PenzterNeve139_TextBox").Text };
+            f.Close();
+            SZJAM30IgazolasRiport m30 = new SZJAM30IgazolasRiport(sz, true);
+            m30.Letrehoz();
+            Alap.Kilepes();
+            Assert.Equal(new object[] { "Hibás adószám!", true, true }, new object[] { hiba, nyitva, mentve });
+            Assert.Equal(new[] { "I", "2", "Teszt Pénztár" }, ujra);
+            Assert.Equal(2, sz.SZJAAdatlapAdat.Single(a => a.Cimke == "655-B").SzamErtek);
+            Assert.Equal("JOGOSULT", m30.Mezok["M30_JOGOS2"]);
+        }
+
         /// <summary>
         /// Menü "Tarifa adatszolgáltatás", Bevallás: a májusban teljes hónapra számfejtett teljes munkaidős szellemi
         /// alkalmazott egy adatsora a tarifa-állományban, a szakágazat a cég KSH számából.
@@ -175,22 +273,27 @@ namespace Ber.Tests
         }
 
         /// <summary>
-        /// EKHO-t választó alkalmazott szeptemberi bére az "EKHO igazolás" képernyő igazolásán (ahogy a Nyomtat gombja a
-        /// kiválasztott személyre készíti): 60 millió forintos EKHO-határnál a jogosultsági hónap, az EKHO-s bevétel és a magánszemélyt terhelő 15 %.
+        /// EKHO-t választó alkalmazott szeptemberi bére, "Új adatok átvétele" után az "EKHO igazolás" képernyő Nyomtat gombjával
+        /// PDF-be mentve: 60 millió forintos EKHO-határnál a FEOR szám, a jogosultsági hónap, az EKHO-s bevétel és a magánszemélyt terhelő 15 %.
         /// </summary>
         [Fact]
         public void EKHOIgazolasAzEKHOsBerrol()
         {
-            Alap.Belepes("D3008", "Teszt D3008 Kft");
-            JOGVISZONY j = Alap.Alkalmazott("D3008");
+            string pdf = Path.Combine(Path.GetTempPath(), "Q24003_EKHO.pdf");
+            Alap.Belepes("Q24003", "Teszt Q24003 Kft");
+            JOGVISZONY j = Alap.Alkalmazott("Q24003");
             j.EKHOValasztasa = true;
-            j.FEORSZAM = "2722";
+            j.FEORSZAM = "2512";
             j.SZEMELY.EKHOMaximum = 60000000;
-            SZAMFEJT sz = Alap.HoVegiSzamfejtes(j, 9);
-            EKHOIgazolas ig = new EKHOIgazolas(new System.Collections.Generic.List<int> { j.JOGAZON }, new System.Collections.Generic.List<int> { j.SZEMELY.SZEMELYAZ }, true);
-            ig.AdatForras();
+            Alap.HoVegiSzamfejtes(j, 9);
+            Alap.Gomb(Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok"), "Új adatok átvétele").PerformClick();
+            using (Alap.PdfMentes(pdf, true))
+                Alap.Gomb(Alap.Menu<SZJAEKHOForm>("EKHO igazolás"), "Nyomtat").PerformClick();
             Alap.Kilepes();
-            Assert.Equal(new decimal[] { 1, 300000, 45000 }, new[] { ig.JogosultsagiHonapol, ig.Bevetel_3_1, ig.EKHO15Szaz_3_1 });
+            Assert.True(File.Exists(pdf), string.Join(" | ", Alap.Parbeszedek));
+            var d = Alap.Mezok(Alap.PdfSzoveg(pdf));
+            Assert.Equal(new[] { "Minta Anna", "2512 - Szoftverfejlesztő", "1", "300000", "45000" },
+                new[] { "SzemelyNev", "FEORszam", "JogosultsagiHonapol", "Bevetel_3_1", "EKHO15Szaz_3_1" }.Select(m => d[m]));
         }
 
         /// <summary>
