@@ -64,7 +64,7 @@ namespace Ber
         }
     }
 
-    /// <summary>Felhasználók és jogosultsági csoportjuk.</summary>
+    /// <summary>Felhasználók, jogosultsági csoportjuk és jelszavuk (csillagokkal látszik, rejtve írható be).</summary>
     public class FelhasznalokezelesForm : KeretForm
     {
         public new delegate void BezarEventHandler(string VAzon);
@@ -72,7 +72,18 @@ namespace Ber
 
         public FelhasznalokezelesForm() : base("Felhasználókezelés", DB.PellaLorBer.Felhasznalo.OrderBy(f => f.FelhasznaloNev).ToList())
         {
-            GridView.DataBindingComplete += (s, e) => GridView.Columns["Jelszo"].Visible = false;
+            Szerkesztheto(DB.PellaLorBer.Felhasznalo, null, "FelhasznaloNev", "Jelszo");
+            GridView.CellFormatting += (s, e) =>
+            {
+                if (GridView.Columns[e.ColumnIndex].Name == "Jelszo" && e.Value != null)
+                    e.Value = new string('*', e.Value.ToString().Length);
+            };
+            GridView.EditingControlShowing += (s, e) =>
+            {
+                bool jelszo = GridView.CurrentCell.OwningColumn.Name == "Jelszo";
+                ((TextBox)e.Control).UseSystemPasswordChar = jelszo;
+                if (jelszo) e.Control.Text = (string)GridView.CurrentCell.Value;
+            };
         }
 
         protected override void BezarasEsemeny()

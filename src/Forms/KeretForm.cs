@@ -1,14 +1,21 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Data.Objects;
+using System.Data.Objects.DataClasses;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Ber.Adatbazis;
 
 namespace Ber
 {
     /// <summary>
-    /// A menüből nyíló egyszerű képernyők közös kerete: cím, a megadott sorok csak olvasható
-    /// táblázatban vagy a megadott tartalom, alul a gombsor a Vissza (Esc) gombbal, amely a
+    /// A menüből nyíló egyszerű képernyők közös kerete: cím, a megadott sorok táblázatban (csak olvasható,
+    /// vagy a Szerkesztheto után szerkeszthető) vagy a megadott tartalom, alul a gombsor a Vissza (Esc) gombbal, amely a
     /// BezarEvent-tel visszaad a menübe.
     /// </summary>
     public class KeretForm : OsForm
@@ -75,6 +82,58 @@ namespace Ber
             DataGridViewCell cella = sor == null ? null : sor.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
             if (cella != null)
                 GridView.CurrentCell = cella;
+        }
+
+        /// <summary>
+        /// The rows become editable: Új adds a row (its code the table's highest + 1), Törlés takes out the current one,
+        /// Mentés checks the required columns, fills the new rows (ujSor, e.g. the company) and saves the rows to the
+        /// table. The code and the modifier columns are read-only; what was not saved is dropped when the form closes.
+        /// </summary>
+        protected void Szerkesztheto<T>(ObjectSet<T> tabla, Action<T> ujSor, params string[] kotelezo) where T : EntityObject, new()
+        {
+            List<T> mentett = ((IEnumerable)GridView.DataSource).Cast<T>().ToList();
+            BindingList<T> sorok = new BindingList<T>(mentett.ToList());
+            PropertyInfo kulcs = typeof(T).GetProperty(tabla.EntitySet.ElementType.KeyMembers[0].Name);
+            GridView.ReadOnly = false;
+            GridView.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewColumn c in GridView.Columns)
+                    c.ReadOnly = c.DataPropertyName == kulcs.Name || c.DataPropertyName.StartsWith("MOD");
+            };
+            GridView.DataSource = sorok;
+            Gomb("Mentés", (s, e) =>
+            {
+                GridView.EndEdit();
+                foreach (T t in sorok)
+                    foreach (string o in kotelezo.Where(o => Convert.ToString(typeof(T).GetProperty(o).GetValue(t)).Trim() == ""))
+                    {
+                        GridView.CurrentCell = GridView.Rows[sorok.IndexOf(t)].Cells[o];
+                        MsgBox.Hiba(GridView.Columns[o].HeaderText + ": kötelező kitölteni!", "Hiba!");
+                        return;
+                    }
+                foreach (T t in mentett.Except(sorok))
+                    DB.PellaLorBer.DeleteObject(t);
+                foreach (T t in sorok.Where(t => t.EntityState == EntityState.Detached))
+                {
+                    ujSor?.Invoke(t);
+                    if (t.EntityState == EntityState.Detached)
+                        tabla.AddObject(t);
+                }
+                foreach (T t in sorok.Where(t => t.EntityState != EntityState.Unchanged))
+                    foreach (PropertyInfo p in typeof(T).GetProperties().Where(p => p.Name == "MODDATE" || p.Name == "MODNEV"))
+                        p.SetValue(t, p.Name == "MODDATE" ? (object)DateTime.Now : Globalis.Felhasznalo.Nev);
+                DB.SaveDB();
+                mentett = sorok.ToList();
+            });
+            Gomb("Törlés", (s, e) => sorok.Remove(AktualisSor as T));
+            Gomb("Új", (s, e) =>
+            {
+                T t = new T();
+                kulcs.SetValue(t, sorok.Concat(tabla).Select(x => (int)kulcs.GetValue(x)).DefaultIfEmpty().Max() + 1);
+                sorok.Add(t);
+                GridView.CurrentCell = GridView.Rows[sorok.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible && !c.ReadOnly);
+            });
+            FormClosed += (s, e) => DB.Ujratolt(mentett);
         }
 
         /// <summary>Raises the close event; the menu that the handler shows also removes this form.</summary>
