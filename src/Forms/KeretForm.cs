@@ -85,9 +85,10 @@ namespace Ber
         }
 
         /// <summary>
-        /// The rows become editable: Új adds a row (its code the table's highest + 1), Törlés takes out the current one,
-        /// Mentés checks the required columns, fills the new rows (ujSor, e.g. the company) and saves the rows to the
-        /// table. The code and the modifier columns are read-only; what was not saved is dropped when the form closes.
+        /// The rows become editable: Új adds a row (its code the table's highest + 1), Törlés takes out the current one
+        /// unless rows of other tables refer to it, Mentés checks the required columns, fills the new rows (ujSor, e.g.
+        /// the company) and saves the rows to the table. The code and the modifier columns are read-only; what was not
+        /// saved is dropped when the form closes.
         /// </summary>
         protected void Szerkesztheto<T>(ObjectSet<T> tabla, Action<T> ujSor, params string[] kotelezo) where T : EntityObject, new()
         {
@@ -125,7 +126,15 @@ namespace Ber
                 DB.SaveDB();
                 mentett = sorok.ToList();
             });
-            Gomb("Törlés", (s, e) => sorok.Remove(AktualisSor as T));
+            Gomb("Törlés", (s, e) =>
+            {
+                T t = AktualisSor as T;
+                if (t != null && t.EntityState != EntityState.Detached && ((IEntityWithRelationships)t).RelationshipManager.GetAllRelatedEnds()
+                    .OfType<IListSource>().Cast<IRelatedEnd>().Any(v => v.CreateSourceQuery().Cast<object>().Any()))
+                    MsgBox.Hiba("A sor használatban van, nem törölhető!", "Hiba!");
+                else
+                    sorok.Remove(t);
+            });
             Gomb("Új", (s, e) =>
             {
                 T t = new T();

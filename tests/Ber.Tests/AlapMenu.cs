@@ -70,6 +70,23 @@ namespace Ber.Tests
             Var(() => DB.vallalat != null && DB.vallalat.VAzon == vazon && Program.foForm.menuForm != null && Program.foForm.menuForm.Visible);
         }
 
+        /// <summary>
+        /// Egy szerkeszthető lista aktuális sorába írja az oszlopok értékét, ahogy a felhasználó: a szöveget begépelve, a
+        /// jelölőnégyzetet bejelölve. A sor adatát adja.
+        /// </summary>
+        public static object SorKitoltes(KeretForm f, params object[] oszlopErtek)
+        {
+            DataGridView g = Vezerlok<DataGridView>(f).First();
+            for (int i = 0; i < oszlopErtek.Length; i += 2)
+            {
+                g.CurrentCell = g.CurrentRow.Cells[(string)oszlopErtek[i]];
+                if (oszlopErtek[i + 1] is string && g.BeginEdit(true)) g.EditingControl.Text = (string)oszlopErtek[i + 1];
+                else g.CurrentCell.Value = oszlopErtek[i + 1];
+                g.EndEdit();
+            }
+            return g.CurrentRow.DataBoundItem;
+        }
+
         public static void Kilepes()
         {
             Program.foForm.mindenkeppenBezar = true;

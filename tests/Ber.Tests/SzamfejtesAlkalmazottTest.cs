@@ -69,25 +69,62 @@ namespace Ber.Tests
         public void BerelolegetAHoVegiSzamfejtesLevonja()
         {
             JOGVISZONY j = Alap.Alkalmazott("P102");
+            // A cég levonás jogcímei közé a képernyőn felvett bérelőleg jogcím, ezt választja a számfejtésben.
+            Alap.Belepes("P102", "");
+            LevonasokForm lista = Alap.Menu<LevonasokForm>("Levonás jogcímek ");
+            Alap.Gomb(lista, "Új").PerformClick();
+            Levonas lev = (Levonas)Alap.SorKitoltes(lista, "LEVNEV", "Bérelőleg", "BRUNET", Allando.LevonasBNK.KifizetendobolK);
+            Alap.Gomb(lista, "Mentés").PerformClick();
+            Alap.Kilepes();
             Globalis.AktualisHonapInt = 9;
-            // A levonás jogcímek törzsében az ügyfél bérelőleg jogcíme, ezt választja a számfejtésben.
-            DB.PellaLorBer.AddToLevonas(new Levonas { LEVAZON = 10102, LEVNEV = "Bérelőleg", BRUNET = Allando.LevonasBNK.KifizetendobolK, ADOACSOKK = false,
-                KIFKORLAT = false, MILLAPRA = false, BIRVEGZ = false, VAzon = "P102", MODDATE = DateTime.Now });
-            DB.SaveDB();
             SZAMFEJT eloleg = Ment(j, true, "Új", f =>
             {
                 ListaUserControl jogcim = Mezo<ListaUserControl>(f, "berElolegLevonasJogcimListaControl");
-                jogcim.KivalasztottAzon = "10102";
+                jogcim.KivalasztottAzon = lev.LEVAZON.ToString();
                 f.ValidateControl(jogcim);
                 Beir(f, Mezo<CalcBox>(f, "LedolgozotIdoreCalcBox"), "100000");
             });
-            Assert.Equal(new decimal?[] { 100000, 66500, 10102 }, new[] { eloleg.OsszesBer, eloleg.KifizetedoOsszeg, eloleg.BerelolegLevonasAzonosito });
+            Assert.Equal(new decimal?[] { 100000, 66500, lev.LEVAZON }, new[] { eloleg.OsszesBer, eloleg.KifizetedoOsszeg, eloleg.BerelolegLevonasAzonosito });
 
             SZAMFEJT hoVegi = Ment(j, false, "Új");
             Assert.Equal(199500 - 66500, hoVegi.KifizetedoOsszeg);
             SZLEVON levonas = Assert.Single(hoVegi.SZLEVON);
             Assert.True(levonas.BerelolegLevonasa);
             Assert.Equal(66500, levonas.LEVFT);
+        }
+
+        /// <summary>
+        /// Költséghelyek menü: üres kóddal a mentés üzenettel megáll, kitöltve ment; új kontextusban a költséghely a számfejtésben
+        /// választható, és a számfejtéssel mentődik.
+        /// </summary>
+        [Fact]
+        public void KepernyonFelvettKoltseghelySzamfejtesbenValaszthato()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("Q21002");
+            DB.vallalat.KELLKTG = Allando.KoltseghelyTipusa.FelosztasNelkul2;
+            DB.SaveDB();
+            Alap.Belepes("Q21002", "");
+            KoltseghelyekForm lista = Alap.Menu<KoltseghelyekForm>("Költséghelyek");
+            using (Alap.Felel(s => "OK", uzenetek))
+            {
+                Alap.Gomb(lista, "Új").PerformClick();
+                Alap.SorKitoltes(lista, "KTGNEV", "Központ");
+                Alap.Gomb(lista, "Mentés").PerformClick();
+                Alap.SorKitoltes(lista, "Kod", "K1");
+                Alap.Gomb(lista, "Mentés").PerformClick();
+            }
+            Assert.Equal(new[] { "Kod: kötelező kitölteni!" }, uzenetek);
+            Alap.Kilepes();
+            DB.AdatbazisContextReset(ref DB.PellaLorBer);
+            Globalis.AktualisHonapInt = 9;
+            SZAMFEJT sz = Ment(j, false, "Új", f =>
+            {
+                ListaUserControl hely = Mezo<ListaUserControl>(f, "kltsHelyListaControl");
+                hely.KivalasztottAzon = "K1";
+                f.ValidateControl(hely);
+            });
+            Assert.Equal("Központ", sz.KTGHELY.KTGNEV);
+            Assert.Equal(199500, sz.KifizetedoOsszeg);
         }
 
         [Fact]

@@ -67,6 +67,49 @@ namespace Ber.Tests
         }
 
         /// <summary>
+        /// Egyéb juttatások menü: a képernyőn felvett összevonandó juttatás új kontextusban is a listán van, az egyéb jövedelem
+        /// számfejtése használja (10% költséghányaddal 100 000-ből 71 200 a kifizetendő), és ezután nem törölhető.
+        /// </summary>
+        [Fact]
+        public void KepernyonFelvettEgyebJuttatasSzamfejtesbenHasznalhato()
+        {
+            Alap.Belepes("", "");
+            EgyebJuttatasokForm lista = Alap.Menu<EgyebJuttatasokForm>("Egyéb juttatások");
+            Alap.Gomb(lista, "Új").PerformClick();
+            int kod = ((EGYEBJUT)Alap.SorKitoltes(lista, "EGYEBNEV", "Q21 megbízási díj", "SzamitasiMod", Allando.EgyebjutSzamitasiMod.Osszevon1,
+                "NYJKOT", "True", "SZOCHOKOT", "True", "SzochjJuttatasokUtaniMunkaltatoKoteles", "False", "SzochjMaganszemelyKoteles", "False",
+                "KifizetendoOsszegben", true)).EGYEBAZ;
+            Alap.Gomb(lista, "Mentés").PerformClick();
+            Alap.Kilepes();
+            SZAMFEJT sz = null;
+            List<string> uz = new List<string>();
+            try
+            {
+                DB.AdatbazisContextReset(ref DB.PellaLorBer);
+                JOGVISZONY j = Alap.Jogviszony("Q21003", Allando.FoglalkoztatasJellege.Egyeb5, x => { x.FOGMOD = Allando.FoglalkoztatasModja.MellekFoglalkozas2; x.ONALLSZAZ = 10; });
+                sz = Uj(Szamfejtes.Tipus.Egyeb, j, kod, "100000");
+                Assert.Equal(71200, sz.KifizetedoOsszeg);
+                Alap.Belepes("", "");
+                lista = Alap.Menu<EgyebJuttatasokForm>("Egyéb juttatások");
+                lista.AktualisEgyebJutAzon = kod;
+                Assert.Equal(kod, lista.AktualisEgyebJutAzon);
+                using (Alap.Felel(s => "OK", uz))
+                    Alap.Gomb(lista, "Törlés").PerformClick();
+                Assert.Equal(new[] { "A sor használatban van, nem törölhető!" }, uz);
+                Assert.Equal(kod, lista.AktualisEgyebJutAzon);
+                Alap.Kilepes();
+            }
+            finally
+            {
+                // A közös törzsben nem marad a teszt juttatása.
+                foreach (SZEJUT e in sz?.SZEJUT.ToList() ?? new List<SZEJUT>())
+                    DB.PellaLorBer.DeleteObject(e);
+                DB.PellaLorBer.DeleteObject(DB.PellaLorBer.EGYEBJUT.Single(e => e.EGYEBAZ == kod));
+                DB.SaveDB();
+            }
+        }
+
+        /// <summary>
         /// A számított SZJA kézi javítása (a javító rács Mentése), majd a számfejtés megnyitása a listából, frissítés a jogviszonyból,
         /// az újraszámolás tiltása és Mentés: a kézi érték marad, a számfejtés nem számolódik újra.
         /// </summary>
