@@ -132,8 +132,8 @@ namespace Ber
                 string vallalatAdoszam = Segedeszkoz.AdoszamFormazasa(Adatbazis.DB.vallalat.ADOSZAM);
 
                 // The period is clipped to the year: it starts at the later of entry date and
-                // HonapEleje(), and a missing entry date falls back to HonapEleje() itself.
-                string idoSzakTol = Segedeszkoz.Kesobbi(jogviszony.BELEPES ?? Segedeszkoz.HonapEleje(), Segedeszkoz.HonapEleje()).toStringSpecHu();
+                // January 1, and a missing entry date falls back to January 1 itself.
+                string idoSzakTol = Segedeszkoz.Kesobbi(jogviszony.BELEPES ?? Segedeszkoz.HonapEleje(1), Segedeszkoz.HonapEleje(1)).toStringSpecHu();
                 // It ends at the earlier of exit date and the end of month 12; a missing exit date
                 // becomes TavoliJovo, so the month-12 end wins.
                 string idoSzakIg = Segedeszkoz.Korabbi(jogviszony.KILEPES ?? Segedeszkoz.TavoliJovo, Segedeszkoz.HonapVege(12)).toStringSpecHu();

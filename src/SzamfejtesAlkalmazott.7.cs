@@ -308,7 +308,7 @@ namespace Ber
         }
 
         /// <summary>
-        /// Gives 0.975% of the gross base, capped at 149000. Example: a 200000 base gives 1452.75
+        /// Gives 9.75% of the gross base, capped at 149000. Example: a 200000 base gives 14527.5
         /// before rounding. It applies only if the FEOR9 or agricultural condition holds for the
         /// whole month. It records whether FEOR9 was the reason.
         /// </summary>
@@ -320,7 +320,7 @@ namespace Ber
 
             var kedvezmenyOsszeg = 149000M;
 
-            Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvezmenyOsszeg) * 0.975M / 100.0M;
+            Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvezmenyOsszeg) * 9.75M / 100.0M;
             Kedvezmeny = Kedvezmeny.Kerekit();
 
             szDB.SzakkepzNemIgenyloMunkKedvOsszeg = Kedvezmeny;
@@ -363,7 +363,7 @@ namespace Ber
         }
 
         /// <summary>
-        /// In started years one to two the rate is 19.5%. In year three it is 0.975%, and after
+        /// In started years one to two the rate is 19.5%. In year three it is 9.75%, and after
         /// that nothing. The two tiers record their base in different fields, 000 and 050.
         /// </summary>
         private bool SzocHoKedv_TartosAllaskeresoKedv(ref decimal Kedvezmeny, decimal SzocHoAdoBruttoAlap)
@@ -383,7 +383,7 @@ namespace Ber
             }
             else if (Segedeszkoz.MegkezdettEvKulonbseg(szDB.TartosAllaskeresoKedvDatumtol ?? szDB.Belepes, szamfejtesKezdet) <= 3)
             {
-                Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvAlap) * 0.975M / 100.0M;
+                Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvAlap) * 9.75M / 100.0M;
                 szDB.SzochoKedv050SzazAlap = Math.Min(SzocHoAdoBruttoAlap, kedvAlap).Kerekit();
             }
             else
@@ -424,7 +424,7 @@ namespace Ber
             }
             else if (Segedeszkoz.MegkezdettEvKulonbseg(szDB.GyedetKovetoKedvDatumtol ?? szDB.Belepes, szamfejtesKezdet) <= 3)
             {
-                Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvAlap) * 0.975M / 100.0M;
+                Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvAlap) * 9.75M / 100.0M;
                 szDB.SzochoKedv050SzazAlap = Math.Min(SzocHoAdoBruttoAlap, kedvAlap).Kerekit();
             }
             else
@@ -441,7 +441,7 @@ namespace Ber
         }
 
         /// <summary>
-        /// For the three-child variant the 19.5% tier runs for three started years and the 0.975%
+        /// For the three-child variant the 19.5% tier runs for three started years and the 9.75%
         /// tier up to five.
         /// </summary>
         private bool SzocHoKedv_GyedetKoveto3GYKedv(ref decimal Kedvezmeny, decimal SzocHoAdoBruttoAlap)
@@ -464,7 +464,7 @@ namespace Ber
             }
             else if (Segedeszkoz.MegkezdettEvKulonbseg(szDB.GyedetKoveto3GYKedvDatumtol ?? szDB.Belepes, szamfejtesKezdet) <= 5)
             {
-                Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvAlap) * 0.975M / 100.0M;
+                Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvAlap) * 9.75M / 100.0M;
                 szDB.SzochoKedv050SzazAlap = Math.Min(SzocHoAdoBruttoAlap, kedvAlap).Kerekit();
             }
             else
@@ -495,7 +495,7 @@ namespace Ber
             }
             else if (Segedeszkoz.MegkezdettEvKulonbseg(szDB.SzabadValZonaKedvDatumtol ?? szDB.Belepes, szamfejtesKezdet) <= 3)
             {
-                Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvAlap) * 0.975M / 100.0M;
+                Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvAlap) * 9.75M / 100.0M;
                 szDB.SzochoKedv050SzazAlap = Math.Min(SzocHoAdoBruttoAlap, kedvAlap).Kerekit();
             }
             else
@@ -537,8 +537,8 @@ namespace Ber
         }
 
         /// <summary>
-        /// The doctoral candidate allowance is 0.975% of a base capped at 200000, with no time
-        /// limit. Example: a 250000 base gives 1950.
+        /// The doctoral candidate allowance is 9.75% of a base capped at 200000, with no time
+        /// limit. Example: a 250000 base gives 19500.
         /// </summary>
         private bool SzocHoKedv_DoktorjeloltekUtaniKedv(ref decimal Kedvezmeny, decimal SzocHoAdoBruttoAlap)
         {
@@ -549,7 +549,7 @@ namespace Ber
                 return false;
 
             const decimal kedvAlap = 200000;
-            Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvAlap) * 0.975M / 100.0M;
+            Kedvezmeny = Math.Min(SzocHoAdoBruttoAlap, kedvAlap) * 9.75M / 100.0M;
 
             Kedvezmeny = Kedvezmeny.Kerekit();
             szDB.DoktorjeloltUtaniKedvOsszeg = Kedvezmeny;
