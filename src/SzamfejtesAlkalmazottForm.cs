@@ -179,6 +179,7 @@ namespace Ber
             }
 
             CsakMegtekintes = csakMegtekintes;
+            SzamfejtesKezdete();
 
             // The record must be set up before the popups and controls, because each popup is
             // constructed with the current szamfejtes.

@@ -181,6 +181,7 @@ namespace Ber
             }
 
             this.CsakMegtekintes = csakMegtekintes;
+            SzamfejtesKezdete();
 
             if(SzamfejtesAzon.HasValue)
             {

@@ -29,9 +29,9 @@ namespace Ber.Tests
 
         /// <summary>
         /// A menü listáján (bérelőleg vagy hó végi) a gomb ("Új" a jogviszonyra, "Önellenőrzés" a kijelölt sorra), a
-        /// számfejtésben a kifizetés napja és a kitöltés, Mentés; a jogviszony utolsó mentett számfejtése.
+        /// számfejtésben a kifizetés napja és a kitöltés, Mentés (vagy Mégse és Igen); a jogviszony utolsó mentett számfejtése.
         /// </summary>
-        SZAMFEJT Ment(JOGVISZONY j, bool berEloleg, string gomb, Action<SzamfejtesAlkalmazottForm> kitolt = null)
+        SZAMFEJT Ment(JOGVISZONY j, bool berEloleg, string gomb, Action<SzamfejtesAlkalmazottForm> kitolt = null, string zaro = "Mentés")
         {
             using (Alap.Felel(s => s.Contains("?") ? "Igen" : "OK", uzenetek))
             {
@@ -44,13 +44,78 @@ namespace Ber.Tests
                 Assert.True(Alap.Var(() => mentes.Enabled), string.Join(" | ", uzenetek));
                 Beir(form, Mezo<MaskedTextBox>(form, "kifnapTextBox"), "2019.10.05");
                 kitolt?.Invoke(form);
-                mentes.PerformClick();
+                Alap.Gomb(form, zaro).PerformClick();
                 Assert.True(Alap.Var(() => form.IsDisposed), string.Join(" | ", uzenetek));
                 lista.Close();
             }
-            SZAMFEJT sz = DB.PellaLorBer.SZAMFEJT.Where(x => x.JOGAZON == j.JOGAZON && x.HOKOZI == berEloleg).OrderByDescending(x => x.SZAMFAZON).First();
+            SZAMFEJT sz = DB.PellaLorBer.SZAMFEJT.Where(x => x.JOGAZON == j.JOGAZON && x.HOKOZI == berEloleg).OrderByDescending(x => x.SZAMFAZON).FirstOrDefault();
             DB.Ujratolt(sz);
             return sz;
+        }
+
+        /// <summary>A számfejtés "..." gombjának ablakában "Új tétel", a sor mezői (név, érték párok), OK.</summary>
+        static void Tetel(SzamfejtesAlkalmazottForm f, string gomb, string ablak, params object[] mezok)
+        {
+            Mezo<Button>(f, gomb).PerformClick();
+            Form a = Mezo<Form>(f, ablak);
+            Assert.True(Alap.Var(() => a.Visible));
+            Alap.Gomb(a, "Új tétel").PerformClick();
+            DataGridViewRow sor = Alap.Vezerlok<DataGridView>(a).Single().Rows.Cast<DataGridViewRow>().Last();
+            for (int i = 0; i < mezok.Length; i += 2)
+                sor.Cells[(string)mezok[i]].Value = mezok[i + 1];
+            Alap.Gomb(a, "OK").PerformClick();
+            Assert.True(Alap.Var(() => f.Enabled));
+        }
+
+        /// <summary>
+        /// A "..." ablakokban felvett bérpótlék (fix 20 000), levonás (10 000 a kifizetendőből) és 2 nap betegszabadság (szept. 2-3.)
+        /// a számfejtésben; a jogcímek a törzsben (a betegszabadság naptári jele, amíg a törzs nem adja, a tesztben).
+        /// </summary>
+        [Fact]
+        public void TetelekAPontokAblakaibol()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("Q23001");
+            j.TavolletiDijSzamitasiMod = "T";
+            Globalis.AktualisHonapInt = 9;
+            DB.PellaLorBer.AddToPOTLEK(new POTLEK { POTAZON = 23001, POTNEV = "Műszakpótlék", POTMOD = Allando.BerpotlekSzamitasModja.FixOsszeg1, VAzon = "Q23001", MODDATE = DateTime.Now });
+            DB.PellaLorBer.AddToLevonas(new Levonas { LEVAZON = 23001, LEVNEV = "Tagdíj", BRUNET = Allando.LevonasBNK.KifizetendobolK, ADOACSOKK = false,
+                KIFKORLAT = false, MILLAPRA = false, BIRVEGZ = false, VAzon = "Q23001", MODDATE = DateTime.Now });
+            TAVOK beteg = DB.PellaLorBer.TAVOK.First(t => t.TAVOKAZ == 16);
+            string jel = beteg.RNEV;
+            beteg.RNEV = jel ?? "BSZ";
+            DB.SaveDB();
+            try
+            {
+                SZAMFEJT sz = Ment(j, false, "Új", f =>
+                {
+                    Tetel(f, "BerPotlekButton", "BerpotlekForm", "POTAZON", 23001, "Mertek", 20000m);
+                    Tetel(f, "LevonasokButton", "LevonasForm", "Sorrend", 1, "LEVAZON", 23001, "LEVFT", 10000m);
+                    Tetel(f, "FizetettTavolletButton", "FizTavolPotlekForm", "TAVOKAZ", 16, "TOL", (short)2, "IG", (short)3);
+                });
+                Assert.Equal(20000, sz.SZBERPOT.Single(p => p.POTAZON == 23001).Osszeg);
+                Assert.Equal(10000, sz.SZLEVON.Single(l => l.LEVAZON == 23001).TENYLEV);
+                SZTAVOL tav = sz.SZTAVOL.Single(t => t.TAVOKAZ == 16);
+                Assert.Equal(new object[] { 2m, 20000m, 291429m, 20000m, 197101m }, new object[] { tav.NapokSzama, tav.OSSZEG, sz.OsszesBer, sz.BetegSzabEllatasDija, sz.KifizetedoOsszeg });
+            }
+            finally
+            {
+                beteg = DB.PellaLorBer.TAVOK.First(t => t.TAVOKAZ == 16);
+                beteg.RNEV = jel;
+                DB.SaveDB();
+            }
+        }
+
+        /// <summary>Mégse: az új számfejtésből nem marad semmi, a meglévő a mentett számaival marad (a módosított bért a számolás már menti).</summary>
+        [Fact]
+        public void MegseUtanAzAdatbazisAMegnyitasElotti()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("Q23002");
+            Globalis.AktualisHonapInt = 9;
+            Assert.Null(Ment(j, false, "Új", null, "Mégse"));
+            Ment(j, false, "Új");
+            SZAMFEJT sz = Ment(j, false, "Megnyitás", f => Beir(f, Mezo<CalcBox>(f, "LedolgozotIdoreCalcBox"), "100000"), "Mégse");
+            Assert.Equal(new decimal?[] { 300000, 199500 }, new[] { sz.OsszesBer, sz.KifizetedoOsszeg });
+            Assert.Equal(1, DB.PellaLorBer.SZAMFEJT.Count(x => x.JOGAZON == sz.JOGAZON));
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Data.Common;
 using System.Windows.Forms;
 
 namespace Ber
@@ -13,15 +14,43 @@ namespace Ber
         /// <summary>Set while several fields are validated together, so each one does not recalculate.</summary>
         public bool CsoportosValidalas { get; set; }
 
-        /// <summary>Writes the settlement as it stands, so SzamfejtesVisszaallit can return to it.</summary>
+        /// <summary>The transaction that everything the form saves runs in, and the context it belongs to.</summary>
+        DbTransaction tranzakcio;
+        Adatbazis.PellaLorBerEntities tranzakcioKontextus;
+
+        /// <summary>
+        /// Called before the settlement is loaded or created: from here on what the form saves stays only if
+        /// the form is closed otherwise than by Mégse (SzamfejtesVisszaallit). A view-only form saves nothing.
+        /// </summary>
+        protected void SzamfejtesKezdete()
+        {
+            if (CsakMegtekintes) return;
+            tranzakcioKontextus = Adatbazis.DB.PellaLorBer;
+            tranzakcio = tranzakcioKontextus.Connection.BeginTransaction(Adatbazis.DB.TransactionIsolationLevel);
+            FormClosed += (s, e) => TranzakcioVege(true);
+        }
+
+        /// <summary>Commits or rolls back the form's transaction; one that a context reset already ended is left alone.</summary>
+        void TranzakcioVege(bool mentes)
+        {
+            if (tranzakcio != null && tranzakcioKontextus == Adatbazis.DB.PellaLorBer)
+            {
+                if (mentes) tranzakcio.Commit();
+                else tranzakcio.Rollback();
+            }
+            tranzakcio = null;
+        }
+
+        /// <summary>Writes the settlement as it stands.</summary>
         protected void SzamfejtesMent()
         {
             Adatbazis.DB.SaveDB(true, true, false);
         }
 
-        /// <summary>Drops every change made since the last save.</summary>
+        /// <summary>Drops every change made since the form opened, saved or not: the database is as it was before.</summary>
         protected void SzamfejtesVisszaallit()
         {
+            TranzakcioVege(false);
             Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.PellaLorBer, true);
         }
 

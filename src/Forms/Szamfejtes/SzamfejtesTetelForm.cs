@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Objects.DataClasses;
 using System.Drawing;
@@ -16,11 +17,14 @@ namespace Ber
     {
         public delegate void BezarEventHandler();
         public event BezarEventHandler BezarEvent;
-        protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AllowUserToAddRows = false };
+        protected readonly Button ujGomb = new Button { Text = "Új tétel", Dock = DockStyle.Bottom };
         readonly bool csakMegtekintes;
         readonly Func<EntityCollection<T>> gyujtemeny;
         readonly Func<T, bool> szuro;
         BindingList<T> sorok;
+        string kodMezo;
+        List<int> kodok;
 
         /// <param name="oszlopok">"property:header" pairs; the columns named in szamitott are computed, not typed.</param>
         protected SzamfejtesTetelForm(string cim, bool CsakMegtekintes, Func<EntityCollection<T>> tetelek, Func<T, bool> feltetel, string[] oszlopok, params string[] szamitott)
@@ -38,7 +42,14 @@ namespace Ber
                 grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = r[0], Name = r[0], HeaderText = r[r.Length - 1], ReadOnly = szamitott.Contains(r[0]) });
             }
             grid.ReadOnly = csakMegtekintes;
-            grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = !csakMegtekintes;
+            grid.AllowUserToDeleteRows = ujGomb.Visible = !csakMegtekintes;
+            // A new row comes from this button: the grid's own new-row line fails under Mono.
+            ujGomb.Click += (s, e) =>
+            {
+                grid.EndEdit();
+                sorok.Add(new T());
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+            };
             grid.CellValueChanged += (s, e) =>
             {
                 T t = e.RowIndex < 0 ? null : grid.Rows[e.RowIndex].DataBoundItem as T;
@@ -49,6 +60,7 @@ namespace Ber
             Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom };
             ok.Click += (s, e) => Bezar();
             Controls.Add(grid);
+            Controls.Add(ujGomb);
             Controls.Add(ok);
             BillentyukezelesOsFormon = true;
             EscGomb = CtrlEnterGomb = ok;
@@ -67,6 +79,17 @@ namespace Ber
             grid.DataSource = sorok;
         }
 
+        /// <summary>The code column becomes a drop-down of the code list ("code - name"): an item's code is chosen from its list.</summary>
+        protected void Kodlista<K>(string mezo, IEnumerable<K> lista, Func<K, int> azon, Func<K, string> nev)
+        {
+            var elemek = lista.Select(k => new { Azon = azon(k), Nev = azon(k) + " - " + nev(k) }).ToList();
+            kodMezo = mezo;
+            kodok = elemek.Select(k => k.Azon).ToList();
+            int i = grid.Columns[mezo].Index;
+            grid.Columns.RemoveAt(i);
+            grid.Columns.Insert(i, new DataGridViewComboBoxColumn { DataPropertyName = mezo, Name = mezo, HeaderText = "Kód", DataSource = elemek, ValueMember = "Azon", DisplayMember = "Nev" });
+        }
+
         /// <summary>Fills a new row's fixed fields (type flags, modifier) before it joins the settlement.</summary>
         protected virtual void UjSor(T t) { }
 
@@ -76,7 +99,7 @@ namespace Ber
         /// <summary>Runs after the rows were written back, before the owner recalculates.</summary>
         protected virtual void Lezaras() { }
 
-        /// <summary>Removed rows are deleted, new rows are added to the settlement, then the owner is told.</summary>
+        /// <summary>Removed rows are deleted, new rows with a listed code are added to the settlement, then the owner is told.</summary>
         void Bezar()
         {
             grid.EndEdit();
@@ -85,7 +108,7 @@ namespace Ber
                 EntityCollection<T> tetelek = gyujtemeny();
                 foreach (T t in tetelek.Where(szuro).Except(sorok).ToList())
                     Adatbazis.DB.PellaLorBer.DeleteObject(t);
-                foreach (T t in sorok.Where(t => !tetelek.Contains(t)))
+                foreach (T t in sorok.Where(t => !tetelek.Contains(t) && (kodMezo == null || kodok.Contains((int)(typeof(T).GetProperty(kodMezo).GetValue(t, null) ?? 0)))))
                 {
                     UjSor(t);
                     tetelek.Add(t);
@@ -107,6 +130,7 @@ namespace Ber
                   new[] { "TAVOKAZ:Kód", "TOL:Naptól", "IG:Napig", "NapokSzama:Napok", "OrakSzama:Órák", "OSSZEG:Összeg", "KeziOsszeg:Kézi összeg" }, "NapokSzama", "OSSZEG")
         {
             szamfejtes = sz;
+            Kodlista("TAVOKAZ", Adatbazis.DB.PellaLorBer.TAVOK.Where(t => t.FIZETETT == true).OrderBy(t => t.TAVOKAZ).ToList(), t => t.TAVOKAZ, t => t.NEV);
         }
 
         protected override void UjSor(SZTAVOL t)
@@ -139,6 +163,7 @@ namespace Ber
                   new[] { "TAVOKAZ:Kód", "TOL:Naptól", "IG:Napig", "NapokSzama:Napok" }, "NapokSzama")
         {
             szamfejtes = sz;
+            Kodlista("TAVOKAZ", Adatbazis.DB.PellaLorBer.TAVOK.Where(t => t.FIZETETT != true).OrderBy(t => t.TAVOKAZ).ToList(), t => t.TAVOKAZ, t => t.NEV);
         }
 
         protected override void UjSor(SZTAVOL t)
@@ -167,6 +192,7 @@ namespace Ber
             : base("Egyéb juttatások", CsakMegtekintes, () => sz.szDB.SZEJUT, t => true,
                   new[] { "EGYEBAZ:Kód", "JogviszonyOsszeg:Összeg (jogviszony)", "OSSZEG:Számított összeg", "KeziOsszeg:Kézi összeg" }, "OSSZEG")
         {
+            Kodlista("EGYEBAZ", Adatbazis.DB.PellaLorBer.EGYEBJUT.OrderBy(e => e.EGYEBAZ).ToList(), e => e.EGYEBAZ, e => e.EGYEBNEV);
         }
 
         /// <summary>The benefit's settings come from its code-list entry (EGYEBJUT).</summary>
@@ -185,6 +211,7 @@ namespace Ber
             : base("Nem rendszeres jövedelmek", CsakMegtekintes, () => sz.szDB.SZNEMREND, t => true,
                   new[] { "NEMRAZ:Kód", "NAPOK:Napok", "OSSZEG:Összeg", "KeziOsszeg:Kézi összeg" })
         {
+            Kodlista("NEMRAZ", Adatbazis.DB.PellaLorBer.NemRend.OrderBy(n => n.NEMRAZ).ToList(), n => n.NEMRAZ, n => n.NEMRNEV);
         }
 
         /// <summary>The type's flags come from its code-list entry (NemRend).</summary>
@@ -207,6 +234,7 @@ namespace Ber
             : base("TB ellátások", CsakMegtekintes, () => sz.szDB.SZTBEL, t => true,
                   new[] { "ELLAZON:Kód", "EVHO:Év/hó", "ELLATAS:Összeg" })
         {
+            Kodlista("ELLAZON", Adatbazis.DB.PellaLorBer.TBELLATAS.OrderBy(t => t.ELLAZON).ToList(), t => t.ELLAZON, t => t.ELLNEV);
         }
 
         /// <summary>The benefit's settings come from its code-list entry (TBELLATAS).</summary>
@@ -225,6 +253,7 @@ namespace Ber
             : base("Levonások", CsakMegtekintes, () => sz.szDB.SZLEVON, t => true,
                   new[] { "Sorrend:Sorrend", "LEVAZON:Kód", "LEVFT:Összeg", "LEVSZAZ:Százalék", "TENYLEV:Levont összeg" }, "TENYLEV")
         {
+            Kodlista("LEVAZON", Adatbazis.DB.PellaLorBer.Levonas.OrderBy(l => l.LEVAZON).ToList(), l => l.LEVAZON, l => l.LEVNEV);
         }
 
         /// <summary>The deduction's settings come from its code-list entry (Levonas).</summary>
@@ -253,6 +282,7 @@ namespace Ber
                   new[] { "POTAZON:Kód", "Mertek:Mérték", "ORA:Órák", "Nap:Napok", "Osszeg:Összeg", "KeziOsszeg:Kézi összeg" }, "Osszeg")
         {
             szamfejtes = sz;
+            Kodlista("POTAZON", Adatbazis.DB.PellaLorBer.POTLEK.OrderBy(p => p.POTAZON).ToList(), p => p.POTAZON, p => p.POTNEV);
         }
 
         protected override void UjSor(SZBERPOT t)
@@ -286,7 +316,7 @@ namespace Ber
             : base("Teljesítménybér", false, () => sz.szDB.JOGVISZONY.SZAMFEJT, t => t == sz.szDB,
                   new[] { "TeljesitemenyBeresOra:Teljesítménybéres órák", "TeljesitmenySzazalek:Teljesítmény %", "TeljesitmenyBer:Teljesítménybér" })
         {
-            grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = false;
+            grid.AllowUserToDeleteRows = ujGomb.Visible = false;
         }
     }
 }
