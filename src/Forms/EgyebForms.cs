@@ -96,7 +96,24 @@ namespace Ber
     }
 
     public class AdatokAtveteleCegtolForm : KeretForm { public AdatokAtveteleCegtolForm() : base("Adatok átvétele másik cégtől") { } }
-    public class AdatokModositasaForm : KeretForm { public AdatokModositasaForm() : base("Számított adatok módosítása") { } }
+
+    /// <summary>Számított adatok módosítása: a hónap választott mentett számfejtésének számított adatai kézzel javíthatók.</summary>
+    public class AdatokModositasaForm : KeretForm
+    {
+        public AdatokModositasaForm() : base("Számított adatok módosítása", null, new CustomControls.AdatokModositasaControl { Dock = DockStyle.Fill })
+        {
+            Size = new System.Drawing.Size(1010, 620);
+            var modositas = (CustomControls.AdatokModositasaControl)Controls[0];
+            short honap = (short)Globalis.AktualisHonapInt;
+            var szamfejtesek = DB.AktualisSzamfejtesek(honap, honap).ToList()
+                .Select(sz => new { sz, Nev = Segedeszkoz.TeljesNev(sz.JOGVISZONY.SZEMELY, Segedeszkoz.NevTipus.Mostani) + " (" + sz.JOGVISZONY.SZEMELY.ADOAZON + ")" }).OrderBy(x => x.Nev).ToList();
+            ComboBox lista = new ComboBox { Width = 400, DropDownStyle = ComboBoxStyle.DropDownList };
+            lista.Items.AddRange(szamfejtesek.Select(x => x.Nev).ToArray());
+            lista.SelectedIndexChanged += (s, e) => modositas.GridBetolt(szamfejtesek[lista.SelectedIndex].sz);
+            gombPanel.Controls.Add(lista);
+        }
+    }
+
     public class AtadasFokonyvbeForm : KeretForm { public AtadasFokonyvbeForm() : base("Átadás a főkönyvbe") { } }
     public class AtadasFokonyvbeMinovelForm : KeretForm { public AtadasFokonyvbeMinovelForm() : base("Átadás a főkönyvbe: Infotéka") { } }
     public class AtadasFokonyvbeQualitySoftForm : KeretForm { public AtadasFokonyvbeQualitySoftForm() : base("Átadás a főkönyvbe: QualitySoft") { } }

@@ -118,6 +118,41 @@ namespace Ber.Tests
             Assert.Equal(1, DB.PellaLorBer.SZAMFEJT.Count(x => x.JOGAZON == sz.JOGAZON));
         }
 
+        /// <summary>
+        /// Menü "Számított adatok módosítása": a hónap számfejtésének nyugdíjjáruléka és kifizetendője kézzel javítva, az eredeti
+        /// számított értékkel megjegyezve; a bérlapon a javított értékek.
+        /// </summary>
+        [Fact]
+        public void SzamitottAdatokModositasa()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("Q23003");
+            Globalis.AktualisHonapInt = 9;
+            int azon = Ment(j, false, "Új").SZAMFAZON;
+            Alap.Belepes("Q23003", "");
+            Globalis.AktualisHonapInt = 9;
+            AdatokModositasaForm f = Alap.Menu<AdatokModositasaForm>("Számított adatok módosítása");
+            Alap.Vezerlok<ComboBox>(f).Single().SelectedIndex = 0;
+            DataGridView grid = Alap.Vezerlok<GridViewControl>(f).Single();
+            foreach (string[] javitas in new[] { new[] { "Nyugdíjjárulék", "31000" }, new[] { "Kifizetendő", "198500" } })
+            {
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["MEGNEVEZES"].Value == javitas[0]).Cells["AADAT"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = javitas[1];
+                grid.CurrentCell = grid.Rows[0].Cells["MEGNEVEZES"];
+            }
+            Alap.Gomb(f, "Mentés").PerformClick();
+            Alap.Kilepes();
+            SZAMFEJT sz = DB.PellaLorBer.SZAMFEJT.Single(x => x.SZAMFAZON == azon);
+            DB.Ujratolt(sz);
+            Assert.Equal(new decimal?[] { 31000, 198500 }, new[] { sz.NyugdijjJarulekOsszeg, sz.KifizetedoOsszeg });
+            Assert.Equal(new decimal?[] { 30000, 199500 }, sz.SzamfejtModositottAdat.OrderBy(m => m.MezoID).Select(m => m.SzamitottAdat));
+            string pdf = Path.Combine(Path.GetTempPath(), "berlap_Q23003.pdf");
+            new RiportNyomtatas(new BerlapRiport(azon, Szamfejtes.Tipus.Alkalmazott, true, Allando.Nyelv.Magyar, false), null, false)
+                .Print(1, NyomtatasBeallitasForm.KimenetTipus.PDF, pdf, false, null, 0, 0, "");
+            string szoveg = Alap.PdfSzoveg(pdf).Replace(" ", "");
+            Assert.True(szoveg.Contains("Kifizetendo:198500") && szoveg.Contains("Nyugdíjjárulék:|10,0%|300000|31000|"), szoveg);
+        }
+
         [Fact]
         public void HoVegiSzamfejtesTeljesHonapra()
         {
