@@ -373,7 +373,7 @@ namespace Ber
                             "", false).FirstOrDefault(sz=>sz.JOGAZON == ujolmsor.jogviszony.JOGAZON);
                     if (Sz != null)
                     {
-                        Adatbazis.DB.PellaLorBer.DeleteObject(Sz);
+                        SzamfejtettListaForm.TetelekkelTorles(Sz);
                     }
                 }
                 // The new calculation must be attached, and must carry JOGAZON and month, before

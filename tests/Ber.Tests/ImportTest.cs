@@ -140,6 +140,33 @@ namespace Ber.Tests
             Alap.Kilepes();
         }
 
+        /// <summary>
+        /// Automatikus számfejtés a hónap (október, a 23-i ünnep fizetett ünnep tétele) meglévő számfejtésére, "Nem": a régi a
+        /// tételeivel együtt törlődik, az új kerül a helyére.
+        /// </summary>
+        [Fact]
+        public void OlmAMeglevoSzamfejtestLecsereli()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("Q23004");
+            int regi = Alap.HoVegiSzamfejtes(j, 10).SZAMFAZON;
+            Assert.True(DB.PellaLorBer.SZTAVOL.Any(t => t.SZAMFAZON == regi));
+            Alap.Belepes("Q23004", "");
+            Globalis.AktualisHonapInt = 10;
+            var uzenetek = new List<string>();
+            using (Alap.Felel(s => s.Contains("Maradjon") ? "Nem" : "OK", uzenetek))
+            {
+                var f = OlmMegnyit(OlmSor(j.SZEMELY.ADOAZON, "Minta Anna"));
+                // A már számfejtett sor nincs kipipálva: a felhasználó pipálja ki.
+                Alap.Mezo<DataGridView>(f, "GridView").Rows[0].Cells["KIVALASZT"].Value = true;
+                Alap.Gomb(f, "Számfejt").PerformClick();
+                Alap.Gomb(f, "Kilép").PerformClick();
+            }
+            Assert.Contains(uzenetek, u => u.StartsWith("1 jogviszony számfejtése"));
+            Assert.NotEqual(regi, DB.PellaLorBer.SZAMFEJT.Single(s => s.JOGAZON == j.JOGAZON).SZAMFAZON);
+            Assert.False(DB.PellaLorBer.SZTAVOL.Any(t => t.SZAMFAZON == regi));
+            Alap.Kilepes();
+        }
+
         [Fact]
         public void OlmImportAHibasSorokatKihagyjaEsFelsorolja()
         {

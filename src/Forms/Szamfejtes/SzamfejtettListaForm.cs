@@ -133,11 +133,18 @@ namespace Ber
             SZAMFEJT elod = Szamfejtes.MegkeresElodSzamfjetes(szDB);
             if (elod != null)
                 elod.AKTUALIS = true;
-            foreach (EntityObject o in szDB.SZLEVON.SelectMany(l => l.SZLEVONReszletFizetes).Cast<EntityObject>().Concat(szDB.SZLEVON).Concat(szDB.SZBERPOT)
-                .Concat(szDB.SZEJUT).Concat(szDB.SZNEMREND).Concat(szDB.SZTAVOL).Concat(szDB.SZTBEL).Concat(new[] { szDB }).ToList())
-                Adatbazis.DB.PellaLorBer.DeleteObject(o);
+            TetelekkelTorles(szDB);
             Adatbazis.DB.SaveDB();
             Frissit();
+        }
+
+        /// <summary>Marks the settlement for deletion with all its rows: items, instalments, corrections and its own calendar.</summary>
+        internal static void TetelekkelTorles(SZAMFEJT szDB)
+        {
+            foreach (EntityObject o in szDB.SZLEVON.SelectMany(l => l.SZLEVONReszletFizetes).Cast<EntityObject>().Concat(szDB.SZLEVON).Concat(szDB.SZBERPOT)
+                .Concat(szDB.SZEJUT).Concat(szDB.SZNEMREND).Concat(szDB.SZTAVOL).Concat(szDB.SZTBEL).Concat(szDB.SzamfejtModositottAdat)
+                .Concat(new EntityObject[] { szDB.NORA, szDB }).Where(o => o != null).ToList())
+                Adatbazis.DB.PellaLorBer.DeleteObject(o);
         }
     }
 }
