@@ -9,7 +9,7 @@ namespace Ber
     /// The current client's settlements of one type in the current month (with bereloleg the wage
     /// advances): new, open, view, self-revision, payslip and delete. Employees and other payments
     /// open their settlement form; contractors and simplified employment have no screen, so their
-    /// settlement is calculated and saved right here.
+    /// settlement is calculated and saved right here, and they have no view or self-revision.
     /// </summary>
     public class SzamfejtettListaForm : KeretForm
     {
@@ -38,8 +38,11 @@ namespace Ber
             Width = 1100;
             Gomb("Bérlap", (s, e) => Berlap());
             Gomb("Törlés", (s, e) => Torles());
-            Gomb("Önellenőrzés", (s, e) => Megnyitas(false, true));
-            Gomb("Megtekintés", (s, e) => Megnyitas(true, false));
+            if (tipus == Szamfejtes.Tipus.Alkalmazott || tipus == Szamfejtes.Tipus.Egyeb)
+            {
+                Gomb("Önellenőrzés", (s, e) => Megnyitas(false, true));
+                Gomb("Megtekintés", (s, e) => Megnyitas(true, false));
+            }
             Gomb("Megnyitás", (s, e) => Megnyitas(false, false));
             Gomb("Új", (s, e) => Uj());
             gombPanel.Controls.Add(jogviszonyLista);
@@ -108,7 +111,7 @@ namespace Ber
                 Megjelenit(new SzamfejtesAlkalmazottForm(null, azon, csakMegtekintes, onellenorzes, berEloleg));
             else if (tipus == Szamfejtes.Tipus.Egyeb)
                 Megjelenit(new SzamfejtesEgyebForm(null, azon, csakMegtekintes, onellenorzes));
-            else if (!csakMegtekintes && !onellenorzes)
+            else
                 Szamol(Adatbazis.DB.PellaLorBer.SZAMFEJT.First(sz => sz.SZAMFAZON == azon));
         }
 
