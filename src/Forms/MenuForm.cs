@@ -107,7 +107,7 @@ namespace Ber
             Pont(a.Nodes, "Csoportos béremelés", 0, !Globalis.Tulajdonos.MaxVerziosFunkciok);
             Pontok(a, 0, "Számított adatok módosítása", "Adatok átvétele másik cégtől");
             Pontok(Pont(m, "Vállalkozók"), (int)Szamfejtes.Tipus.Vallalkozo, "Vállalkozók jövedelem számfejtés", "Számfejtési jegyzék", "Nyilvántartó lap",
-                "Járulékigazolás", "Igazolások nyomtatása");
+                "Járulékigazolás", "Igazolások nyomtatása", "Jövedelemigazolás táppénzhez");
             Pontok(Pont(m, "Egyéb jövedelmek"), (int)Szamfejtes.Tipus.Egyeb, "Egyéb jövedelem számfejtése", "Számfejtési jegyzék", "Nyilvántartó lap",
                 "Járulékigazolás", "Igazolások nyomtatása");
             Pontok(Pont(m, "Egyszerűsített foglalkoztatás"), (int)Szamfejtes.Tipus.Egyszerusitett, "Egysz. fogl. jövedelem számfejtés", "Táblázatos rögzítés",
