@@ -71,8 +71,8 @@ namespace Ber.Tests
         public void KepernyokRiportjaiAHonapAdataival()
         {
             Ugyfel("M40011");
-            string[] mezok = { "SzemelyNev", "NyugAlap", "NyugJar", "CsKedvNyugJar", "EgbiztAlap", "TermEgbiztJar", "PenzEgbiztJar", "CsKEdvPenzEgbiztJar", "MunkaeroPiaciJar", "Szochj_KIVAAlap" };
-            string[] vart = { "Minta Anna", "300 000", "30 000", "0", "300 000", "12 000", "9 000", "0", "4 500", "300 000" };
+            string[] mezok = { "SzemelyNev", "IdoszakTol", "NyugAlap", "NyugJar", "CsKedvNyugJar", "EgbiztAlap", "TermEgbiztJar", "PenzEgbiztJar", "CsKEdvPenzEgbiztJar", "MunkaeroPiaciJar", "Szochj_KIVAAlap" };
+            string[] vart = { "Minta Anna", "2019.01.01.", "300 000", "30 000", "0", "300 000", "12 000", "9 000", "0", "4 500", "300 000" };
             Mezok(mezok, vart, Riport("Járulékigazolás", "Igazolás", (int)Szamfejtes.Tipus.Alkalmazott, r =>
             {
                 using (Alap.PdfMentes(Pdf("M40011")))

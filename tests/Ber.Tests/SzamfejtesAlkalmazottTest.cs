@@ -153,6 +153,17 @@ namespace Ber.Tests
             Assert.True(szoveg.Contains("Kifizetendo:198500") && szoveg.Contains("Nyugdíjjárulék:|10,0%|300000|31000|"), szoveg);
         }
 
+        /// <summary>FEOR 9-es munkakörben 200 000 Ft bérnél a szakképzettséget nem igénylő munkakör szochókedvezménye: 149 000 9,75 %-a.</summary>
+        [Fact]
+        public void Feor9MunkakorSzochoKedvezmenye()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("Q23005", 200000);
+            j.FEORSZAM = "9111";
+            DB.SaveDB();
+            Globalis.AktualisHonapInt = 9;
+            Assert.Equal(14528, Ment(j, false, "Új").SzakkepzNemIgenyloMunkKedvOsszeg);
+        }
+
         [Fact]
         public void HoVegiSzamfejtesTeljesHonapra()
         {
