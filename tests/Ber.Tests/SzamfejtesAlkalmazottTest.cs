@@ -53,16 +53,22 @@ namespace Ber.Tests
             return sz;
         }
 
-        /// <summary>A számfejtés "..." gombjának ablakában "Új tétel", a sor mezői (név, érték párok), OK.</summary>
-        static void Tetel(SzamfejtesAlkalmazottForm f, string gomb, string ablak, params object[] mezok)
+        /// <summary>A számfejtés "..." gombjának ablakában a jogcím (kod) a listából, "Új tétel", a sor mezőibe gépelve (név, szöveg párok), OK.</summary>
+        static void Tetel(SzamfejtesAlkalmazottForm f, string gomb, string ablak, string kod, params string[] mezok)
         {
             Mezo<Button>(f, gomb).PerformClick();
             Form a = Mezo<Form>(f, ablak);
             Assert.True(Alap.Var(() => a.Visible));
+            Alap.Vezerlok<ListaUserControl>(a).Single().KivalasztottAzon = kod;
             Alap.Gomb(a, "Új tétel").PerformClick();
-            DataGridViewRow sor = Alap.Vezerlok<DataGridView>(a).Single().Rows.Cast<DataGridViewRow>().Last();
+            DataGridView grid = Alap.Vezerlok<DataGridView>(a).Single();
             for (int i = 0; i < mezok.Length; i += 2)
-                sor.Cells[(string)mezok[i]].Value = mezok[i + 1];
+            {
+                grid.CurrentCell = grid.CurrentRow.Cells[mezok[i]];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = mezok[i + 1];
+                grid.EndEdit();
+            }
             Alap.Gomb(a, "OK").PerformClick();
             Assert.True(Alap.Var(() => f.Enabled));
         }
@@ -88,9 +94,9 @@ namespace Ber.Tests
             {
                 SZAMFEJT sz = Ment(j, false, "Új", f =>
                 {
-                    Tetel(f, "BerPotlekButton", "BerpotlekForm", "POTAZON", 23001, "Mertek", 20000m);
-                    Tetel(f, "LevonasokButton", "LevonasForm", "Sorrend", 1, "LEVAZON", 23001, "LEVFT", 10000m);
-                    Tetel(f, "FizetettTavolletButton", "FizTavolPotlekForm", "TAVOKAZ", 16, "TOL", (short)2, "IG", (short)3);
+                    Tetel(f, "BerPotlekButton", "BerpotlekForm", "23001", "Mertek", "20000");
+                    Tetel(f, "LevonasokButton", "LevonasForm", "23001", "Sorrend", "1", "LEVFT", "10000");
+                    Tetel(f, "FizetettTavolletButton", "FizTavolPotlekForm", "16", "TOL", "2", "IG", "3");
                 });
                 Assert.Equal(20000, sz.SZBERPOT.Single(p => p.POTAZON == 23001).Osszeg);
                 Assert.Equal(10000, sz.SZLEVON.Single(l => l.LEVAZON == 23001).TENYLEV);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Objects.DataClasses;
 using System.Drawing;
@@ -19,12 +18,13 @@ namespace Ber
         public event BezarEventHandler BezarEvent;
         protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AllowUserToAddRows = false };
         protected readonly Button ujGomb = new Button { Text = "Új tétel", Dock = DockStyle.Bottom };
+        /// <summary>The code list that a new row's code is chosen from (see Kodlista).</summary>
+        readonly ListaUserControl kodLista = new ListaUserControl { Dock = DockStyle.Bottom, AzonositoLatszik = true, Visible = false };
         readonly bool csakMegtekintes;
         readonly Func<EntityCollection<T>> gyujtemeny;
         readonly Func<T, bool> szuro;
         BindingList<T> sorok;
         string kodMezo;
-        List<int> kodok;
 
         /// <param name="oszlopok">"property:header" pairs; the columns named in szamitott are computed, not typed.</param>
         protected SzamfejtesTetelForm(string cim, bool CsakMegtekintes, Func<EntityCollection<T>> tetelek, Func<T, bool> feltetel, string[] oszlopok, params string[] szamitott)
@@ -43,11 +43,19 @@ namespace Ber
             }
             grid.ReadOnly = csakMegtekintes;
             grid.AllowUserToDeleteRows = ujGomb.Visible = !csakMegtekintes;
-            // A new row comes from this button: the grid's own new-row line fails under Mono.
+            // A new row comes from this button, with the code chosen in the list above it: the grid's own
+            // new-row line and its combo box cells fail under Mono.
             ujGomb.Click += (s, e) =>
             {
                 grid.EndEdit();
-                sorok.Add(new T());
+                T t = new T();
+                if (kodMezo != null)
+                {
+                    if (kodLista.KivalasztottAzon == "") return;
+                    typeof(T).GetProperty(kodMezo).SetValue(t, int.Parse(kodLista.KivalasztottAzon), null);
+                    SorSzamitas(t, kodMezo);
+                }
+                sorok.Add(t);
                 grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
             };
             grid.CellValueChanged += (s, e) =>
@@ -60,6 +68,7 @@ namespace Ber
             Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom };
             ok.Click += (s, e) => Bezar();
             Controls.Add(grid);
+            Controls.Add(kodLista);
             Controls.Add(ujGomb);
             Controls.Add(ok);
             BillentyukezelesOsFormon = true;
@@ -79,15 +88,13 @@ namespace Ber
             grid.DataSource = sorok;
         }
 
-        /// <summary>The code column becomes a drop-down of the code list ("code - name"): an item's code is chosen from its list.</summary>
-        protected void Kodlista<K>(string mezo, IEnumerable<K> lista, Func<K, int> azon, Func<K, string> nev)
+        /// <summary>A new row's code (mezo) is chosen from the code list (its rows hold the code under the same name); it is not typed.</summary>
+        protected void Kodlista(string mezo, IQueryable lista, string nevMezo)
         {
-            var elemek = lista.Select(k => new { Azon = azon(k), Nev = azon(k) + " - " + nev(k) }).ToList();
             kodMezo = mezo;
-            kodok = elemek.Select(k => k.Azon).ToList();
-            int i = grid.Columns[mezo].Index;
-            grid.Columns.RemoveAt(i);
-            grid.Columns.Insert(i, new DataGridViewComboBoxColumn { DataPropertyName = mezo, Name = mezo, HeaderText = "Kód", DataSource = elemek, ValueMember = "Azon", DisplayMember = "Nev" });
+            grid.Columns[mezo].ReadOnly = true;
+            kodLista.Visible = !csakMegtekintes;
+            kodLista.ListaMegadas(lista, mezo, nevMezo);
         }
 
         /// <summary>Fills a new row's fixed fields (type flags, modifier) before it joins the settlement.</summary>
@@ -99,7 +106,7 @@ namespace Ber
         /// <summary>Runs after the rows were written back, before the owner recalculates.</summary>
         protected virtual void Lezaras() { }
 
-        /// <summary>Removed rows are deleted, new rows with a listed code are added to the settlement, then the owner is told.</summary>
+        /// <summary>Removed rows are deleted, new rows are added to the settlement, then the owner is told.</summary>
         void Bezar()
         {
             grid.EndEdit();
@@ -108,7 +115,7 @@ namespace Ber
                 EntityCollection<T> tetelek = gyujtemeny();
                 foreach (T t in tetelek.Where(szuro).Except(sorok).ToList())
                     Adatbazis.DB.PellaLorBer.DeleteObject(t);
-                foreach (T t in sorok.Where(t => !tetelek.Contains(t) && (kodMezo == null || kodok.Contains((int)(typeof(T).GetProperty(kodMezo).GetValue(t, null) ?? 0)))))
+                foreach (T t in sorok.Where(t => !tetelek.Contains(t)))
                 {
                     UjSor(t);
                     tetelek.Add(t);
@@ -130,7 +137,7 @@ namespace Ber
                   new[] { "TAVOKAZ:Kód", "TOL:Naptól", "IG:Napig", "NapokSzama:Napok", "OrakSzama:Órák", "OSSZEG:Összeg", "KeziOsszeg:Kézi összeg" }, "NapokSzama", "OSSZEG")
         {
             szamfejtes = sz;
-            Kodlista("TAVOKAZ", Adatbazis.DB.PellaLorBer.TAVOK.Where(t => t.FIZETETT == true).OrderBy(t => t.TAVOKAZ).ToList(), t => t.TAVOKAZ, t => t.NEV);
+            Kodlista("TAVOKAZ", Adatbazis.DB.PellaLorBer.TAVOK.Where(t => t.FIZETETT == true).OrderBy(t => t.TAVOKAZ), "NEV");
         }
 
         protected override void UjSor(SZTAVOL t)
@@ -163,7 +170,7 @@ namespace Ber
                   new[] { "TAVOKAZ:Kód", "TOL:Naptól", "IG:Napig", "NapokSzama:Napok" }, "NapokSzama")
         {
             szamfejtes = sz;
-            Kodlista("TAVOKAZ", Adatbazis.DB.PellaLorBer.TAVOK.Where(t => t.FIZETETT != true).OrderBy(t => t.TAVOKAZ).ToList(), t => t.TAVOKAZ, t => t.NEV);
+            Kodlista("TAVOKAZ", Adatbazis.DB.PellaLorBer.TAVOK.Where(t => t.FIZETETT != true).OrderBy(t => t.TAVOKAZ), "NEV");
         }
 
         protected override void UjSor(SZTAVOL t)
@@ -192,7 +199,7 @@ namespace Ber
             : base("Egyéb juttatások", CsakMegtekintes, () => sz.szDB.SZEJUT, t => true,
                   new[] { "EGYEBAZ:Kód", "JogviszonyOsszeg:Összeg (jogviszony)", "OSSZEG:Számított összeg", "KeziOsszeg:Kézi összeg" }, "OSSZEG")
         {
-            Kodlista("EGYEBAZ", Adatbazis.DB.PellaLorBer.EGYEBJUT.OrderBy(e => e.EGYEBAZ).ToList(), e => e.EGYEBAZ, e => e.EGYEBNEV);
+            Kodlista("EGYEBAZ", Adatbazis.DB.PellaLorBer.EGYEBJUT.OrderBy(e => e.EGYEBAZ), "EGYEBNEV");
         }
 
         /// <summary>The benefit's settings come from its code-list entry (EGYEBJUT).</summary>
@@ -211,7 +218,7 @@ namespace Ber
             : base("Nem rendszeres jövedelmek", CsakMegtekintes, () => sz.szDB.SZNEMREND, t => true,
                   new[] { "NEMRAZ:Kód", "NAPOK:Napok", "OSSZEG:Összeg", "KeziOsszeg:Kézi összeg" })
         {
-            Kodlista("NEMRAZ", Adatbazis.DB.PellaLorBer.NemRend.OrderBy(n => n.NEMRAZ).ToList(), n => n.NEMRAZ, n => n.NEMRNEV);
+            Kodlista("NEMRAZ", Adatbazis.DB.PellaLorBer.NemRend.OrderBy(n => n.NEMRAZ), "NEMRNEV");
         }
 
         /// <summary>The type's flags come from its code-list entry (NemRend).</summary>
@@ -234,7 +241,7 @@ namespace Ber
             : base("TB ellátások", CsakMegtekintes, () => sz.szDB.SZTBEL, t => true,
                   new[] { "ELLAZON:Kód", "EVHO:Év/hó", "ELLATAS:Összeg" })
         {
-            Kodlista("ELLAZON", Adatbazis.DB.PellaLorBer.TBELLATAS.OrderBy(t => t.ELLAZON).ToList(), t => t.ELLAZON, t => t.ELLNEV);
+            Kodlista("ELLAZON", Adatbazis.DB.PellaLorBer.TBELLATAS.OrderBy(t => t.ELLAZON), "ELLNEV");
         }
 
         /// <summary>The benefit's settings come from its code-list entry (TBELLATAS).</summary>
@@ -253,7 +260,7 @@ namespace Ber
             : base("Levonások", CsakMegtekintes, () => sz.szDB.SZLEVON, t => true,
                   new[] { "Sorrend:Sorrend", "LEVAZON:Kód", "LEVFT:Összeg", "LEVSZAZ:Százalék", "TENYLEV:Levont összeg" }, "TENYLEV")
         {
-            Kodlista("LEVAZON", Adatbazis.DB.PellaLorBer.Levonas.OrderBy(l => l.LEVAZON).ToList(), l => l.LEVAZON, l => l.LEVNEV);
+            Kodlista("LEVAZON", Adatbazis.DB.PellaLorBer.Levonas.OrderBy(l => l.LEVAZON), "LEVNEV");
         }
 
         /// <summary>The deduction's settings come from its code-list entry (Levonas).</summary>
@@ -282,7 +289,7 @@ namespace Ber
                   new[] { "POTAZON:Kód", "Mertek:Mérték", "ORA:Órák", "Nap:Napok", "Osszeg:Összeg", "KeziOsszeg:Kézi összeg" }, "Osszeg")
         {
             szamfejtes = sz;
-            Kodlista("POTAZON", Adatbazis.DB.PellaLorBer.POTLEK.OrderBy(p => p.POTAZON).ToList(), p => p.POTAZON, p => p.POTNEV);
+            Kodlista("POTAZON", Adatbazis.DB.PellaLorBer.POTLEK.OrderBy(p => p.POTAZON), "POTNEV");
         }
 
         protected override void UjSor(SZBERPOT t)
