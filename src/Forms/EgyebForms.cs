@@ -102,7 +102,7 @@ namespace Ber
     {
         public AdatokModositasaForm() : base("Számított adatok módosítása", null, new CustomControls.AdatokModositasaControl { Dock = DockStyle.Fill })
         {
-            Size = new System.Drawing.Size(1010, 620);
+            Size = new System.Drawing.Size(986, 625);
             var modositas = (CustomControls.AdatokModositasaControl)Controls[0];
             short honap = (short)Globalis.AktualisHonapInt;
             var szamfejtesek = DB.AktualisSzamfejtesek(honap, honap).ToList()
