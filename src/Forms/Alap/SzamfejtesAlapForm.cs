@@ -20,7 +20,7 @@ namespace Ber
 
         /// <summary>
         /// Called before the settlement is loaded or created: from here on what the form saves stays only if
-        /// the form is closed otherwise than by Mégse (SzamfejtesVisszaallit). A view-only form saves nothing.
+        /// the form is closed otherwise than by Mégse (SzamfejtesVisszaallit). A view-only form, whose Mégse restores nothing, has none.
         /// </summary>
         protected void SzamfejtesKezdete()
         {
