@@ -16,11 +16,15 @@ namespace Ber
     {
         public delegate void BezarEventHandler();
         public event BezarEventHandler BezarEvent;
-        protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AllowUserToAddRows = false };
+        protected readonly Button ujGomb = new Button { Text = "Új tétel", Dock = DockStyle.Bottom };
+        /// <summary>The code list that a new row's code is chosen from (see Kodlista).</summary>
+        readonly ListaUserControl kodLista = new ListaUserControl { Dock = DockStyle.Bottom, AzonositoLatszik = true, Visible = false };
         readonly bool csakMegtekintes;
         readonly Func<EntityCollection<T>> gyujtemeny;
         readonly Func<T, bool> szuro;
         BindingList<T> sorok;
+        string kodMezo;
 
         /// <param name="oszlopok">"property:header" pairs; the columns named in szamitott are computed, not typed.</param>
         protected SzamfejtesTetelForm(string cim, bool CsakMegtekintes, Func<EntityCollection<T>> tetelek, Func<T, bool> feltetel, string[] oszlopok, params string[] szamitott)
@@ -38,7 +42,22 @@ namespace Ber
                 grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = r[0], Name = r[0], HeaderText = r[r.Length - 1], ReadOnly = szamitott.Contains(r[0]) });
             }
             grid.ReadOnly = csakMegtekintes;
-            grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = !csakMegtekintes;
+            grid.AllowUserToDeleteRows = ujGomb.Visible = !csakMegtekintes;
+            // A new row comes from this button, with the code chosen in the list above it: the grid's own
+            // new-row line and its combo box cells fail under Mono.
+            ujGomb.Click += (s, e) =>
+            {
+                grid.EndEdit();
+                T t = new T();
+                if (kodMezo != null)
+                {
+                    if (kodLista.KivalasztottAzon == "") return;
+                    typeof(T).GetProperty(kodMezo).SetValue(t, int.Parse(kodLista.KivalasztottAzon), null);
+                    SorSzamitas(t, kodMezo);
+                }
+                sorok.Add(t);
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+            };
             grid.CellValueChanged += (s, e) =>
             {
                 T t = e.RowIndex < 0 ? null : grid.Rows[e.RowIndex].DataBoundItem as T;
@@ -49,6 +68,8 @@ namespace Ber
             Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom };
             ok.Click += (s, e) => Bezar();
             Controls.Add(grid);
+            Controls.Add(kodLista);
+            Controls.Add(ujGomb);
             Controls.Add(ok);
             BillentyukezelesOsFormon = true;
             EscGomb = CtrlEnterGomb = ok;
@@ -65,6 +86,15 @@ namespace Ber
         {
             sorok = new BindingList<T>(gyujtemeny().Where(szuro).ToList()) { AllowNew = !csakMegtekintes };
             grid.DataSource = sorok;
+        }
+
+        /// <summary>A new row's code (mezo) is chosen from the code list (its rows hold the code under the same name); it is not typed.</summary>
+        protected void Kodlista(string mezo, IQueryable lista, string nevMezo)
+        {
+            kodMezo = mezo;
+            grid.Columns[mezo].ReadOnly = true;
+            kodLista.Visible = !csakMegtekintes;
+            kodLista.ListaMegadas(lista, mezo, nevMezo);
         }
 
         /// <summary>Fills a new row's fixed fields (type flags, modifier) before it joins the settlement.</summary>
@@ -107,6 +137,7 @@ namespace Ber
                   new[] { "TAVOKAZ:Kód", "TOL:Naptól", "IG:Napig", "NapokSzama:Napok", "OrakSzama:Órák", "OSSZEG:Összeg", "KeziOsszeg:Kézi összeg" }, "NapokSzama", "OSSZEG")
         {
             szamfejtes = sz;
+            Kodlista("TAVOKAZ", Adatbazis.DB.PellaLorBer.TAVOK.Where(t => t.FIZETETT == true).OrderBy(t => t.TAVOKAZ), "NEV");
         }
 
         protected override void UjSor(SZTAVOL t)
@@ -139,6 +170,7 @@ namespace Ber
                   new[] { "TAVOKAZ:Kód", "TOL:Naptól", "IG:Napig", "NapokSzama:Napok" }, "NapokSzama")
         {
             szamfejtes = sz;
+            Kodlista("TAVOKAZ", Adatbazis.DB.PellaLorBer.TAVOK.Where(t => t.FIZETETT != true).OrderBy(t => t.TAVOKAZ), "NEV");
         }
 
         protected override void UjSor(SZTAVOL t)
@@ -167,6 +199,7 @@ namespace Ber
             : base("Egyéb juttatások", CsakMegtekintes, () => sz.szDB.SZEJUT, t => true,
                   new[] { "EGYEBAZ:Kód", "JogviszonyOsszeg:Összeg (jogviszony)", "OSSZEG:Számított összeg", "KeziOsszeg:Kézi összeg" }, "OSSZEG")
         {
+            Kodlista("EGYEBAZ", Adatbazis.DB.PellaLorBer.EGYEBJUT.OrderBy(e => e.EGYEBAZ), "EGYEBNEV");
         }
 
         /// <summary>The benefit's settings come from its code-list entry (EGYEBJUT).</summary>
@@ -185,6 +218,7 @@ namespace Ber
             : base("Nem rendszeres jövedelmek", CsakMegtekintes, () => sz.szDB.SZNEMREND, t => true,
                   new[] { "NEMRAZ:Kód", "NAPOK:Napok", "OSSZEG:Összeg", "KeziOsszeg:Kézi összeg" })
         {
+            Kodlista("NEMRAZ", Adatbazis.DB.PellaLorBer.NemRend.OrderBy(n => n.NEMRAZ), "NEMRNEV");
         }
 
         /// <summary>The type's flags come from its code-list entry (NemRend).</summary>
@@ -207,6 +241,7 @@ namespace Ber
             : base("TB ellátások", CsakMegtekintes, () => sz.szDB.SZTBEL, t => true,
                   new[] { "ELLAZON:Kód", "EVHO:Év/hó", "ELLATAS:Összeg" })
         {
+            Kodlista("ELLAZON", Adatbazis.DB.PellaLorBer.TBELLATAS.OrderBy(t => t.ELLAZON), "ELLNEV");
         }
 
         /// <summary>The benefit's settings come from its code-list entry (TBELLATAS).</summary>
@@ -225,6 +260,7 @@ namespace Ber
             : base("Levonások", CsakMegtekintes, () => sz.szDB.SZLEVON, t => true,
                   new[] { "Sorrend:Sorrend", "LEVAZON:Kód", "LEVFT:Összeg", "LEVSZAZ:Százalék", "TENYLEV:Levont összeg" }, "TENYLEV")
         {
+            Kodlista("LEVAZON", Adatbazis.DB.PellaLorBer.Levonas.OrderBy(l => l.LEVAZON), "LEVNEV");
         }
 
         /// <summary>The deduction's settings come from its code-list entry (Levonas).</summary>
@@ -253,6 +289,7 @@ namespace Ber
                   new[] { "POTAZON:Kód", "Mertek:Mérték", "ORA:Órák", "Nap:Napok", "Osszeg:Összeg", "KeziOsszeg:Kézi összeg" }, "Osszeg")
         {
             szamfejtes = sz;
+            Kodlista("POTAZON", Adatbazis.DB.PellaLorBer.POTLEK.OrderBy(p => p.POTAZON), "POTNEV");
         }
 
         protected override void UjSor(SZBERPOT t)
@@ -286,7 +323,7 @@ namespace Ber
             : base("Teljesítménybér", false, () => sz.szDB.JOGVISZONY.SZAMFEJT, t => t == sz.szDB,
                   new[] { "TeljesitemenyBeresOra:Teljesítménybéres órák", "TeljesitmenySzazalek:Teljesítmény %", "TeljesitmenyBer:Teljesítménybér" })
         {
-            grid.AllowUserToAddRows = grid.AllowUserToDeleteRows = false;
+            grid.AllowUserToDeleteRows = ujGomb.Visible = false;
         }
     }
 }
