@@ -309,7 +309,10 @@ namespace Ber.Tests
             DB.vallalat.VTIPUS = Allando.VallalkozasTipusa.Egyeni2;
             DB.SaveDB();
             string hiba = Bevallas58();
-            JOGVISZONY j = Alap.Jogviszony("R8001", Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1, x => x.HAVIBER = 200000);
+            JOGVISZONY j = Alap.Jogviszony("R8001", Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1, x => { x.HAVIBER = 200000; x.EVSZJAMOD = Allando.EgyeniSZJAFizetesModja.VallalSZJA1; });
+            // Alap.Jogviszony sets the company back to a partnership: the payroll runs for the sole trader.
+            DB.vallalat.VTIPUS = Allando.VallalkozasTipusa.Egyeni2;
+            DB.SaveDB();
             SZAMFEJT sz = SzamfejtesEgyebTest.Uj(Szamfejtes.Tipus.Vallalkozo, j);
             string hibatlan = Bevallas58();
             nyomtatvanyok ny = Alap.Beolvas(Alap.Nyomtatvanyfajl("58"));
