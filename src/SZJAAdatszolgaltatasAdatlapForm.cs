@@ -356,6 +356,9 @@ namespace Ber
                 cell.Items.Add(new q<string, string>(i.Azon, i.Azon + "-" + i.Szoveg));
             }
             K71_KOVETOEN.CellTemplate = cell;
+            // Mono's combo cell starts its edit with no item selected, and leaving it stored that empty choice: the stored code is selected.
+            foreach (DataGridView g in new DataGridView[] { AdatokGridView, K71GridView })
+                g.EditingControlShowing += (s, e) => { ComboBox c = e.Control as ComboBox; if (c != null && c.SelectedIndex < 0) c.SelectedIndex = c.FindStringExact(System.Convert.ToString(((DataGridView)s).CurrentCell.Value)); };
 
             // K71 has exactly three blank rows to enter.
             K71GridView.Rows.Add();

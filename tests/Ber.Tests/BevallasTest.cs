@@ -183,7 +183,7 @@ namespace Ber.Tests
         /// <summary>
         /// Menü "SZJA adatlapok", Módosítás: az Újraszámol után munkáltatói adómegállapítással, a 655. sorban "Jogosult"
         /// választással és az önkéntes pénztár nevével a Rendben hibás pénztári adószámra nem ment, üresre ment; újra megnyitva
-        /// ugyanezek látszanak, a 655. sor kódja tárolódik, és a személy M30-a "JOGOSULT".
+        /// ugyanezek látszanak (a 655. sor legördülője választás nélkül elhagyva is), a 655. sor kódja tárolódik, és a személy M30-a "JOGOSULT".
         /// </summary>
         [Fact]
         public void SZJAAdatlapMenteseEsUjramegnyitasa()
@@ -221,6 +221,11 @@ namespace Ber.Tests
             Alap.Gomb(f, "Rendben").PerformClick();
             bool mentve = f.IsDisposed;
             f = megnyit();
+            // The 655 combo opened and left without a choice keeps its code.
+            g = Mezo<DataGridView>(f, "AdatokGridView");
+            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "655-B");
+            g.BeginEdit(true);
+            g.EndEdit();
             string[] ujra = { Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox").Text, (string)ClassExtensions.MyExtensions.FindCellbyTag(Mezo<DataGridView>(f, "AdatokGridView"), "655-B").Value,
                 Mezo<TextBox>(f, "PenzterNeve139_TextBox").Text };
             f.Close();
