@@ -196,6 +196,8 @@ namespace Microsoft.Reporting.WinForms
         {
             if (GlobalFontSettings.FontResolver == null)
                 GlobalFontSettings.FontResolver = new DejaVuFontResolver();
+            // Trailing empty lines would make a blank last page, whose empty content stream PDFsharp writes broken.
+            sorok = sorok.Take(sorok.FindLastIndex(s => s != "") + 1).ToList();
             double meret = Math.Max(5, Math.Min(9, 520 / (0.6 * Math.Max(1, sorok.Max(s => s.Length)))));
             XFont font = new XFont("DejaVu Sans Mono", meret);
             PdfDocument doc = new PdfDocument();
