@@ -66,7 +66,7 @@ namespace Ber
 
         public TBellatasokForm(bool popup) : base("TB ellátás jogcímek", DB.PellaLorBer.TBELLATAS.OrderBy(t => t.ELLAZON).ToList())
         {
-            Szerkesztheto(DB.PellaLorBer.TBELLATAS, null, "ELLNEV");
+            Szerkesztheto(DB.PellaLorBer.TBELLATAS, null, "ELLNEV", "ELLADO");
         }
     }
 

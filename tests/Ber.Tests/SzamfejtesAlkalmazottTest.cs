@@ -74,8 +74,9 @@ namespace Ber.Tests
         }
 
         /// <summary>
-        /// A "..." ablakokban felvett bérpótlék (fix 20 000), levonás (10 000 a kifizetendőből) és 2 nap betegszabadság (szept. 2-3.)
-        /// a számfejtésben; a jogcímek a törzsben (a betegszabadság naptári jele, amíg a törzs nem adja, a tesztben).
+        /// A "..." ablakokban felvett bérpótlék (fix 20 000), levonás (10 000 a kifizetendőből), 2 nap betegszabadság (szept. 2-3.)
+        /// és SZJA-mentes TB ellátás (5 000, üresen hagyott év/hó: a számfejtés hónapja) a számfejtésben; a jogcímek a törzsben
+        /// (a betegszabadság naptári jele, amíg a törzs nem adja, a tesztben).
         /// </summary>
         [Fact]
         public void TetelekAPontokAblakaibol()
@@ -86,6 +87,7 @@ namespace Ber.Tests
             DB.PellaLorBer.AddToPOTLEK(new POTLEK { POTAZON = 23001, POTNEV = "Műszakpótlék", POTMOD = Allando.BerpotlekSzamitasModja.FixOsszeg1, VAzon = "Q23001", MODDATE = DateTime.Now });
             DB.PellaLorBer.AddToLevonas(new Levonas { LEVAZON = 23001, LEVNEV = "Tagdíj", BRUNET = Allando.LevonasBNK.KifizetendobolK, ADOACSOKK = false,
                 KIFKORLAT = false, MILLAPRA = false, BIRVEGZ = false, VAzon = "Q23001", MODDATE = DateTime.Now });
+            DB.PellaLorBer.AddToTBELLATAS(new TBELLATAS { ELLAZON = 23001, ELLNEV = "Q23 táppénz", ELLADO = Allando.TBellSZJAKoteles.Nem0, MODDATE = DateTime.Now });
             TAVOK beteg = DB.PellaLorBer.TAVOK.First(t => t.TAVOKAZ == 16);
             string jel = beteg.RNEV;
             beteg.RNEV = jel ?? "BSZ";
@@ -97,16 +99,20 @@ namespace Ber.Tests
                     Tetel(f, "BerPotlekButton", "BerpotlekForm", "23001", "Mertek", "20000");
                     Tetel(f, "LevonasokButton", "LevonasForm", "23001", "Sorrend", "1", "LEVFT", "10000");
                     Tetel(f, "FizetettTavolletButton", "FizTavolPotlekForm", "16", "TOL", "2", "IG", "3");
+                    Tetel(f, "TBEllatasokButton", "TBEllatasForm", "23001", "ELLATAS", "5000");
                 });
+                Assert.Equal("1909", sz.SZTBEL.Single().EVHO);
                 Assert.Equal(20000, sz.SZBERPOT.Single(p => p.POTAZON == 23001).Osszeg);
                 Assert.Equal(10000, sz.SZLEVON.Single(l => l.LEVAZON == 23001).TENYLEV);
                 SZTAVOL tav = sz.SZTAVOL.Single(t => t.TAVOKAZ == 16);
-                Assert.Equal(new object[] { 2m, 20000m, 291429m, 20000m, 197101m }, new object[] { tav.NapokSzama, tav.OSSZEG, sz.OsszesBer, sz.BetegSzabEllatasDija, sz.KifizetedoOsszeg });
+                Assert.Equal(new object[] { 2m, 20000m, 291429m, 20000m, 202101m }, new object[] { tav.NapokSzama, tav.OSSZEG, sz.OsszesBer, sz.BetegSzabEllatasDija, sz.KifizetedoOsszeg });
             }
             finally
             {
+                DB.AdatbazisContextReset(ref DB.PellaLorBer);
                 beteg = DB.PellaLorBer.TAVOK.First(t => t.TAVOKAZ == 16);
                 beteg.RNEV = jel;
+                DB.PellaLorBer.DeleteObject(DB.PellaLorBer.TBELLATAS.First(t => t.ELLAZON == 23001));
                 DB.SaveDB();
             }
         }

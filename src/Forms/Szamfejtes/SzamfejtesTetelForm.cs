@@ -237,10 +237,13 @@ namespace Ber
     /// <summary>Social-insurance benefits of the month (SZTBEL).</summary>
     public class Szamfejtes_TBEllatas : SzamfejtesTetelForm<SZTBEL>
     {
+        readonly Szamfejtes szamfejtes;
+
         public Szamfejtes_TBEllatas(Szamfejtes sz, bool CsakMegtekintes)
             : base("TB ellátások", CsakMegtekintes, () => sz.szDB.SZTBEL, t => true,
                   new[] { "ELLAZON:Kód", "EVHO:Év/hó", "ELLATAS:Összeg" })
         {
+            szamfejtes = sz;
             Kodlista("ELLAZON", Adatbazis.DB.PellaLorBer.TBELLATAS.OrderBy(t => t.ELLAZON), "ELLNEV");
         }
 
@@ -250,6 +253,9 @@ namespace Ber
             TBELLATAS tb = Adatbazis.DB.PellaLorBer.TBELLATAS.FirstOrDefault(e => e.ELLAZON == t.ELLAZON);
             if (tb != null)
                 Szamfejtes.MasolTBEll2Szamf(tb, ref t);
+            // Év/hó is required (SZTBEL.EVHO): left empty, it is the payroll's month, as MasolTBEllJog2Szamf writes it.
+            if (t.EVHO == null)
+                t.EVHO = Globalis.szamfejtesiEv.Substring(Globalis.szamfejtesiEv.Length - 2) + szamfejtes.szDB.IDOSZAK.ToString("00");
         }
     }
 
