@@ -98,7 +98,10 @@ namespace Ber
         }
         private void kltsHelyListaControl_Validated(object sender, EventArgs e)
         {
-            szamfejtes.szDB.KTGHELY = Adatbazis.DB.vallalat.KTGHELY.FirstOrDefault(k => k.Kod == kltsHelyListaControl.KivalasztottAzon);
+            // Only a changed choice is written: under Mono the closing form validates every control, also after Mégse
+            // dropped the context that the settlement belongs to.
+            if ((szamfejtes.szDB.KTGHELY == null ? "" : szamfejtes.szDB.KTGHELY.Kod) != kltsHelyListaControl.KivalasztottAzon)
+                szamfejtes.szDB.KTGHELY = Adatbazis.DB.vallalat.KTGHELY.FirstOrDefault(k => k.Kod == kltsHelyListaControl.KivalasztottAzon);
         }
         private void MegseButton_Click(object sender, EventArgs e)
         {

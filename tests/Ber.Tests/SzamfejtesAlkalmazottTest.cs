@@ -117,14 +117,24 @@ namespace Ber.Tests
             }
         }
 
-        /// <summary>Mégse: az új számfejtésből nem marad semmi, a meglévő a mentett számaival marad (a módosított bért a számolás már menti).</summary>
+        /// <summary>
+        /// Mégse: az új számfejtésből nem marad semmi, a meglévő a mentett számaival marad (a módosított bért a számolás már menti),
+        /// akkor is, ha a számfejtésnek költséghelye van.
+        /// </summary>
         [Fact]
         public void MegseUtanAzAdatbazisAMegnyitasElotti()
         {
             JOGVISZONY j = Alap.Alkalmazott("Q23002");
+            DB.vallalat.KELLKTG = Allando.KoltseghelyTipusa.FelosztasNelkul2;
+            DB.vallalat.KTGHELY.Add(new KTGHELY { Kod = "K1", KTGNEV = "Központ", MODDATE = DateTime.Now });
+            DB.SaveDB();
             Globalis.AktualisHonapInt = 9;
             Assert.Null(Ment(j, false, "Új", null, "Mégse"));
-            Ment(j, false, "Új");
+            Ment(j, false, "Új", f =>
+            {
+                Mezo<ListaUserControl>(f, "kltsHelyListaControl").KivalasztottAzon = "K1";
+                f.ValidateControl(Mezo<ListaUserControl>(f, "kltsHelyListaControl"));
+            });
             SZAMFEJT sz = Ment(j, false, "Megnyitás", f => Beir(f, Mezo<CalcBox>(f, "LedolgozotIdoreCalcBox"), "100000"), "Mégse");
             Assert.Equal(new decimal?[] { 300000, 199500 }, new[] { sz.OsszesBer, sz.KifizetedoOsszeg });
             Assert.Equal(1, DB.PellaLorBer.SZAMFEJT.Count(x => x.JOGAZON == sz.JOGAZON));
