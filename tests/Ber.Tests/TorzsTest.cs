@@ -116,11 +116,17 @@ namespace Ber.Tests
             Assert.True(Alap.Var(() => Alap.Nyitott<CegTorzsForm>() != null));
             CegTorzsForm f = Alap.Nyitott<CegTorzsForm>();
             DataGridView g = Alap.Vezerlok<GridViewControl>(Alap.Vezerlok<CegautoAdoControl>(f).Single()).Single();
+            // The cells are typed as a user does (edited and left), so their validation runs as it does on the screen.
             foreach (string[] auto in new[] { new[] { "ABC-123", "40", "0" }, new[] { "ABC-124", "85", "6" } })
             {
                 DataGridViewRow r = g.Rows[g.Rows.Add()];
                 foreach (var c in new[] { new[] { "RENDSZAM", auto[0] }, new[] { "TOL", Globalis.SzamfejtesiEvInt + ".01" }, new[] { "KW", auto[1] }, new[] { "OSZTALY", auto[2] }, new[] { "TULHANYAD", "100" } })
-                    r.Cells[c[0]].Value = c[1];
+                {
+                    g.CurrentCell = r.Cells[c[0]];
+                    g.BeginEdit(true);
+                    g.EditingControl.Text = c[1];
+                    g.EndEdit();
+                }
             }
             Alap.Gomb(f, "Mentés").PerformClick();
             Assert.True(Alap.Var(() => f.IsDisposed));
