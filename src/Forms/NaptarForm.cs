@@ -58,7 +58,7 @@ namespace Ber
         private NaptarForm(string cim, int sorok) : base(cim, null, new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, RowHeadersWidth = 50 })
         {
-            Width = 900;
+            Size = new System.Drawing.Size(900, Height + 22 * (sorok - 1));
             napok = (DataGridView)Controls[0];
             for (int i = 1; i <= 31; i++)
                 napok.Columns.Add(new DataGridViewTextBoxColumn { Name = "NAP" + i, HeaderText = i.ToString(), MaxInputLength = 1 });
