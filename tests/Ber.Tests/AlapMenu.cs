@@ -11,6 +11,8 @@ namespace Ber.Tests
         /// <summary>A menet közben magától bezárt modális ablakok szövege és az üzenetsor kivételei.</summary>
         public static readonly List<string> Parbeszedek = new List<string>();
         static Timer zaro;
+        /// <summary>Amíg egy PdfMentes él, a mentés ablakát az tölti ki: a ParbeszedZaro nem zárja be előle.</summary>
+        static bool mentesben;
 
         /// <summary>Bezár minden felbukkanó modális ablakot (üzenetet; az indulóképet nem, az magától zárul), ahogy a felhasználó az Esc-kel; a szövegük a Parbeszedek-be kerül.</summary>
         public static void ParbeszedZaro()
@@ -20,7 +22,7 @@ namespace Ber.Tests
             zaro = new Timer { Interval = 150 };
             zaro.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is LogoForm)).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is LogoForm) && !(mentesben && f.Text == "Save As")).ToList())
                 {
                     Parbeszedek.Add(f.Text + ": " + string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
                     f.Close();

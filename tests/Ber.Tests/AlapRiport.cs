@@ -73,6 +73,8 @@ namespace Ber.Tests
                         Gomb(f, "Save").PerformClick();
                     }
             };
+            mentesben = true;
+            t.Disposed += (s, e) => mentesben = false;
             t.Start();
             return t;
         }
