@@ -320,7 +320,8 @@ namespace Ber
                 HibasKontrolKezeles(hibas);
                 return;
             }
-            if (jogviszony == null)
+            // A new employment whose save failed was dropped from the context (DB.SaveDB): it is added again.
+            if (jogviszony == null || jogviszony.EntityState == System.Data.EntityState.Detached)
             {
                 jogviszony = new JOGVISZONY { MinimumJarulekAlapTagSzocho = Allando.MinJarulekAlapTagSzocho.NincsN };
                 szemely.JOGVISZONY.Add(jogviszony);

@@ -200,7 +200,8 @@ namespace Ber
                 HibasKontrolKezeles(hibas);
                 return false;
             }
-            if (szemely == null)
+            // A new person whose save failed was dropped from the context (DB.SaveDB): it is added again.
+            if (szemely == null || szemely.EntityState == System.Data.EntityState.Detached)
             {
                 szemely = new SZEMELY { VAzon = Globalis.AktualisVAzon };
                 Adatbazis.DB.vallalat.SZEMELY.Add(szemely);

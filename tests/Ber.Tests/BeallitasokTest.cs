@@ -57,7 +57,7 @@ namespace Ber.Tests
             Assert.True(Alap.Var(() => Program.foForm.menuForm != null && Program.foForm.menuForm.Visible));
         }
 
-        static void Sql(string kapcsolat, string sql)
+        internal static void Sql(string kapcsolat, string sql)
         {
             using (NpgsqlConnection k = new NpgsqlConnection(kapcsolat))
             {

@@ -205,5 +205,50 @@ namespace Ber.Tests
             Alap.Kilepes();
             Assert.Equal(new decimal[] { 150000, 19500, 292500, 219375, 83137 }, new[] { sz.AlapBer, sz.NyugdijjJarulekOsszeg, sz.TermEgeszsegBiztJarulekAlap, sz.SzocHoAdoAlap, sz.KifizetedoOsszeg ?? 0 });
         }
+
+        /// <summary>
+        /// Az adatbázis elutasítja a mentést (a teszt megszorítása: "Q27" munkakör és vezetéknév nem lehet): a hibaüzenet
+        /// után javítva a második Mentés beírja az új jogviszonyt és az új személyt.
+        /// </summary>
+        [Fact]
+        public void ElutasitottMentesJavitvaMegismetelheto()
+        {
+            Alap.Belepes("Q27001", "Teszt Mentés Kft");
+            JOGVISZONY jv = Alap.Alkalmazott("Q27001");
+            string kapcsolat = System.Configuration.ConfigurationManager.ConnectionStrings["PellaLorBerEntities"].ConnectionString;
+            BeallitasokTest.Sql(kapcsolat, "ALTER TABLE \"JOGVISZONY\" ADD CONSTRAINT q27 CHECK (\"MUNKAKOR\" <> 'Q27'); ALTER TABLE \"SZEMELY\" ADD CONSTRAINT q27 CHECK (\"VEZNEV\" <> 'Q27')");
+            try
+            {
+                Alap.Parbeszedek.Clear();
+                JogviszonyTorzsForm j = new JogviszonyTorzsForm(null, jv.SZEMELY);
+                j.Show();
+                Kitolt(j, "Belépés", "2019.06.01", "Munkakör", "Q27", "FEOR szám", "4190", "Havi bér", "200000", "Biztosítási kód", "20");
+                Alap.Gomb(j, "Mentés").PerformClick();
+                Assert.False(j.IsDisposed);
+                Kitolt(j, "Munkakör", "gépíró");
+                Alap.Gomb(j, "Mentés").PerformClick();
+                Assert.True(Alap.Var(() => j.IsDisposed), string.Join(" | ", Alap.Parbeszedek));
+
+                SzemelyTorzsForm sz = new SzemelyTorzsForm();
+                sz.Show();
+                Kitolt(sz, "Vezetéknév", "Q27", "Utónév", "Tamás", "Adóazonosító jel", "8414071236", "TAJ szám", "123456788", "Születési idő", "1980.05.15");
+                Alap.Gomb(sz, "Mentés").PerformClick();
+                Assert.False(sz.IsDisposed);
+                Kitolt(sz, "Vezetéknév", "Javított");
+                Alap.Gomb(sz, "Mentés").PerformClick();
+                Assert.True(Alap.Var(() => sz.IsDisposed), string.Join(" | ", Alap.Parbeszedek));
+                Assert.Equal(2, Alap.Parbeszedek.Count(p => p.Contains("Hiba a mentés közben")));
+            }
+            finally
+            {
+                BeallitasokTest.Sql(kapcsolat, "ALTER TABLE \"JOGVISZONY\" DROP CONSTRAINT q27; ALTER TABLE \"SZEMELY\" DROP CONSTRAINT q27");
+            }
+            DB.AdatbazisContextReset(ref DB.PellaLorBer);
+            string[] munkakorok = DB.Jogviszonyok(Szamfejtes.Tipus.Alkalmazott, false).Where(x => x.SZEMELYAZ == jv.SZEMELYAZ).Select(x => x.MUNKAKOR).OrderBy(m => m).ToArray();
+            int javitott = DB.Szemelyek(false).Count(s => s.VEZNEV == "Javított");
+            Alap.Kilepes();
+            Assert.Equal(new[] { "gépíró", "ügyintéző" }, munkakorok);
+            Assert.Equal(1, javitott);
+        }
     }
 }
