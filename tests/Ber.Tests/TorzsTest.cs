@@ -207,8 +207,8 @@ namespace Ber.Tests
         }
 
         /// <summary>
-        /// Az adatbázis elutasítja a mentést (a teszt megszorítása: "Q27" munkakör és vezetéknév nem lehet): a hibaüzenet
-        /// után javítva a második Mentés beírja az új jogviszonyt és az új személyt.
+        /// Az adatbázis elutasítja a mentést (a teszt megszorítása: "Q27" munkakör, vezetéknév és cégnév nem lehet): a
+        /// hibaüzenet után javítva a második Mentés beírja az új jogviszonyt, az új személyt és az új ügyfelet.
         /// </summary>
         [Fact]
         public void ElutasitottMentesJavitvaMegismetelheto()
@@ -216,7 +216,7 @@ namespace Ber.Tests
             Alap.Belepes("Q27001", "Teszt Mentés Kft");
             JOGVISZONY jv = Alap.Alkalmazott("Q27001");
             string kapcsolat = System.Configuration.ConfigurationManager.ConnectionStrings["PellaLorBerEntities"].ConnectionString;
-            BeallitasokTest.Sql(kapcsolat, "ALTER TABLE \"JOGVISZONY\" ADD CONSTRAINT q27 CHECK (\"MUNKAKOR\" <> 'Q27'); ALTER TABLE \"SZEMELY\" ADD CONSTRAINT q27 CHECK (\"VEZNEV\" <> 'Q27')");
+            BeallitasokTest.Sql(kapcsolat, "ALTER TABLE \"JOGVISZONY\" ADD CONSTRAINT q27 CHECK (\"MUNKAKOR\" <> 'Q27'); ALTER TABLE \"SZEMELY\" ADD CONSTRAINT q27 CHECK (\"VEZNEV\" <> 'Q27'); ALTER TABLE \"VALLAL\" ADD CONSTRAINT q27 CHECK (\"VNEV\" <> 'Q27')");
             try
             {
                 Alap.Parbeszedek.Clear();
@@ -237,18 +237,29 @@ namespace Ber.Tests
                 Kitolt(sz, "Vezetéknév", "Javított");
                 Alap.Gomb(sz, "Mentés").PerformClick();
                 Assert.True(Alap.Var(() => sz.IsDisposed), string.Join(" | ", Alap.Parbeszedek));
-                Assert.Equal(2, Alap.Parbeszedek.Count(p => p.Contains("Hiba a mentés közben")));
+
+                CegTorzsForm c = new CegTorzsForm();
+                c.Show();
+                Kitolt(c, "Azonosító", "Q27002", "Név", "Q27");
+                Alap.Gomb(c, "Mentés").PerformClick();
+                Assert.False(c.IsDisposed);
+                Kitolt(c, "Név", "Javított Kft");
+                Alap.Gomb(c, "Mentés").PerformClick();
+                Assert.True(Alap.Var(() => c.IsDisposed), string.Join(" | ", Alap.Parbeszedek));
+                Assert.Equal(3, Alap.Parbeszedek.Count(p => p.Contains("Hiba a mentés közben")));
             }
             finally
             {
-                BeallitasokTest.Sql(kapcsolat, "ALTER TABLE \"JOGVISZONY\" DROP CONSTRAINT q27; ALTER TABLE \"SZEMELY\" DROP CONSTRAINT q27");
+                BeallitasokTest.Sql(kapcsolat, "ALTER TABLE \"JOGVISZONY\" DROP CONSTRAINT q27; ALTER TABLE \"SZEMELY\" DROP CONSTRAINT q27; ALTER TABLE \"VALLAL\" DROP CONSTRAINT q27");
             }
             DB.AdatbazisContextReset(ref DB.PellaLorBer);
             string[] munkakorok = DB.Jogviszonyok(Szamfejtes.Tipus.Alkalmazott, false).Where(x => x.SZEMELYAZ == jv.SZEMELYAZ).Select(x => x.MUNKAKOR).OrderBy(m => m).ToArray();
             int javitott = DB.Szemelyek(false).Count(s => s.VEZNEV == "Javított");
+            string ugyfel = DB.PellaLorBer.VALLAL.Where(v => v.VAzon == "Q27002").Select(v => v.VNEV).FirstOrDefault();
             Alap.Kilepes();
             Assert.Equal(new[] { "gépíró", "ügyintéző" }, munkakorok);
             Assert.Equal(1, javitott);
+            Assert.Equal("Javított Kft", ugyfel);
         }
     }
 }

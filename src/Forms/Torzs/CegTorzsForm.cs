@@ -94,7 +94,8 @@ namespace Ber
             }
             try
             {
-                if (vallalat == null)
+                // A new client whose save failed was dropped from the context (DB.SaveDB): it is added again.
+                if (vallalat == null || vallalat.EntityState == System.Data.EntityState.Detached)
                 {
                     vallalat = new VALLAL { VAzon = vazon };
                     kotes.Ment(vallalat);
