@@ -206,6 +206,18 @@ namespace Ber.Tests
             Assert.Equal(new decimal[] { 150000, 19500, 292500, 219375, 83137 }, new[] { sz.AlapBer, sz.NyugdijjJarulekOsszeg, sz.TermEgeszsegBiztJarulekAlap, sz.SzocHoAdoAlap, sz.KifizetedoOsszeg ?? 0 });
         }
 
+        /// <summary>Megnyitja a törzsképernyőt, kitölti; az első Mentés után nyitva marad, a mezo javítása után a második bezárja.</summary>
+        static void ElutasitvaMajdJavitva(Form f, string mezo, string javitott, params string[] mezoErtek)
+        {
+            f.Show();
+            Kitolt(f, mezoErtek);
+            Alap.Gomb(f, "Mentés").PerformClick();
+            Assert.False(f.IsDisposed);
+            Kitolt(f, mezo, javitott);
+            Alap.Gomb(f, "Mentés").PerformClick();
+            Assert.True(Alap.Var(() => f.IsDisposed), string.Join(" | ", Alap.Parbeszedek));
+        }
+
         /// <summary>
         /// Az adatbázis elutasítja a mentést (a teszt megszorítása: "Q27" munkakör, vezetéknév és cégnév nem lehet): a
         /// hibaüzenet után javítva a második Mentés beírja az új jogviszonyt, az új személyt és az új ügyfelet.
@@ -220,32 +232,11 @@ namespace Ber.Tests
             try
             {
                 Alap.Parbeszedek.Clear();
-                JogviszonyTorzsForm j = new JogviszonyTorzsForm(null, jv.SZEMELY);
-                j.Show();
-                Kitolt(j, "Belépés", "2019.06.01", "Munkakör", "Q27", "FEOR szám", "4190", "Havi bér", "200000", "Biztosítási kód", "20");
-                Alap.Gomb(j, "Mentés").PerformClick();
-                Assert.False(j.IsDisposed);
-                Kitolt(j, "Munkakör", "gépíró");
-                Alap.Gomb(j, "Mentés").PerformClick();
-                Assert.True(Alap.Var(() => j.IsDisposed), string.Join(" | ", Alap.Parbeszedek));
-
-                SzemelyTorzsForm sz = new SzemelyTorzsForm();
-                sz.Show();
-                Kitolt(sz, "Vezetéknév", "Q27", "Utónév", "Tamás", "Adóazonosító jel", "8414071236", "TAJ szám", "123456788", "Születési idő", "1980.05.15");
-                Alap.Gomb(sz, "Mentés").PerformClick();
-                Assert.False(sz.IsDisposed);
-                Kitolt(sz, "Vezetéknév", "Javított");
-                Alap.Gomb(sz, "Mentés").PerformClick();
-                Assert.True(Alap.Var(() => sz.IsDisposed), string.Join(" | ", Alap.Parbeszedek));
-
-                CegTorzsForm c = new CegTorzsForm();
-                c.Show();
-                Kitolt(c, "Azonosító", "Q27002", "Név", "Q27");
-                Alap.Gomb(c, "Mentés").PerformClick();
-                Assert.False(c.IsDisposed);
-                Kitolt(c, "Név", "Javított Kft");
-                Alap.Gomb(c, "Mentés").PerformClick();
-                Assert.True(Alap.Var(() => c.IsDisposed), string.Join(" | ", Alap.Parbeszedek));
+                ElutasitvaMajdJavitva(new JogviszonyTorzsForm(null, jv.SZEMELY), "Munkakör", "gépíró",
+                    "Belépés", "2019.06.01", "Munkakör", "Q27", "FEOR szám", "4190", "Havi bér", "200000", "Biztosítási kód", "20");
+                ElutasitvaMajdJavitva(new SzemelyTorzsForm(), "Vezetéknév", "Javított",
+                    "Vezetéknév", "Q27", "Utónév", "Tamás", "Adóazonosító jel", "8414071236", "TAJ szám", "123456788", "Születési idő", "1980.05.15");
+                ElutasitvaMajdJavitva(new CegTorzsForm(), "Név", "Javított Kft", "Azonosító", "Q27002", "Név", "Q27");
                 Assert.Equal(3, Alap.Parbeszedek.Count(p => p.Contains("Hiba a mentés közben")));
             }
             finally
