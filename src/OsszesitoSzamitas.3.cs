@@ -60,10 +60,11 @@ namespace Ber
             foreach (var e in k)
                 EzerreKerekit(e.Value, ref ossz, "k_" + e.Key);
 
-            // A '08INT (TBJ 56/A) employer's social tax and contribution.
-            ossz["TBJ56A_szochoado"] = g["szocho"];
-            EzerreKerekit(g["szocho"], ref ossz, "TBJ56A_szochoado_ker");
-            ossz["TBJ56A_kulfbiztkotjar"] = o(s => s.TBJA56BiztFoglJarulekOsszeg);
+            // A '08INT (TBJ 56/A) employer's social tax and contribution, from the payrolls its person sheets list (employees, not mid-month).
+            List<SZAMFEJT> int08 = lista.Where(s => s.JOGVISZONY.FoglalkozasJellege == Allando.FoglalkoztatasJellege.Alkalmazott2 && !s.HOKOZI).ToList();
+            ossz["TBJ56A_szochoado"] = int08.Sum(s => s.SzocHoOsszeg);
+            EzerreKerekit(ossz["TBJ56A_szochoado"], ref ossz, "TBJ56A_szochoado_ker");
+            ossz["TBJ56A_kulfbiztkotjar"] = int08.Sum(s => s.TBJA56BiztFoglJarulekOsszeg ?? 0);
             EzerreKerekit(ossz["TBJ56A_kulfbiztkotjar"], ref ossz, "TBJ56A_kulfbiztkotjar_ker");
 
             // KIVA: its base (personnel payments), allowances and tax (with the in-kind items), in thousands.

@@ -422,6 +422,9 @@ namespace Ber
 
             //Ha "Visszatartás" vagy "Visszatérülés" (K) akkor a 653-B vagy 654-B mezőben szerepeltetjük
 
+            // Row 491 is the sheet's yearly tax (651-B), beside the withheld advance of row 492.
+            adat.N08EvesAdo = MezoErteke("651-B");
+            N08_491CalcBox.ValueDecimal = adat.N08EvesAdo;
             adat.N08LevontAdoeloleg = MezoErteke("55-D") + MezoErteke("57-E");
             N08_492CalcBox.ValueDecimal = adat.N08LevontAdoeloleg;
             // 493 and 494 never both hold a positive value: the difference lands in whichever side

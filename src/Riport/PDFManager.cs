@@ -48,7 +48,7 @@ namespace Ber
             if (GlobalFontSettings.FontResolver == null)
                 GlobalFontSettings.FontResolver = new DejaVuBetukeszlet();
             XFont font = new XFont("DejaVu Sans Mono", 9);
-            const int laponkent = 70, szelesseg = 95;
+            const int laponkent = 70, szelesseg = 100;
             List<string> tordelt = new List<string>();
             foreach (string sor in sorok)
             {
@@ -70,7 +70,7 @@ namespace Ber
                 for (int i = 0; i == 0 || i < sorok.Count; i += laponkent)
                     using (XGraphics g = XGraphics.FromPdfPage(doc.AddPage()))
                         for (int j = i; j < Math.Min(sorok.Count, i + laponkent); j++)
-                            g.DrawString(sorok[j], font, XBrushes.Black, 40, 50 + (j - i) * 11);
+                            g.DrawString(sorok[j], font, XBrushes.Black, 30, 50 + (j - i) * 11);
                 MemoryStream m = new MemoryStream();
                 doc.Save(m, false);
                 return m.ToArray();

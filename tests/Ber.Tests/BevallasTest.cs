@@ -68,14 +68,18 @@ namespace Ber.Tests
 
         /// <summary>
         /// Ugyanott TBJ 56/A szerinti (külföldi) foglalkoztatónál a '08INT készül el: a cég lapján a szociális hozzájárulási adó
-        /// és a foglalkoztatói járulék összesen, a személy lapján ugyanezek, a számfejtés szerint.
+        /// és a foglalkoztatói járulék összesen, a személy lapján ugyanezek, a számfejtés szerint; a hónapban kifizetett vállalkozó
+        /// egyik lapon sincs.
         /// </summary>
         [Fact]
         public void HaviJarulekbevallas08INTKulfoldiFoglalkoztatonak()
         {
             Alap.Belepes("D3007", "Teszt D3007 Kft");
+            JOGVISZONY v = Alap.Alkalmazott("D3007", 250000, "Vallalkozo");
+            v.FoglalkozasJellege = Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1;
             JOGVISZONY j = Alap.Alkalmazott("D3007");
             DB.vallalat.TBj56ATipus = Allando.Tbj56A.KulfoldiCeg1;
+            Assert.NotEqual(0, SzamfejtesEgyebTest.Uj(Szamfejtes.Tipus.Vallalkozo, v).SzocHoOsszeg);
             SZAMFEJT sz = Alap.HoVegiSzamfejtes(j, 9);
             HaviJarulekbevallasForm form = Alap.Menu<HaviJarulekbevallasForm>("Havi járulékbevallás '08\\'58");
             Alap.Gomb(form, "Bevallás").PerformClick();
@@ -182,8 +186,9 @@ namespace Ber.Tests
 
         /// <summary>
         /// Menü "SZJA adatlapok", Módosítás: az Újraszámol után munkáltatói adómegállapítással, a 655. sorban "Jogosult"
-        /// választással és az önkéntes pénztár nevével a Rendben hibás pénztári adószámra nem ment, üresre ment; újra megnyitva
-        /// ugyanezek látszanak (a 655. sor legördülője választás nélkül elhagyva is), a 655. sor kódja tárolódik, és a személy M30-a "JOGOSULT".
+        /// választással, a K71 első sorában "Egyéb juttatás"-sal és az önkéntes pénztár nevével a Rendben hibás pénztári adószámra nem ment,
+        /// üresre ment; újra megnyitva ugyanezek látszanak, a listák a szövegükkel (a 655. sor legördülője választás nélkül elhagyva is),
+        /// a kódjuk tárolódik, és a személy M30-a "JOGOSULT".
         /// </summary>
         [Fact]
         public void SZJAAdatlapMenteseEsUjramegnyitasa()
@@ -209,6 +214,11 @@ namespace Ber.Tests
             g.BeginEdit(true);
             ((ComboBox)g.EditingControl).SelectedIndex = 1;
             g.EndEdit();
+            DataGridView k71 = Mezo<DataGridView>(f, "K71GridView");
+            k71.CurrentCell = k71.Rows[0].Cells["K71_KOVETOEN"];
+            k71.BeginEdit(true);
+            ((ComboBox)k71.EditingControl).SelectedIndex = 2;
+            k71.EndEdit();
             Mezo<TextBox>(f, "PenzterNeve139_TextBox").Text = "Teszt Pénztár";
             MaskedTextBox adoszam = Mezo<MaskedTextBox>(f, "PenztarAdoszam_139TextBox");
             adoszam.Text = "12345678-1-12";
@@ -225,17 +235,57 @@ namespace Ber.Tests
             g = Mezo<DataGridView>(f, "AdatokGridView");
             g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "655-B");
             g.BeginEdit(true);
+            string lista655 = g.EditingControl.Text;
             g.EndEdit();
+            k71 = Mezo<DataGridView>(f, "K71GridView");
             string[] ujra = { Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox").Text, (string)ClassExtensions.MyExtensions.FindCellbyTag(Mezo<DataGridView>(f, "AdatokGridView"), "655-B").Value,
-                Mezo<TextBox>(f, "PenzterNeve139_TextBox").Text };
+                Mezo<TextBox>(f, "PenzterNeve139_TextBox").Text, lista655, (string)ClassExtensions.MyExtensions.FindCellbyTag(g, "655-B").FormattedValue,
+                (string)k71.Rows[0].Cells["K71_KOVETOEN"].Value, (string)k71.Rows[0].Cells["K71_KOVETOEN"].FormattedValue };
             f.Close();
             SZJAM30IgazolasRiport m30 = new SZJAM30IgazolasRiport(sz, true);
             m30.Letrehoz();
             Alap.Kilepes();
             Assert.Equal(new object[] { "Hibás adószám!", true, true }, new object[] { hiba, nyitva, mentve });
-            Assert.Equal(new[] { "I", "2", "Teszt Pénztár" }, ujra);
+            Assert.Equal(new[] { "I", "2", "Teszt Pénztár", "Jogosult adónyilatkozatra", "Jogosult adónyilatkozatra", "2", "2-Egyéb juttatás" }, ujra);
             Assert.Equal(2, sz.SZJAAdatlapAdat.Single(a => a.Cimke == "655-B").SzamErtek);
             Assert.Equal("JOGOSULT", m30.Mezok["M30_JOGOS2"]);
+        }
+
+        /// <summary>
+        /// Menü "SZJA adatlapok", Módosítás: munkáltatói adómegállapítással, az 55. sorba 39 000 Ft levont adóelőleget írva a 491. sor
+        /// az adatlap éves adója (651-B: 300 000 Ft 15%-a, 45 000), a 493. a hátralék (6 000); az "Adóhátralék, adótöbblet" lista ugyanezt mutatja.
+        /// </summary>
+        [Fact]
+        public void MunkaltatoiAdomegallapitasHatralekaAListan()
+        {
+            Alap.Belepes("Q29001", "Teszt Q29001 Kft");
+            SZEMELY sz = Alap.Alkalmazott("Q29001").SZEMELY;
+            Alap.HoVegiSzamfejtes(sz.JOGVISZONY.First(), 9);
+            SZJAAdatSzListaForm lista = Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok");
+            Alap.Gomb(lista, "Új adatok átvétele").PerformClick();
+            Alap.Gomb(lista, "Módosítás").PerformClick();
+            Alap.Var(() => Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>() != null && Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>().Visible);
+            SZJAAdatszolgaltatasAdatlapForm f = Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>();
+            ChooseBox munkaltatoi = Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox");
+            munkaltatoi.Text = "I";
+            f.ValidateControl(munkaltatoi);
+            DataGridView g = Mezo<DataGridView>(f, "AdatokGridView");
+            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "55-D");
+            g.BeginEdit(true);
+            g.EditingControl.Text = "39000";
+            g.EndEdit();
+            decimal[] sorok = { Mezo<CalcBox>(f, "N08_491CalcBox").ValueDecimal, Mezo<CalcBox>(f, "N08_492CalcBox").ValueDecimal, Mezo<CalcBox>(f, "N08_493CalcBox").ValueDecimal };
+            using (Alap.Felel(u => "Nem"))
+                Alap.Gomb(f, "Rendben").PerformClick();
+            Alap.Var(() => f.IsDisposed);
+            Program.foForm.MenuKivalasztas("Adóhátralék, adótöbblet", 0, true);
+            ReportForm r = null;
+            Alap.Var(() => (r = Program.foForm.MdiChildren.OfType<ReportForm>().FirstOrDefault(x => x.Visible)) != null);
+            string sor = Alap.Vezerlok<TextBoxBase>(r).Single().Text.Trim().Split('\n').Last();
+            Alap.Kilepes();
+            Assert.Equal(new decimal[] { 45000, 39000, 6000 }, sorok);
+            // Nev | Adoazonosito | EvesAdo | LevontAdoeloleg | Adohatralek | Adotobblet
+            Assert.Equal(new[] { "Minta Anna", sz.ADOAZON, "45000", "39000", "6000", "0" }, sor.Split('|').Select(x => x.Trim()));
         }
 
         /// <summary>
