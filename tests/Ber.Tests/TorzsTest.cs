@@ -66,6 +66,34 @@ namespace Ber.Tests
             Assert.Equal(new decimal[] { 300000, 45000, 199500 }, new[] { szf.OsszesBer, szf.SZJAMerteke, szf.KifizetedoOsszeg ?? 0 });
         }
 
+        /// <summary>
+        /// Személytörzs: a választott iskolai végzettség (Egyetem) újranyitva is megvan, és a májusi bérből készült tarifa-állomány
+        /// V13 mezője 90.
+        /// </summary>
+        [Fact]
+        public void IskolaiVegzettsegMegmaradEsATarifaV13Mezoje()
+        {
+            JOGVISZONY jv = Alap.Alkalmazott("Q30001");
+            Alap.HoVegiSzamfejtes(jv, 5);
+            Func<SzemelyTorzsForm> megnyit = () => { SzemelyTorzsForm f = new SzemelyTorzsForm { AktualisSzemelyAzon = jv.SZEMELYAZ }; f.Show(); return f; };
+            SzemelyTorzsForm sz = megnyit();
+            ((ListaUserControl)Mezo(sz, "Iskolai végzettség")).KivalasztottAzon = Allando.IskolaiVegzettseg.Egyetem9;
+            Alap.Gomb(sz, "Mentés").PerformClick();
+            Assert.True(Alap.Var(() => sz.IsDisposed));
+            DB.AdatbazisContextReset(ref DB.PellaLorBer);
+            sz = megnyit();
+            Assert.Equal("Egyetem", ((ListaUserControl)Mezo(sz, "Iskolai végzettség")).KivalasztottElem);
+            sz.Close();
+            Alap.Belepes("Q30001", "");
+            Globalis.AktualisHonapInt = 5;
+            Alap.Gomb(Alap.Menu<TarifaAdatszolgaltatasForm>("Tarifa adatszolgáltatás"), "Bevallás").PerformClick();
+            Tarifa.tarifa_2008 t;
+            using (var r = new System.IO.StreamReader(Alap.Nyomtatvanyfajl("Tarifa"), System.Text.Encoding.GetEncoding(1250)))
+                t = (Tarifa.tarifa_2008)new System.Xml.Serialization.XmlSerializer(typeof(Tarifa.tarifa_2008)).Deserialize(r);
+            Alap.Kilepes();
+            Assert.Equal("90", t.borito.adatlap.Single().adatsor.Single().data.Single(f => f.name == "V13").Value);
+        }
+
         /// <summary>Hibás adóazonosító, születési, belépési dátum és cégautó-időszak: a mentés a kód üzenetével megáll.</summary>
         [Fact]
         public void HibasAdoazonositoEsDatumotNemMent()

@@ -57,6 +57,10 @@ namespace Ber
             kotes.Mezo(alap, "Bankszámlaszám", new TextBox(), 380, 178, 200, "BANKSZ");
             kotes.Mezo(alap, "Telefon", new TextBox(), 380, 206, 200, "TELEFON");
             kotes.Mezo(alap, "E-mail", emailTextBox = new TextBox(), 380, 234, 200, "EMAIL");
+            // The school education code (Allando.IskolaiVegzettseg), as the tariff return writes it in V13; the imports default to Ismeretlen.
+            ListaUserControl iskvegz = new ListaUserControl { AlapErtek = Allando.IskolaiVegzettseg.Ismeretlen, AzonositoLatszik = true };
+            iskvegz.ListaMegadas(new Allando.IskolaiVegzettseg());
+            kotes.Mezo(alap, "Iskolai végzettség", iskvegz, 380, 262, 200, "ISKVEGZ");
             kotes.Mezo(alap, "Egysz. fogl. napok (év)", EgyszFoglNapokEvLabel = new Label(), 380, 290, 100);
             kotes.Mezo(alap, "Egysz. fogl. napok (hó)", EgyszFoglNapokHoLabel = new Label(), 380, 318, 100);
             adoazonTextBox.Validating += adoazonTextBox_Validating;
