@@ -118,6 +118,27 @@ namespace Ber.Tests
         }
 
         /// <summary>
+        /// A "Nem fizetett távollét" ablakban szept. 2-3. (9-es kód): a ledolgozott napok és az időbér két nappal kevesebb,
+        /// a bérlapon a távollét neve, a nyilvántartó lapon a jele a napokkal.
+        /// </summary>
+        [Fact]
+        public void NemFizetettTavolletAzAblakbol()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("Q30002");
+            Globalis.AktualisHonapInt = 9;
+            SZAMFEJT sz = Ment(j, false, "Új", f => Tetel(f, "NemFizetettTavolletButton", "NemFizTavolPotlekForm", "9", "TOL", "2", "IG", "3"));
+            Assert.Equal(new decimal[] { 2, 19, 271429 }, new[] { sz.SZTAVOL.Single(t => t.FIZETETT == false).NapokSzama, sz.LedolgozottNapokSzama, sz.AlapBer });
+            Func<RiportAlap, string> pdf = r =>
+            {
+                string fajl = Path.Combine(Path.GetTempPath(), "Q30002.pdf");
+                new RiportNyomtatas(r, null, false).Print(1, NyomtatasBeallitasForm.KimenetTipus.PDF, fajl, false, null, 0, 0, "");
+                return Alap.PdfSzoveg(fajl);
+            };
+            Assert.Contains("Nem fizetett távollét 9", pdf(new BerlapRiport(sz.SZAMFAZON, Szamfejtes.Tipus.Alkalmazott, true, Allando.Nyelv.Magyar, false)));
+            Assert.Contains("NF9 02-03", pdf(new NyilvantartoLap(j.JOGAZON, NyilvantartoLap.Tipus.Alkalmazott, false)));
+        }
+
+        /// <summary>
         /// Mégse: az új számfejtésből nem marad semmi, a meglévő a mentett számaival marad (a módosított bért a számolás már menti),
         /// akkor is, ha a számfejtésnek költséghelye van.
         /// </summary>
