@@ -75,8 +75,7 @@ namespace Ber.Tests
 
         /// <summary>
         /// A "..." ablakokban felvett bérpótlék (fix 20 000), levonás (10 000 a kifizetendőből), 2 nap betegszabadság (szept. 2-3.)
-        /// és SZJA-mentes TB ellátás (5 000, üresen hagyott év/hó: a számfejtés hónapja) a számfejtésben; a jogcímek a törzsben
-        /// (a betegszabadság naptári jele, amíg a törzs nem adja, a tesztben).
+        /// és SZJA-mentes TB ellátás (5 000, üresen hagyott év/hó: a számfejtés hónapja) a számfejtésben; a jogcímek a törzsben.
         /// </summary>
         [Fact]
         public void TetelekAPontokAblakaibol()
@@ -88,9 +87,6 @@ namespace Ber.Tests
             DB.PellaLorBer.AddToLevonas(new Levonas { LEVAZON = 23001, LEVNEV = "Tagdíj", BRUNET = Allando.LevonasBNK.KifizetendobolK, ADOACSOKK = false,
                 KIFKORLAT = false, MILLAPRA = false, BIRVEGZ = false, VAzon = "Q23001", MODDATE = DateTime.Now });
             DB.PellaLorBer.AddToTBELLATAS(new TBELLATAS { ELLAZON = 23001, ELLNEV = "Q23 táppénz", ELLADO = Allando.TBellSZJAKoteles.Nem0, MODDATE = DateTime.Now });
-            TAVOK beteg = DB.PellaLorBer.TAVOK.First(t => t.TAVOKAZ == 16);
-            string jel = beteg.RNEV;
-            beteg.RNEV = jel ?? "BSZ";
             DB.SaveDB();
             try
             {
@@ -110,8 +106,6 @@ namespace Ber.Tests
             finally
             {
                 DB.AdatbazisContextReset(ref DB.PellaLorBer);
-                beteg = DB.PellaLorBer.TAVOK.First(t => t.TAVOKAZ == 16);
-                beteg.RNEV = jel;
                 DB.PellaLorBer.DeleteObject(DB.PellaLorBer.TBELLATAS.First(t => t.ELLAZON == 23001));
                 DB.SaveDB();
             }
