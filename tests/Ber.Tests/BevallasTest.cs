@@ -157,11 +157,8 @@ namespace Ber.Tests
         [Fact]
         public void SZJAAdatlapK37EsM29()
         {
-            Alap.Belepes("D3004", "Teszt D3004 Kft");
-            SZEMELY sz = Alap.Alkalmazott("D3004").SZEMELY;
-            Alap.HoVegiSzamfejtes(sz.JOGVISZONY.First(), 9);
-            SZJAAdatSzListaForm lista = Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok");
-            Alap.Gomb(lista, "Új adatok átvétele").PerformClick();
+            SZEMELY sz;
+            SZJAAdatlapok("D3004", out sz);
             Alap.Gomb(Alap.Menu<SZJAK37AdatszolgForm>("K37 adatszolgáltatás"), "Bevallás").PerformClick();
             nyomtatvanyok k37 = Alap.Beolvas(Alap.Nyomtatvanyfajl("K37"));
             sz.SzemelySZJAAdat.First().MunkaltatoiElszamolas = true;
@@ -179,6 +176,25 @@ namespace Ber.Tests
                 m29.nyomtatvany.Single(n => n.nyomtatvanyinformacio.nyomtatvanyazonosito.EndsWith("M29M")).nyomtatvanyinformacio.Item.adoazonosito });
         }
 
+        /// <summary>Belép az ügyfélbe, egy alkalmazottját szeptemberre számfejti, és a "SZJA adatlapok" listáján az "Új adatok átvétele" után a listát adja.</summary>
+        static SZJAAdatSzListaForm SZJAAdatlapok(string vazon, out SZEMELY sz)
+        {
+            Alap.Belepes(vazon, "Teszt " + vazon + " Kft");
+            sz = Alap.Alkalmazott(vazon).SZEMELY;
+            Alap.HoVegiSzamfejtes(sz.JOGVISZONY.First(), 9);
+            SZJAAdatSzListaForm lista = Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok");
+            Alap.Gomb(lista, "Új adatok átvétele").PerformClick();
+            return lista;
+        }
+
+        /// <summary>A lista kiválasztott adatlapja, ahogy a Módosítás megnyitja.</summary>
+        static SZJAAdatszolgaltatasAdatlapForm Modositas(SZJAAdatSzListaForm lista)
+        {
+            Alap.Gomb(lista, "Módosítás").PerformClick();
+            Alap.Var(() => Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>() != null && Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>().Visible);
+            return Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>();
+        }
+
         static T Mezo<T>(object form, string nev)
         {
             return (T)form.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -193,18 +209,9 @@ namespace Ber.Tests
         [Fact]
         public void SZJAAdatlapMenteseEsUjramegnyitasa()
         {
-            Alap.Belepes("Q24002", "Teszt Q24002 Kft");
-            SZEMELY sz = Alap.Alkalmazott("Q24002").SZEMELY;
-            Alap.HoVegiSzamfejtes(sz.JOGVISZONY.First(), 9);
-            SZJAAdatSzListaForm lista = Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok");
-            Alap.Gomb(lista, "Új adatok átvétele").PerformClick();
-            System.Func<SZJAAdatszolgaltatasAdatlapForm> megnyit = () =>
-            {
-                Alap.Gomb(lista, "Módosítás").PerformClick();
-                Alap.Var(() => Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>() != null && Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>().Visible);
-                return Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>();
-            };
-            SZJAAdatszolgaltatasAdatlapForm f = megnyit();
+            SZEMELY sz;
+            SZJAAdatSzListaForm lista = SZJAAdatlapok("Q24002", out sz);
+            SZJAAdatszolgaltatasAdatlapForm f = Modositas(lista);
             Alap.Gomb(f, "Újraszámol").PerformClick();
             ChooseBox munkaltatoi = Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox");
             munkaltatoi.Text = "I";
@@ -230,7 +237,7 @@ namespace Ber.Tests
             f.ValidateControl(adoszam);
             Alap.Gomb(f, "Rendben").PerformClick();
             bool mentve = f.IsDisposed;
-            f = megnyit();
+            f = Modositas(lista);
             // The 655 combo opened and left without a choice keeps its code.
             g = Mezo<DataGridView>(f, "AdatokGridView");
             g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "655-B");
@@ -258,14 +265,8 @@ namespace Ber.Tests
         [Fact]
         public void MunkaltatoiAdomegallapitasHatralekaAListan()
         {
-            Alap.Belepes("Q29001", "Teszt Q29001 Kft");
-            SZEMELY sz = Alap.Alkalmazott("Q29001").SZEMELY;
-            Alap.HoVegiSzamfejtes(sz.JOGVISZONY.First(), 9);
-            SZJAAdatSzListaForm lista = Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok");
-            Alap.Gomb(lista, "Új adatok átvétele").PerformClick();
-            Alap.Gomb(lista, "Módosítás").PerformClick();
-            Alap.Var(() => Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>() != null && Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>().Visible);
-            SZJAAdatszolgaltatasAdatlapForm f = Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>();
+            SZEMELY sz;
+            SZJAAdatszolgaltatasAdatlapForm f = Modositas(SZJAAdatlapok("Q29001", out sz));
             ChooseBox munkaltatoi = Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox");
             munkaltatoi.Text = "I";
             f.ValidateControl(munkaltatoi);
