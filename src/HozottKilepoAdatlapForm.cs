@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -271,7 +272,7 @@ namespace Ber
           decimal ertek;
           // For combo cells, Value holds the selected Azon, so it is parsed and stored as a
           // number. Any value that does not parse is stored as its displayed text.
-          if (decimal.TryParse(cell.Value.ToString(), out ertek))
+          if (decimal.TryParse(cell.Value.ToString(), NumberStyles.Number, MyExtensions.Hu, out ertek))
           {
             // The first combo item has Azon -1 and an empty caption. Picking it stores null, not
             // -1, so the field counts as cleared.
@@ -355,7 +356,7 @@ namespace Ber
           cell.Value = "";
           cell.ErrorText = "";
         }
-        else if (decimal.TryParse(cell.FormattedValue.ToString(), out ertek))
+        else if (decimal.TryParse(cell.FormattedValue.ToString(), NumberStyles.Number, MyExtensions.Hu, out ertek))
         {
           // A valid number is written back in Hungarian format, so the value shown and later saved
           // is normalized.

@@ -356,15 +356,6 @@ namespace Ber
                 cell.Items.Add(new q<string, string>(i.Azon, i.Azon + "-" + i.Szoveg));
             }
             K71_KOVETOEN.CellTemplate = cell;
-            // Mono's combo cell ignores ValueMember and DisplayMember, and starts its edit with no item selected: the cell keeps
-            // the code and shows its item's text, the drop-down lists the texts from the stored code, and the chosen text is stored as its code.
-            foreach (DataGridView g in new DataGridView[] { AdatokGridView, K71GridView })
-            {
-                g.EditingControlShowing += (s, e) => { ComboBox c = e.Control as ComboBox; if (c != null) { c.DisplayMember = "Szoveg"; c.SelectedItem = ComboElem(g.CurrentCell, g.CurrentCell.Value, false); } };
-                g.CellFormatting += (s, e) => { q<string, string> elem = ComboElem(g[e.ColumnIndex, e.RowIndex], e.Value, false); if (elem != null) { e.Value = elem.Szoveg; e.FormattingApplied = true; } };
-                g.CellEndEdit += (s, e) => { q<string, string> elem = ComboElem(g[e.ColumnIndex, e.RowIndex], g[e.ColumnIndex, e.RowIndex].Value, true); if (elem != null) g[e.ColumnIndex, e.RowIndex].Value = elem.Azon; };
-            }
-
             // K71 has exactly three blank rows to enter.
             K71GridView.Rows.Add();
             K71GridView.Rows.Add();
@@ -374,13 +365,6 @@ namespace Ber
             K91GridView.Rows.Add(new object[] { "2" });
             K91GridView.Rows.Add(new object[] { "3" });
             K91GridView.Rows.Add(new object[] { "4" });
-        }
-
-        /// <summary>The item of a combo cell whose code (szovegbol: whose text) is ertek; null for any other cell.</summary>
-        static q<string, string> ComboElem(DataGridViewCell cella, object ertek, bool szovegbol)
-        {
-            DataGridViewComboBoxCell combo = cella as DataGridViewComboBoxCell;
-            return combo == null ? null : combo.Items.OfType<q<string, string>>().FirstOrDefault(i => (szovegbol ? i.Szoveg : i.Azon) == System.Convert.ToString(ertek));
         }
     }
 }

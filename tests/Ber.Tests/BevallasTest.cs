@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -256,6 +257,46 @@ namespace Ber.Tests
             Assert.Equal(new[] { "I", "2", "Teszt Pénztár", "Jogosult adónyilatkozatra", "Jogosult adónyilatkozatra", "2", "2-Egyéb juttatás" }, ujra);
             Assert.Equal(2, sz.SZJAAdatlapAdat.Single(a => a.Cimke == "655-B").SzamErtek);
             Assert.Equal("JOGOSULT", m30.Mezok["M30_JOGOS2"]);
+        }
+
+        /// <summary>
+        /// Menü "Hozott kilépő adatlap": a 2. sor bevétele (2 000, ezres tagolással visszaírva) számként mentődik, és az
+        /// "SZJA adatlapok" "Új adatok átvétele" után az adatlap 2-B sorában van; a 2. sor költségnyilatkozatának listája a
+        /// szövegeivel, a választás kódja tárolódik, és újra megnyitva a szövegével látszik.
+        /// </summary>
+        [Fact]
+        public void HozottKilepoAdatlapOsszegeAzSZJAAdatlapon()
+        {
+            Alap.Belepes("Q33001", "Teszt Q33001 Kft");
+            SZEMELY sz = Alap.Alkalmazott("Q33001").SZEMELY;
+            Alap.HoVegiSzamfejtes(sz.JOGVISZONY.First(), 9);
+            Func<DataGridView> adatlap = () =>
+            {
+                HozottKilepoAdatlapForm h = Alap.Menu<HozottKilepoAdatlapForm>("Hozott kilépő adatlap");
+                Alap.Vezerlok<TabControl>(h).First().SelectedIndex = 1;
+                return Mezo<DataGridView>(h, "AdatlapGridView");
+            };
+            DataGridView g = adatlap();
+            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "2-B");
+            g.BeginEdit(true);
+            g.EditingControl.Text = "2000";
+            g.EndEdit();
+            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "2");
+            g.BeginEdit(true);
+            ComboBox combo = (ComboBox)g.EditingControl;
+            combo.SelectedIndex = 3;
+            string valasztott = combo.Text;
+            g.EndEdit();
+            Alap.Gomb(g.FindForm(), "Mentés").PerformClick();
+            ((OsForm)g.FindForm()).EscGomb.PerformClick();
+            g = adatlap();
+            string[] ujra = { (string)ClassExtensions.MyExtensions.FindCellbyTag(g, "2-B").Value, (string)ClassExtensions.MyExtensions.FindCellbyTag(g, "2").FormattedValue };
+            ((OsForm)g.FindForm()).EscGomb.PerformClick();
+            Alap.Gomb(Alap.Menu<SZJAAdatSzListaForm>("SZJA adatlapok"), "Új adatok átvétele").PerformClick();
+            Alap.Kilepes();
+            Assert.Equal(new[] { "2-Igazolás nélkül elszámolható költség", "2\u00A0000", "2-Igazolás nélkül elszámolható költség" }, new[] { valasztott }.Concat(ujra));
+            Assert.Equal(new decimal?[] { 2000, 2 }, new[] { "2-B", "2" }.Select(c => sz.JOGVISZONY.First().KilepoAdatlapAdat.Single(k => k.Cimke == c).SzamErtek));
+            Assert.Equal(2000, sz.SZJAAdatlapAdat.Single(a => a.Cimke == "2-B").SzamErtek);
         }
 
         /// <summary>

@@ -133,6 +133,25 @@ namespace Ber.Tests
         }
 
         /// <summary>
+        /// A szept. 2-3-i fizetett távollét (16-os kód) mellé a "Nem fizetett távollét" ablakban 3-4. és a "Fizetett távollét"
+        /// ablakban 3-3. üzenettel elutasítva (a beírt nap törlődik), a sorok szabad napjai (5-5., 6-6.) felvéve.
+        /// </summary>
+        [Fact]
+        public void UtkozoTavolletetMindketAblakElutasit()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("Q33002");
+            Globalis.AktualisHonapInt = 9;
+            SZAMFEJT sz = Ment(j, false, "Új", f =>
+            {
+                Tetel(f, "FizetettTavolletButton", "FizTavolPotlekForm", "16", "TOL", "2", "IG", "3");
+                Tetel(f, "NemFizetettTavolletButton", "NemFizTavolPotlekForm", "9", "TOL", "3", "IG", "4", "TOL", "5", "IG", "5");
+                Tetel(f, "FizetettTavolletButton", "FizTavolPotlekForm", "16", "TOL", "3", "IG", "3", "TOL", "6", "IG", "6");
+            });
+            Assert.Equal(2, uzenetek.Count(u => u.Contains("ütközik egy másik távolléttel")));
+            Assert.Equal(new[] { "16 2-3 2", "16 6-6 1", "9 5-5 1" }, sz.SZTAVOL.Select(t => t.TAVOKAZ + " " + t.TOL + "-" + t.IG + " " + t.NapokSzama.ToString("0")).OrderBy(t => t));
+        }
+
+        /// <summary>
         /// Mégse: az új számfejtésből nem marad semmi, a meglévő a mentett számaival marad (a módosított bért a számolás már menti),
         /// akkor is, ha a számfejtésnek költséghelye van.
         /// </summary>

@@ -150,6 +150,7 @@ namespace Ber
         protected override void SorSzamitas(SZTAVOL t, string mezo)
         {
             if (mezo != "TOL" && mezo != "IG" && mezo != "TAVOKAZ") return;
+            Szamfejtes_NemFizTavol.UtkozoIdoszakElutasitasa(szamfejtes, t, mezo, false);
             t.NapokSzama = Math.Max(0, szamfejtes.MunkaEsUnnepnapokSzamaTavollethez(t.TOL ?? 0, t.IG ?? 0, t.TAVOKAZ));
             t.OrakSzama = t.NapokSzama * szamfejtes.NapiMunkaido();
         }
@@ -183,7 +184,23 @@ namespace Ber
         protected override void SorSzamitas(SZTAVOL t, string mezo)
         {
             if (mezo == "TOL" || mezo == "IG")
+            {
+                UtkozoIdoszakElutasitasa(szamfejtes, t, mezo, true);
                 t.NapokSzama = Math.Max(0, szamfejtes.NapokSzamaNemFizetettTavollethez(t.TOL ?? 0, t.IG ?? 0));
+            }
+        }
+
+        /// <summary>A row's range that the payroll's clash check (UtkozoIdoszak) rejects, as it overlaps another absence or leaves
+        /// the payroll's days, is refused with a message: the day just typed is cleared. The row itself is left out of the calendars.</summary>
+        internal static void UtkozoIdoszakElutasitasa(Szamfejtes sz, SZTAVOL t, string mezo, bool nemFizetett)
+        {
+            if ((mezo != "TOL" && mezo != "IG") || t.TOL == null || t.IG == null) return;
+            int kivetel = sz.szDB.SZTAVOL.Contains(t) ? t.ID : -1;
+            sz.NaptarFrissit(SzamfejtesNaptar.FizetettTavollet, kivetel);
+            sz.NaptarFrissit(SzamfejtesNaptar.NemFizetettTavollet, kivetel);
+            if (sz.UtkozoIdoszak(t.TOL.Value, t.IG.Value, Convert.ToString(t.TAVOKAZ), nemFizetett)) return;
+            MsgBox.Figyelmeztetes("A(z) " + t.TOL + "-" + t.IG + ". napi távollét ütközik egy másik távolléttel, vagy kívül esik a számfejtés napjain.", "Figyelmeztetés");
+            if (mezo == "TOL") t.TOL = null; else t.IG = null;
         }
 
         protected override void Lezaras()
