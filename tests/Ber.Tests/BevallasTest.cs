@@ -262,7 +262,7 @@ namespace Ber.Tests
         /// <summary>
         /// Menü "Hozott kilépő adatlap": a 2. sor bevétele (2 000, ezres tagolással visszaírva) számként mentődik, és az
         /// "SZJA adatlapok" "Új adatok átvétele" után az adatlap 2-B sorában van; a 2. sor költségnyilatkozatának listája a
-        /// szövegeivel, a választás kódja tárolódik, és újra megnyitva a szövegével látszik.
+        /// szövegeivel, az üres elem után választott kódja tárolódik, és újra megnyitva a szövegével látszik.
         /// </summary>
         [Fact]
         public void HozottKilepoAdatlapOsszegeAzSZJAAdatlapon()
@@ -282,6 +282,10 @@ namespace Ber.Tests
             g.EditingControl.Text = "2000";
             g.EndEdit();
             g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "2");
+            // First the empty item, then a code: the cleared cell still takes the next choice.
+            g.BeginEdit(true);
+            ((ComboBox)g.EditingControl).SelectedIndex = 0;
+            g.EndEdit();
             g.BeginEdit(true);
             ComboBox combo = (ComboBox)g.EditingControl;
             combo.SelectedIndex = 3;

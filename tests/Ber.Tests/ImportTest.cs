@@ -141,6 +141,33 @@ namespace Ber.Tests
         }
 
         /// <summary>
+        /// Automatikus számfejtés: a bérpótlék-megfeleltetés sora a pótlék nevét mutatja; a listából választott pótlék kódja
+        /// a kilépéskor a beállításba kerül.
+        /// </summary>
+        [Fact]
+        public void OlmBerpotlekKodAListabol()
+        {
+            Alap.Alkalmazott("I5409");
+            Alap.Belepes("I5409", "");
+            DB.PellaLorBer.AddToPOTLEK(new POTLEK { POTAZON = 5409, POTNEV = "Éjszakai pótlék", POTMOD = Allando.BerpotlekSzamitasModja.FixOsszeg1, VAzon = "I5409", MODDATE = DateTime.Now });
+            DB.SaveDB();
+            var f = Alap.Menu<OLMSzamfejtesForm>("Automatikus számfejtés");
+            DataGridView g = Alap.Mezo<DataGridView>(f, "PotlekGridView");
+            // Entering the cell opens its list (ComboBoxLenyilik), once the screen has settled with the grid in focus.
+            Alap.Var(() => false, 1);
+            g.Focus();
+            g.CurrentCell = g.Rows[0].Cells["KOD"];
+            Assert.True(Alap.Var(() => g.IsCurrentCellInEditMode));
+            ((ComboBox)g.EditingControl).SelectedIndex = 1;
+            g.EndEdit();
+            string nev = (string)g.Rows[0].Cells["KOD"].FormattedValue;
+            Alap.Gomb(f, "Kilép").PerformClick();
+            Alap.Kilepes();
+            Assert.Equal("Éjszakai pótlék", nev);
+            Assert.Equal(5409, DB.vallalat.OLMImportBeallitas.Single(o => o.Sorszam == 1).POTAZON);
+        }
+
+        /// <summary>
         /// Automatikus számfejtés a hónap (október, a 23-i ünnep fizetett ünnep tétele) meglévő számfejtésére, "Nem": a régi a
         /// tételeivel együtt törlődik, az új kerül a helyére.
         /// </summary>
