@@ -141,8 +141,8 @@ namespace Ber.Tests
         }
 
         /// <summary>
-        /// Automatikus számfejtés: a bérpótlék-megfeleltetés sora a pótlék nevét mutatja; a listából választott pótlék kódja
-        /// a kilépéskor a beállításba kerül.
+        /// Automatikus számfejtés: a bérpótlék-megfeleltetés listájából (a kódok) választott pótlék sora a pótlék nevét mutatja, a
+        /// kódja a kilépéskor a beállításba kerül.
         /// </summary>
         [Fact]
         public void OlmBerpotlekKodAListabol()
@@ -158,7 +158,8 @@ namespace Ber.Tests
             g.Focus();
             g.CurrentCell = g.Rows[0].Cells["KOD"];
             Assert.True(Alap.Var(() => g.IsCurrentCellInEditMode));
-            ((ComboBox)g.EditingControl).SelectedIndex = 1;
+            ComboBox lista = (ComboBox)g.EditingControl;
+            lista.SelectedIndex = lista.FindStringExact("5409");
             g.EndEdit();
             string nev = (string)g.Rows[0].Cells["KOD"].FormattedValue;
             Alap.Gomb(f, "Kilép").PerformClick();
