@@ -196,6 +196,26 @@ namespace Ber.Tests
             return Alap.Nyitott<SZJAAdatszolgaltatasAdatlapForm>();
         }
 
+        /// <summary>Az adatlapon munkáltatói adómegállapítás ("I"); az adatlap rácsát adja.</summary>
+        static DataGridView MunkaltatoiAdomegallapitas(SZJAAdatszolgaltatasAdatlapForm f)
+        {
+            ChooseBox munkaltatoi = Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox");
+            munkaltatoi.Text = "I";
+            f.ValidateControl(munkaltatoi);
+            return Mezo<DataGridView>(f, "AdatokGridView");
+        }
+
+        /// <summary>A cella szerkesztése, ahogy a felhasználó: belép, a szerkesztő vezérlőben beír vagy választ, kilép.</summary>
+        static void Szerkeszt(DataGridView g, DataGridViewCell cella, Action<Control> beiras)
+        {
+            g.CurrentCell = cella;
+            g.BeginEdit(true);
+            beiras(g.EditingControl);
+            g.EndEdit();
+        }
+
+        static void Szerkeszt(DataGridView g, string cimke, Action<Control> beiras) { Szerkeszt(g, ClassExtensions.MyExtensions.FindCellbyTag(g, cimke), beiras); }
+
         static T Mezo<T>(object form, string nev)
         {
             return (T)form.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -214,19 +234,10 @@ namespace Ber.Tests
             SZJAAdatSzListaForm lista = SZJAAdatlapok("Q24002", out sz);
             SZJAAdatszolgaltatasAdatlapForm f = Modositas(lista);
             Alap.Gomb(f, "Újraszámol").PerformClick();
-            ChooseBox munkaltatoi = Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox");
-            munkaltatoi.Text = "I";
-            f.ValidateControl(munkaltatoi);
-            DataGridView g = Mezo<DataGridView>(f, "AdatokGridView");
-            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "655-B");
-            g.BeginEdit(true);
-            ((ComboBox)g.EditingControl).SelectedIndex = 1;
-            g.EndEdit();
+            DataGridView g = MunkaltatoiAdomegallapitas(f);
+            Szerkeszt(g, "655-B", c => ((ComboBox)c).SelectedIndex = 1);
             DataGridView k71 = Mezo<DataGridView>(f, "K71GridView");
-            k71.CurrentCell = k71.Rows[0].Cells["K71_KOVETOEN"];
-            k71.BeginEdit(true);
-            ((ComboBox)k71.EditingControl).SelectedIndex = 2;
-            k71.EndEdit();
+            Szerkeszt(k71, k71.Rows[0].Cells["K71_KOVETOEN"], c => ((ComboBox)c).SelectedIndex = 2);
             Mezo<TextBox>(f, "PenzterNeve139_TextBox").Text = "Teszt Pénztár";
             MaskedTextBox adoszam = Mezo<MaskedTextBox>(f, "PenztarAdoszam_139TextBox");
             adoszam.Text = "12345678-1-12";
@@ -241,10 +252,8 @@ namespace Ber.Tests
             f = Modositas(lista);
             // The 655 combo opened and left without a choice keeps its code.
             g = Mezo<DataGridView>(f, "AdatokGridView");
-            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "655-B");
-            g.BeginEdit(true);
-            string lista655 = g.EditingControl.Text;
-            g.EndEdit();
+            string lista655 = null;
+            Szerkeszt(g, "655-B", c => lista655 = c.Text);
             k71 = Mezo<DataGridView>(f, "K71GridView");
             string[] ujra = { Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox").Text, (string)ClassExtensions.MyExtensions.FindCellbyTag(Mezo<DataGridView>(f, "AdatokGridView"), "655-B").Value,
                 Mezo<TextBox>(f, "PenzterNeve139_TextBox").Text, lista655, (string)ClassExtensions.MyExtensions.FindCellbyTag(g, "655-B").FormattedValue,
@@ -277,20 +286,11 @@ namespace Ber.Tests
                 return Mezo<DataGridView>(h, "AdatlapGridView");
             };
             DataGridView g = adatlap();
-            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "2-B");
-            g.BeginEdit(true);
-            g.EditingControl.Text = "2000";
-            g.EndEdit();
-            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "2");
+            Szerkeszt(g, "2-B", c => c.Text = "2000");
             // First the empty item, then a code: the cleared cell still takes the next choice.
-            g.BeginEdit(true);
-            ((ComboBox)g.EditingControl).SelectedIndex = 0;
-            g.EndEdit();
-            g.BeginEdit(true);
-            ComboBox combo = (ComboBox)g.EditingControl;
-            combo.SelectedIndex = 3;
-            string valasztott = combo.Text;
-            g.EndEdit();
+            Szerkeszt(g, "2", c => ((ComboBox)c).SelectedIndex = 0);
+            string valasztott = null;
+            Szerkeszt(g, "2", c => { ((ComboBox)c).SelectedIndex = 3; valasztott = c.Text; });
             Alap.Gomb(g.FindForm(), "Mentés").PerformClick();
             ((OsForm)g.FindForm()).EscGomb.PerformClick();
             g = adatlap();
@@ -312,14 +312,7 @@ namespace Ber.Tests
         {
             SZEMELY sz;
             SZJAAdatszolgaltatasAdatlapForm f = Modositas(SZJAAdatlapok("Q29001", out sz));
-            ChooseBox munkaltatoi = Mezo<ChooseBox>(f, "MunkaltatoiElszamolasChBox");
-            munkaltatoi.Text = "I";
-            f.ValidateControl(munkaltatoi);
-            DataGridView g = Mezo<DataGridView>(f, "AdatokGridView");
-            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "55-D");
-            g.BeginEdit(true);
-            g.EditingControl.Text = "39000";
-            g.EndEdit();
+            Szerkeszt(MunkaltatoiAdomegallapitas(f), "55-D", c => c.Text = "39000");
             decimal[] sorok = { Mezo<CalcBox>(f, "N08_491CalcBox").ValueDecimal, Mezo<CalcBox>(f, "N08_492CalcBox").ValueDecimal, Mezo<CalcBox>(f, "N08_493CalcBox").ValueDecimal };
             using (Alap.Felel(u => "Nem"))
                 Alap.Gomb(f, "Rendben").PerformClick();
