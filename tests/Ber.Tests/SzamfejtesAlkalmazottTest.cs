@@ -53,7 +53,8 @@ namespace Ber.Tests
             return sz;
         }
 
-        /// <summary>A számfejtés "..." gombjának ablakában a jogcím (kod) a listából, "Új tétel", a sor mezőibe gépelve (név, szöveg párok), OK.</summary>
+        /// <summary>A számfejtés "..." gombjának ablakában a jogcím (kod) a listából, "Új tétel", a sor mezőibe gépelve (név, szöveg párok), OK.
+        /// Az "Új" pár újabb sort vesz fel a megadott jogcímmel, a "Törlés" pár törli a megadott napon kezdődő sort.</summary>
         static void Tetel(SzamfejtesAlkalmazottForm f, string gomb, string ablak, string kod, params string[] mezok)
         {
             Mezo<Button>(f, gomb).PerformClick();
@@ -64,7 +65,20 @@ namespace Ber.Tests
             DataGridView grid = Alap.Vezerlok<DataGridView>(a).Single();
             for (int i = 0; i < mezok.Length; i += 2)
             {
-                grid.CurrentCell = grid.CurrentRow.Cells[mezok[i]];
+                if (mezok[i] == "Új")
+                {
+                    Alap.Vezerlok<ListaUserControl>(a).Single().KivalasztottAzon = mezok[i + 1];
+                    Alap.Gomb(a, "Új tétel").PerformClick();
+                    continue;
+                }
+                if (mezok[i] == "Törlés")
+                {
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["TOL"].Value) == mezok[i + 1]).Cells[0];
+                    grid.CurrentRow.Selected = true;
+                    typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Delete });
+                    continue;
+                }
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[mezok[i]];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = mezok[i + 1];
                 grid.EndEdit();
@@ -134,7 +148,8 @@ namespace Ber.Tests
 
         /// <summary>
         /// A szept. 2-3-i fizetett távollét (16-os kód) mellé a "Nem fizetett távollét" ablakban 3-4. és a "Fizetett távollét"
-        /// ablakban 3-3. üzenettel elutasítva (a beírt nap törlődik), a sorok szabad napjai (5-5., 6-6.) felvéve.
+        /// ablakban 3-3. üzenettel elutasítva (a beírt nap törlődik), a sorok szabad napjai (5-5., 6-6.) felvéve. Egy megnyitáson belül
+        /// a 9-10. melletti 10-10. elutasítva, a 13-13. felvéve; a törölt 5-5. sor napjai ugyanabban a megnyitásban újra felvehetők.
         /// </summary>
         [Fact]
         public void UtkozoTavolletetMindketAblakElutasit()
@@ -146,9 +161,11 @@ namespace Ber.Tests
                 Tetel(f, "FizetettTavolletButton", "FizTavolPotlekForm", "16", "TOL", "2", "IG", "3");
                 Tetel(f, "NemFizetettTavolletButton", "NemFizTavolPotlekForm", "9", "TOL", "3", "IG", "4", "TOL", "5", "IG", "5");
                 Tetel(f, "FizetettTavolletButton", "FizTavolPotlekForm", "16", "TOL", "3", "IG", "3", "TOL", "6", "IG", "6");
+                Tetel(f, "FizetettTavolletButton", "FizTavolPotlekForm", "16", "TOL", "9", "IG", "10", "Új", "16", "TOL", "10", "IG", "10", "TOL", "13", "IG", "13");
+                Tetel(f, "NemFizetettTavolletButton", "NemFizTavolPotlekForm", "9", "Törlés", "5", "TOL", "5", "IG", "5");
             });
-            Assert.Equal(2, uzenetek.Count(u => u.Contains("ütközik egy másik távolléttel")));
-            Assert.Equal(new[] { "16 2-3 2", "16 6-6 1", "9 5-5 1" }, sz.SZTAVOL.Select(t => t.TAVOKAZ + " " + t.TOL + "-" + t.IG + " " + t.NapokSzama.ToString("0")).OrderBy(t => t));
+            Assert.Equal(new[] { "3-4.", "3-3.", "10-10." }, uzenetek.Where(u => u.Contains("ütközik egy másik távolléttel")).Select(u => u.Split(' ')[1]));
+            Assert.Equal(new[] { "16 13-13 1", "16 2-3 2", "16 6-6 1", "16 9-10 2", "9 5-5 1" }, sz.SZTAVOL.Select(t => t.TAVOKAZ + " " + t.TOL + "-" + t.IG + " " + t.NapokSzama.ToString("0")).OrderBy(t => t));
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Objects.DataClasses;
 using System.Drawing;
@@ -23,7 +24,7 @@ namespace Ber
         readonly bool csakMegtekintes;
         readonly Func<EntityCollection<T>> gyujtemeny;
         readonly Func<T, bool> szuro;
-        BindingList<T> sorok;
+        protected BindingList<T> sorok;
         string kodMezo;
 
         /// <param name="oszlopok">"property:header" pairs; the columns named in szamitott are computed, not typed.</param>
@@ -150,7 +151,7 @@ namespace Ber
         protected override void SorSzamitas(SZTAVOL t, string mezo)
         {
             if (mezo != "TOL" && mezo != "IG" && mezo != "TAVOKAZ") return;
-            Szamfejtes_NemFizTavol.UtkozoIdoszakElutasitasa(szamfejtes, t, mezo, false);
+            Szamfejtes_NemFizTavol.UtkozoIdoszakElutasitasa(szamfejtes, t, mezo, false, sorok);
             t.NapokSzama = Math.Max(0, szamfejtes.MunkaEsUnnepnapokSzamaTavollethez(t.TOL ?? 0, t.IG ?? 0, t.TAVOKAZ));
             t.OrakSzama = t.NapokSzama * szamfejtes.NapiMunkaido();
         }
@@ -185,19 +186,27 @@ namespace Ber
         {
             if (mezo == "TOL" || mezo == "IG")
             {
-                UtkozoIdoszakElutasitasa(szamfejtes, t, mezo, true);
+                UtkozoIdoszakElutasitasa(szamfejtes, t, mezo, true, sorok);
                 t.NapokSzama = Math.Max(0, szamfejtes.NapokSzamaNemFizetettTavollethez(t.TOL ?? 0, t.IG ?? 0));
             }
         }
 
         /// <summary>A row's range that the payroll's clash check (UtkozoIdoszak) rejects, as it overlaps another absence or leaves
-        /// the payroll's days, is refused with a message: the day just typed is cleared. The row itself is left out of the calendars.</summary>
-        internal static void UtkozoIdoszakElutasitasa(Szamfejtes sz, SZTAVOL t, string mezo, bool nemFizetett)
+        /// the payroll's days, is refused with a message: the day just typed is cleared. The calendar of the window's own kind
+        /// holds the window's other rows as they stand (typed or deleted in this opening), the other kind the payroll's rows.</summary>
+        internal static void UtkozoIdoszakElutasitasa(Szamfejtes sz, SZTAVOL t, string mezo, bool nemFizetett, IEnumerable<SZTAVOL> ablakSorai)
         {
             if ((mezo != "TOL" && mezo != "IG") || t.TOL == null || t.IG == null) return;
-            int kivetel = sz.szDB.SZTAVOL.Contains(t) ? t.ID : -1;
-            sz.NaptarFrissit(SzamfejtesNaptar.FizetettTavollet, kivetel);
-            sz.NaptarFrissit(SzamfejtesNaptar.NemFizetettTavollet, kivetel);
+            sz.NaptarFrissit(nemFizetett ? SzamfejtesNaptar.FizetettTavollet : SzamfejtesNaptar.NemFizetettTavollet);
+            SzamfejtesNaptar sajat = sz.Naptarak.First(n => n.NaptarNev == (nemFizetett ? SzamfejtesNaptar.NemFizetettTavollet : SzamfejtesNaptar.FizetettTavollet));
+            for (int i = 0; i < sajat.MaxNapok; i++)
+                sajat.Napok[i] = "";
+            foreach (SZTAVOL s in ablakSorai.Where(s => s != t && s.TOL >= 1 && s.IG <= sajat.MaxNapok))
+            {
+                string jel = Adatbazis.DB.PellaLorBer.TAVOK.First(x => x.TAVOKAZ == s.TAVOKAZ).RNEV ?? "";
+                for (int i = s.TOL.Value; i <= s.IG; i++)
+                    sajat.Napok[i - 1] = jel;
+            }
             if (sz.UtkozoIdoszak(t.TOL.Value, t.IG.Value, Convert.ToString(t.TAVOKAZ), nemFizetett)) return;
             MsgBox.Figyelmeztetes("A(z) " + t.TOL + "-" + t.IG + ". napi távollét ütközik egy másik távolléttel, vagy kívül esik a számfejtés napjain.", "Figyelmeztetés");
             if (mezo == "TOL") t.TOL = null; else t.IG = null;
