@@ -60,9 +60,8 @@ namespace Ber.Tests
             Mezo<Button>(f, gomb).PerformClick();
             Form a = Mezo<Form>(f, ablak);
             Assert.True(Alap.Var(() => a.Visible));
-            Alap.Vezerlok<ListaUserControl>(a).Single().KivalasztottAzon = kod;
-            Alap.Gomb(a, "Új tétel").PerformClick();
             DataGridView grid = Alap.Vezerlok<DataGridView>(a).Single();
+            mezok = new[] { "Új", kod }.Concat(mezok).ToArray();
             for (int i = 0; i < mezok.Length; i += 2)
             {
                 if (mezok[i] == "Új")
