@@ -224,7 +224,7 @@ namespace Ber
                     // Merge only when the code is the same and this row starts the day after the
                     // open period ends. For example, Jan 20–31 followed by Feb 1–10 becomes Jan
                     // 20–Feb 10.
-                    if (akt.TAVOKAZ == t.TAVOKAZ && akt.Veg.AddDays(1) == new DateTime(Globalis.ElozoSzamfejtesiEvInt, t.SZAMFEJT.IDOSZAK, t.TOL ?? default(int)))
+                    if (akt.TAVOKAZ == t.TAVOKAZ && akt.Veg.AddDays(1) == new DateTime(Globalis.ElozoSzamfejtesiEvInt, t.SZAMFEJT.IDOSZAK, t.TOL ?? 1))
                     {
                         akt = new Segedeszkoz.OsszefuzottTavollet()
                         {
