@@ -378,9 +378,8 @@ namespace Ber
             var osszesSzamfejt = DB.AktualisSzamfejtesek((Int16)AktHonap, (Int16)AktHonap)
                 .ToList();
 
-            // Koltseghelyenkent alone turns this filter on. With an empty filter list, no payroll
-            // passes it.
-            if (Koltseghelyenkent)
+            // The filter applies under the same conditions that fill the filter list in Letrehoz.
+            if (Koltseghelyenkent && DB.vallalat.KELLKTG != (String)Allando.KoltseghelyTipusa.Nincs1 && !ReszletesRiporthoz)
             {
                 osszesSzamfejt = osszesSzamfejt
                                     .Where(s => koltseglehySzurok.Contains(s.KTGHELY)).
@@ -574,7 +573,12 @@ namespace Ber
                     {
                         continue;
                     }
-                    // Unlike the full-time loop, sole proprietors are not skipped here.
+                    // As in the full-time loop, sole proprietors are skipped here. The third loop
+                    // counts them in 1.7a.
+                    if (szamfejt.FOGJEL == (String)Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && szamfejt.VallalatTipus == (String)Allando.VallalkozasTipusa.Egyeni2)
+                    {
+                        continue;
+                    }
                     if (szamfejt.FOGJEL == (String)Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && szamfejt.VallalatTipus != (String)Allando.VallalkozasTipusa.Egyeni2 && (szamfejt.KeziAlapBer ?? szamfejt.AlapBer) == 0)
                     {
                         continue;
@@ -667,6 +671,7 @@ namespace Ber
 
                             decimal ledOrak = LedolgozottOrak(szamfejt);
                             MezokD["2.3"] += ledOrak;
+                            MezokD["2.5"] += Tulorak(szamfejt);
                             if (NemSzakmunkasEsNemHallgato(szamfejt))
                             {
                                 MezokD["3.7"] += ledOrak;
