@@ -145,14 +145,22 @@ namespace Ber
         public static decimal? OsszesAdo(CegAutoAdo auto) {
             decimal osszAdo = 0;
             int szamfejtesiHonapELejeMonth = auto.Tol.Month;
-            if (auto.Tol.Year != Globalis.SzamfejtesiEvInt) 
+            if (auto.Tol.Year < Globalis.SzamfejtesiEvInt) 
             {
                 szamfejtesiHonapELejeMonth = 1;
             }
+            else if (auto.Tol.Year > Globalis.SzamfejtesiEvInt)
+            {
+                szamfejtesiHonapELejeMonth = 13;
+            }
             int szamfejtesiHonapUtolsoMonth = auto.Ig.Month;
-            if (auto.Ig.Year != Globalis.SzamfejtesiEvInt)
+            if (auto.Ig.Year > Globalis.SzamfejtesiEvInt)
             {
                 szamfejtesiHonapUtolsoMonth = 12;
+            }
+            else if (auto.Ig.Year < Globalis.SzamfejtesiEvInt)
+            {
+                szamfejtesiHonapUtolsoMonth = 0;
             }
             // Months are counted inclusively, and a period that starts or ends outside the payroll
             // year is clipped to January or December. Example: Tol in March and Ig next year gives
