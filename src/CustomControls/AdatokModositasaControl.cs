@@ -125,10 +125,10 @@ namespace Ber.CustomControls
             foreach (DataGridViewRow sor in GridView.Rows)
             {
                 if (sor.IsNewRow) continue;
-                // Rows count as edited when CellValidating painted the AADAT cell red or when the
-                // cell is empty. An empty cell clears the hand correction, and its null value is
+                // Rows count as edited when CellValidating painted the AADAT cell red. An emptied
+                // cell clears the hand correction, and its null value is
                 // still written back onto SZAMFEJT.
-                if (sor.Cells["AADAT"].Style.BackColor == Color.Red || sor.Cells["AADAT"].FormattedValue.ToString() == "")
+                if (sor.Cells["AADAT"].Style.BackColor == Color.Red)
                 {
                     int? ID = sor.Tag as int?;
                     decimal? Ertek = null;
