@@ -234,13 +234,15 @@ namespace Ber.CustomControls {
                         }
 
                     }
-				} 
+				} else {
+					return false;
+				}
 			} else if (!csakAdatbazisbol) {
                 GridView.Rows.Remove(sor);
 			}
 
-			// Declining the confirmation still returns true, so a user delete goes ahead in the
-			// grid but the record stays in the database.
+			// Declining the confirmation returns false above, so a user delete is cancelled in the
+			// grid and the record stays in the database.
 			return true;
 		}
 
