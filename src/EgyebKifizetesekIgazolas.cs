@@ -106,11 +106,10 @@ namespace Ber
                 // Empty records act as blank separator lines between sections on the report.
                 reszletRekordok.Add(new EgyebReszletek() { });
                 List<SZAMFEJT> szamfejtesek = Jogviszony.SZAMFEJT.Where(sz => sz.AKTUALIS && !sz.HOKOZI).ToList();
-                // SZJAAlap is taken from the parent payroll run once per matching benefit item, so
-                // a run with two such items adds its base twice.
-                sumOsszevon = szamfejtesek.SelectMany(o => o.SZEJUT)
-                    .Where(s => s.EGYEBJUT.SzamitasiMod == Allando.EgyebjutSzamitasiMod.Osszevon1)
-                    .Sum(s => (decimal?)s.SZAMFEJT.SZJAAlap) ?? 0;
+                // SZJAAlap is taken once from each payroll run that has at least one matching benefit item.
+                sumOsszevon = szamfejtesek
+                    .Where(o => o.SZEJUT.Any(s => s.EGYEBJUT.SzamitasiMod == Allando.EgyebjutSzamitasiMod.Osszevon1))
+                    .Sum(o => (decimal?)o.SZJAAlap) ?? 0;
                 reszletRekordok.Add(new EgyebReszletek()
                 {
                     Megnvezes = "Összevonandó SZJA alap",
@@ -128,9 +127,9 @@ namespace Ber
                 decimal sumNemOsszevon;
                 // The total includes the non-deductible amount; the next figure shows only the tax
                 // actually withheld, so it is the first part of this sum.
-                sumNemOsszevon = szamfejtesek.SelectMany(o => o.SZEJUT)
-                    .Where(s => s.EGYEBJUT.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemOsszevon2)
-                    .Sum(s => (decimal?)(s.SZAMFEJT.NemOsszevonandoSZJA_ + s.SZAMFEJT.SZJALenemvonhatoOsszeg)) ?? 0;
+                sumNemOsszevon = szamfejtesek
+                    .Where(o => o.SZEJUT.Any(s => s.EGYEBJUT.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemOsszevon2))
+                    .Sum(o => (decimal?)(o.NemOsszevonandoSZJA_ + o.SZJALenemvonhatoOsszeg)) ?? 0;
                 reszletRekordok.Add(new EgyebReszletek()
                 {
                     Megnvezes = "Nem összevonandó SZJA",
@@ -138,9 +137,9 @@ namespace Ber
                 });
 
                 decimal sumNemOsszevon2;
-                sumNemOsszevon2 = szamfejtesek.SelectMany(o => o.SZEJUT)
-                    .Where(s => s.EGYEBJUT.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemOsszevon2)
-                    .Sum(s => (decimal?)s.SZAMFEJT.NemOsszevonandoSZJA_) ?? 0;
+                sumNemOsszevon2 = szamfejtesek
+                    .Where(o => o.SZEJUT.Any(s => s.EGYEBJUT.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemOsszevon2))
+                    .Sum(o => (decimal?)o.NemOsszevonandoSZJA_) ?? 0;
                 reszletRekordok.Add(new EgyebReszletek()
                 {
                     Megnvezes = "-ebből ténylegesen levont adó",
