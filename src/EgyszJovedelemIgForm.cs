@@ -218,10 +218,10 @@ namespace Ber
             }
             else
             {
-                // Without merging, only the first current calculation of this one record is listed
+                // Without merging, only the current calculations of this one record are listed
                 // and no summary is written.
-                var akt = jogviszony.SZAMFEJT.FirstOrDefault(s => s.AKTUALIS);
-                if (akt != null) SorHozzaad(akt, ref tablazatInnen);
+                foreach (SZAMFEJT akt in jogviszony.SZAMFEJT.Where(s => s.AKTUALIS))
+                    SorHozzaad(akt, ref tablazatInnen);
             }
             riport.MezoHozzaad("JOVEDELMEK_TABLAZAT", tablazatInnen);
             riport.MezoHozzaad("JOVEDELMEK_OSSZESITO", osszesitoInnen);
