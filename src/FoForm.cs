@@ -436,7 +436,10 @@ namespace Ber
 			{
 				MsgBoxDialogResult dialogResult2 = MsgBox.Show("Biztos ki szeretne lépni a programból?", "Kilépés", MsgButtons.YesNo, MsgBoxIcon.Question, MessageBoxDefaultButton.Button1, MsgBoxAnimateStyle.FadeIn, "", "", "");
 				if (dialogResult2 == MsgBoxDialogResult.No)
+				{
 					e.Cancel = true;
+					return;
+				}
 			}
 
             // Settings are saved here, which also stores a new backup folder chosen above.
