@@ -117,6 +117,11 @@ namespace Ber
                     {
                         KivalasztButton.PerformClick();
                     }
+                    if (!KivalasztasMegtortent)
+                    {
+                        Program.foForm.progressBar.Visible = false;
+                        return;
+                    }
                     nyomtatvany = new Nyomtatvany08(haviJarulekbevallasKivalasztForm.KivalasztottSzemelyek(),
                         Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege(),
                         Nyomtatvany08.BevallasTipus.helyesbites, javBevKodTextBox.Text, TjelolesChBox.Text=="X", mgOstermeloAdatokAtveteleForm.KellMgOstermAtvetel, mgOstermeloAdatokAtveteleForm.Atvetel, Adatbazis.DB.vallalat.SZEMELY.ToList());
@@ -126,6 +131,11 @@ namespace Ber
                     if (!KivalasztasMegtortent)
                     {
                         KivalasztButton.PerformClick();
+                    }
+                    if (!KivalasztasMegtortent)
+                    {
+                        Program.foForm.progressBar.Visible = false;
+                        return;
                     }
                     nyomtatvany = new Nyomtatvany08INT(haviJarulekbevallasKivalasztForm.KivalasztottSzemelyek(),
                         Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege(),
@@ -159,6 +169,11 @@ namespace Ber
                     {
                         KivalasztButton.PerformClick();
                     }
+                    if (!KivalasztasMegtortent)
+                    {
+                        Program.foForm.progressBar.Visible = false;
+                        return;
+                    }
                     nyomtatvany = new Nyomtatvany08INT(haviJarulekbevallasKivalasztForm.KivalasztottSzemelyek(),
                        Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege(),
                        Nyomtatvany08INT.BevallasTipus.onellenorzes, javBevKodTextBox.Text);
@@ -180,6 +195,11 @@ namespace Ber
                     {
                         KivalasztButton.PerformClick();
                     }
+                    if (!KivalasztasMegtortent)
+                    {
+                        Program.foForm.progressBar.Visible = false;
+                        return;
+                    }
                     nyomtatvany = new Nyomtatvany08(haviJarulekbevallasKivalasztForm.KivalasztottSzemelyek(),
                         Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege(),
                         Nyomtatvany08.BevallasTipus.helyesbitesESOnellenorzes, javBevKodTextBox.Text, TjelolesChBox.Text=="X", mgOstermeloAdatokAtveteleForm.KellMgOstermAtvetel, mgOstermeloAdatokAtveteleForm.Atvetel, Adatbazis.DB.vallalat.SZEMELY.ToList());
@@ -189,6 +209,11 @@ namespace Ber
                     if (!KivalasztasMegtortent)
                     {
                         KivalasztButton.PerformClick();
+                    }
+                    if (!KivalasztasMegtortent)
+                    {
+                        Program.foForm.progressBar.Visible = false;
+                        return;
                     }
                     nyomtatvany = new Nyomtatvany08INT(haviJarulekbevallasKivalasztForm.KivalasztottSzemelyek(),
                        Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege(),
@@ -304,7 +329,7 @@ namespace Ber
         {
 
             // The selection form is rebuilt on every click, so an earlier selection is dropped.
-            // The flag is not reset on Cancel.
+            // The flag is reset on Cancel.
             this.haviJarulekbevallasKivalasztForm = new HaviJarulekbevallasKivalasztForm(radioButton08.Checked);
             this.Enabled = false;
             PopupFormBeallitas(haviJarulekbevallasKivalasztForm, OsForm.MegjelenitesiMod.Lentrol, false, true);
@@ -312,6 +337,10 @@ namespace Ber
             if (haviJarulekbevallasKivalasztForm.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
                 KivalasztasMegtortent = true;
+            }
+            else
+            {
+                KivalasztasMegtortent = false;
             }
             this.Enabled = true;
 
