@@ -309,7 +309,8 @@ namespace Ber
       }
       catch (Exception hiba)
       {
-        log.ErrorFormat("hozott kilepő lap mentési hiba", hiba);
+        log.Error("hozott kilepő lap mentési hiba", hiba);
+        MsgBox.Hiba("Az adatok mentése nem sikerült.", "Hiba");
         return false;
       }
     }
