@@ -311,6 +311,7 @@ namespace Ber
             if (MezoErtekek["610-B"] != 0)
             {
                 Mezok["n"] = jogviszony.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.Nincs1
+                    || jogviszony.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.OsszegSajatJogv4
                     ? Allando.CsaladVHazasMegosztasAdatlap.Egyedul1
                     : Allando.CsaladVHazasMegosztasAdatlap.Megosztva2;
             }
