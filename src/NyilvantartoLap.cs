@@ -773,10 +773,10 @@ namespace Ber
                     // another.
                     TV_1 = new NyilvLapErtek(TV_N, Tipus.Alkalmazott, true, false, true, TV_N);
                     var tavolOssz = szamfejtesek
-                        .Where(sz => sz.IDOSZAK == tavol.Idoszak && sz.SzocHoAdoAlap != 0)
+                        .Where(sz => sz.AKTUALIS && sz.IDOSZAK == tavol.Idoszak && sz.SzocHoAdoAlap != 0)
                         .Sum(sz => sz.SzocHoOsszeg / sz.SzocHoAdoAlap) * tavol.Osszeg +
                         szamfejtesek
-                        .Where(sz => sz.IDOSZAK == tavol.Idoszak && (sz.SzakkepzesiJarulekAlap ?? 0) != 0)
+                        .Where(sz => sz.AKTUALIS && sz.IDOSZAK == tavol.Idoszak && (sz.SzakkepzesiJarulekAlap ?? 0) != 0)
                         .Sum(sz => (sz.SzakkepzesiJarulekOsszeg ?? 0) / (sz.SzakkepzesiJarulekAlap ?? 0)) * tavol.Osszeg;
                     if (tavol.Idoszak <= HonapokSzama)
                         TV_1.ErtekD[tavol.Idoszak - 1] = tavolOssz;
