@@ -249,9 +249,9 @@ namespace Ber
                         nyomtElemLista["szakkep_csokk_sajat_munk_kep_fo"].ValueD_Ures += checkBoxTetelek.AdatLekerdez("szakkap_hj__fo", i).Kerekit();
                     }
                     // The levy is 1.5% of the base minus allowances, in thousands. For example, a
-                    // base of 2000 thousand gives 30. This branch does not round the result, while
-                    // the monthly branch rounds it.
-                    nyomtElemLista["szakkepzesi_hozz_ezer_osszes"].ValueD = nyomtElemLista["szakkepzesi_hozz_alap_kedv_ezer_osszes"].ValueD * 1.5m / 100m;
+                    // base of 2000 thousand gives 30. This branch rounds the result, as the
+                    // monthly branch does.
+                    nyomtElemLista["szakkepzesi_hozz_ezer_osszes"].ValueD = (nyomtElemLista["szakkepzesi_hozz_alap_kedv_ezer_osszes"].ValueD * 1.5m / 100m).Kerekit();
                     nyomtElemLista["szakkepzesi_hozz_netto_ooszeg_osszes_ezer"].ValueD = nyomtElemLista["szakkepzesi_hozz_ezer_osszes"].ValueD 
                                                                                         - nyomtElemLista["szakkepzesi_hozz_csokkento_tetel_ezer_osszes"].ValueD_Ures;
                     nyomtElemLista["szakkepzesi_hozz_netto_ooszeg_osszes_ezer_kerekit"].Value = "";
