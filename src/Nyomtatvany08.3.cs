@@ -143,7 +143,7 @@ namespace Ber
                 ceges["egyv_csaladi_knev"].Value = jogvCsaladfo.SZEMELY.UTONEV;
 
                 if ((jogvCsaladfo.SZEMELY.NEVVALTDATUM ?? DateTime.MinValue) <= VegDatum
-                    && (jogvCsaladfo.SZEMELY.NEVVALTDATUM ?? DateTime.MinValue) >= VegDatum)
+                    && (jogvCsaladfo.SZEMELY.NEVVALTDATUM ?? DateTime.MinValue) >= KezdoDatum)
                 {
                     ceges["egyv_csaladi_titulus"].Value = jogvCsaladfo.SZEMELY.ETITULUS;
                     ceges["egyv_csaladi_vnev"].Value = jogvCsaladfo.SZEMELY.EVEZNEV;
