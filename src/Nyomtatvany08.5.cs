@@ -260,7 +260,9 @@ namespace Ber
                            eselyogyOsztonyosztal.Kerekit() +
                            ajandek.Kerekit() +
                            nemonalloAlkktgAdoalap.Kerekit() +
-                           onallotevkermerkerkezesAdoalap.Kerekit()
+                           onallotevkermerkerkezesAdoalap.Kerekit() +
+                           master1_kizarEls.Kerekit() +
+                           electedhiano.Kerekit()
                            
                            );
                 // For scholarship holders the whole remainder is booked as other income, not as
