@@ -389,7 +389,7 @@ namespace Ber
         {
             var nem_fizetett_tavollet =
              from SZTAVOL t in sz.SZTAVOL
-             where t.FIZETETT == false && t.TOL >= kezdet.Day && t.IG <= veg.Day && t.TAVOKAZ != 42
+             where t.FIZETETT == false && kezdet.Year == Globalis.SzamfejtesiEvInt && kezdet.Month == sz.IDOSZAK && t.TOL >= kezdet.Day && t.IG <= veg.Day && t.TAVOKAZ != 42
              orderby t.TOL
              select t;
 
