@@ -388,9 +388,9 @@ namespace Ber
             szem["csaladi_knev_01"].Value = aktualisSzemely.UTONEV;
             szem["biztositastol_01"].Value = datumforma(sz.SzamfejtesKezdet, false);
             szem["biztositasig_01"].Value = datumforma(sz.SzamfejtesVeg, false);
-            // Unlike the main page, the relationship start date here comes from the period start
-            // and not from the payroll entry's start.
-            szem["jogviszonytol_01"].Value = Segedeszkoz.Right(datumforma(KezdoDatum, false), 6);
+            // As on the main page, the relationship start date here comes from the payroll entry's
+            // start.
+            szem["jogviszonytol_01"].Value = Segedeszkoz.Right(datumforma(sz.SzamfejtesKezdet, false), 6);
             szem["jogviszonysrsz_01"].Value = "001";
             if (sz.SZTAVOL.OrderBy(t => t.TOL).FirstOrDefault() != null)
             {
