@@ -779,8 +779,10 @@ namespace Ber
 
             bool volt = false;
             // Dependants are read from every sheet 1 to 99, not just the one belonging to this
-            // relationship. A person with several relationships therefore gets the same children
-            // added once per relationship, both to ELTARTOTT and to the monthly rows.
+            // relationship. The person is new in this import, so the children it already holds
+            // were read from the same slots, in the same order, for an earlier relationship: they
+            // are reused, and each relationship gets its own monthly rows.
+            int gyerekSorszam = 0;
             for (int i = 1; i <= 99; i++)
             {
                 // Up to 5 child slots per sheet. The first slot with neither code nor entitlement
@@ -795,7 +797,7 @@ namespace Ber
                     }
 
                     volt = true;
-                    ELTARTOTT gyer = new ELTARTOTT();
+                    ELTARTOTT gyer = szemely.ELTARTOTT.ElementAtOrDefault(gyerekSorszam++) ?? new ELTARTOTT();
                     gyer.ADOAZON = StringErtek(j.ToString() + "_csaladik_gyer_adoazon", i);
                     string gyerNev = StringErtek(j.ToString() + "_csaladik_gyer_nev", i);
                     gyer.VNEV = Segedeszkoz.Nev1(gyerNev);
@@ -804,7 +806,10 @@ namespace Ber
                     gyer.JogosultsagJogcim = jogcim;
                     gyer.MODDATE = DateTime.Now;
                     gyer.MODNEV = Globalis.Felhasznalo.Nev;
-                    szemely.ELTARTOTT.Add(gyer);
+                    if (!szemely.ELTARTOTT.Contains(gyer))
+                    {
+                        szemely.ELTARTOTT.Add(gyer);
+                    }
 
                     // One row per month 1 to 12 is created for each dependant, all with the same
                     // type code.
