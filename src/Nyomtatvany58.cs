@@ -50,12 +50,12 @@ namespace Ber
         {
             vallalat = Adatbazis.DB.vallalat;
 
-            if (vallalat.ALAKUL.In(tol, ig))
+            if (vallalat != null && vallalat.ALAKUL.In(tol, ig))
                 KezdoDatum = vallalat.ALAKUL.Value;
             else
                 KezdoDatum = tol;
 
-            if (vallalat.CEGVEGE.In(tol, ig))
+            if (vallalat != null && vallalat.CEGVEGE.In(tol, ig))
                 VegDatum = vallalat.CEGVEGE.Value;
             else
                 VegDatum = ig;
@@ -155,7 +155,7 @@ namespace Ber
                     // no return is needed.
                     if (item.DATUMTOL <= KezdoDatum)
                     {
-                        if (item.DATUMIG >= VegDatum)
+                        if ((item.DATUMIG ?? Segedeszkoz.TavoliJovo) >= VegDatum)
                         {
                             hibaLista.Add("Az egyéni vállalkozás szüneteltetése alatt nem kell 58-as bevallást benyújtania!");
                             return hibaLista.Count();
