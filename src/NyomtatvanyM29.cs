@@ -42,7 +42,7 @@ namespace Ber
         {
 
             ny.nyomtatvanyinformacio = new nyomtatvanyinformacio();
-            ny.nyomtatvanyinformacio.nyomtatvanyazonosito = "13M29A";
+            ny.nyomtatvanyinformacio.nyomtatvanyazonosito = Segedeszkoz.Right(Globalis.szamfejtesiEv, 2) + "M29A";
             ny.nyomtatvanyinformacio.adozo = new adozo();
             ny.nyomtatvanyinformacio.adozo.nev = vallalat.VNEV;
             ny.nyomtatvanyinformacio.adozo.adoszam = vallalat.ADOSZAM;
@@ -52,7 +52,7 @@ namespace Ber
         {
 
             ny.nyomtatvanyinformacio = new nyomtatvanyinformacio();
-            ny.nyomtatvanyinformacio.nyomtatvanyazonosito = "13M29M";
+            ny.nyomtatvanyinformacio.nyomtatvanyazonosito = Segedeszkoz.Right(Globalis.szamfejtesiEv, 2) + "M29M";
             ny.nyomtatvanyinformacio.adozo = new adozo();
             ny.nyomtatvanyinformacio.adozo.nev = vallalat.VNEV;
             ny.nyomtatvanyinformacio.adozo.adoszam = vallalat.ADOSZAM;
