@@ -279,8 +279,10 @@ namespace Ber
                         tran.Rollback();
                         Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.PellaLorBer, true);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        log.Error("Szerződéses jövedelem számítása sikertelen", ex);
+                        HibaLista.Add("A szerződéses jövedelem számítása sikertelen: " + ex.Message);
                         tran.Rollback();
                         Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.PellaLorBer, true);
                     }
