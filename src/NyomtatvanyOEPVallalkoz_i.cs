@@ -58,6 +58,8 @@ namespace Ber
     /// </summary>
     class NyomtatvanyOEPVallalkozo : NyomtatvanyOEPAlap
     {
+        private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
         /// <summary>
         /// konstruktor
         /// </summary>
@@ -333,9 +335,11 @@ namespace Ber
                         tr.Rollback();
                         Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.PellaLorBer, true);
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         tr.Rollback();
+                        log.Error("Szerződéses jövedelem számítása sikertelen", ex);
+                        HibaLista.Add("A szerződéses jövedelem számítása sikertelen: " + ex.Message);
                         Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.PellaLorBer, true);
                     }
                 }
