@@ -1030,7 +1030,7 @@ namespace Ber
                 // otherwise with code page 852.
                 bool utf8 = false;
 
-                using (FileStream fs = File.Open(FileNev, FileMode.Open))
+                using (FileStream fs = File.Open(FileNev, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     BinaryReader br = new BinaryReader(fs);
                     byte[] Bom = br.ReadBytes(Math.Max((int)fs.Length, 3));
