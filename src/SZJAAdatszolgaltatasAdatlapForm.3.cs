@@ -71,7 +71,7 @@ namespace Ber
                     decimal decimalis;
                     // A record keeps either a number or a text, never both. A number clears the
                     // text, and empty text becomes null.
-                    if (decimal.TryParse(mezo.Value.ToString(), out decimalis))
+                    if (decimal.TryParse(Convert.ToString(mezo.Value), out decimalis))
                     {
                         szjaadatlapadat.SzamErtek = decimalis;
                         szjaadatlapadat.StringErtek = null;
@@ -95,9 +95,10 @@ namespace Ber
             }
             catch (Exception kivetel)
             {
-                // Any exception in the grid loop is only logged. The remaining fields are still
-                // filled and the database save still runs.
-                log.ErrorFormat("szja adatlap mentési hiba", kivetel);
+                // Any exception in the grid loop is logged and passed on, so the remaining fields
+                // are not filled and the database save does not run.
+                log.Error("szja adatlap mentési hiba", kivetel);
+                throw;
             }
 
             //egyéb mezők beállítása
