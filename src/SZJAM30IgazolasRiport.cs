@@ -155,7 +155,7 @@ namespace Ber
             MezoHozzaad("M30_JOGOS1", xx);
 
             SZJAAdatlapAdat AA2 = this.szemely.SZJAAdatlapAdat.FirstOrDefault(m => m.Cimke == "655-B");
-            if (AA2 != null)
+            if (AA2 != null && AA2.SzamErtek != null)
             {
                 // The stored number is truncated to an integer and compared as text with the
                 // eligibility code; a missing 655-B row, or any other code, prints "NEM JOGOSULT".
