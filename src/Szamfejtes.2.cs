@@ -164,7 +164,7 @@ namespace Ber
             // The capacity is 31, one character per day of the month. Days before the period start
             // or after its end are marked '0' so they are not counted.
             StringBuilder Nap = new StringBuilder(szDB.NAPTAR, 31);
-            for (int i = 1; i <= 31; i++)
+            for (int i = 1; i <= Math.Min(31, Nap.Length); i++)
             {
                 if (i < szamfejtesKezdet.Day)
                 {
@@ -305,10 +305,11 @@ namespace Ber
                 }
                 Decimal Nyugdijra;
                 Nyugdijra = 0;
+                Decimal SorBruttoBer = BruttoBer;
                 if (!sor.NemKevesebbOregNyugdij)
                 {
                     Nyugdijra = NyugdijrahaEltartottakOssz;
-                    BruttoBer += Nyugdijra;
+                    SorBruttoBer += Nyugdijra;
                 }
                 tenyleg = null;
                 // A row is recalculated only when its own AdoalapotCsokkenti flag matches this
@@ -335,7 +336,7 @@ namespace Ber
                         // The allowed net is never negative. For example, Nyugdijra 0, NettoBer
                         // 180000 and Levpontosanaz 20000 give 160000.
                         EngedelyezettEgyebjut = MyExtensions.HaNegativLegyenNulla(Nyugdijra + (NettoBer ?? 0) - Levpontosanaz);
-                        Alap = BruttoBer - Levpontosanaz;
+                        Alap = SorBruttoBer - Levpontosanaz;
                     }
                     if (sor.LEVSZAZ != null)
                     {
