@@ -57,7 +57,7 @@ namespace Ber
             foreach (var ej in szDB.SZEJUT.Where(e => e.SzamitasiMod == EgyebjutSzamitasiMod.FelszolgalasiDij4))
             {
                 NugdijJarulekAlapFelszDij = NugdijJarulekAlapFelszDij + (ej.KeziAdoAlap ?? ej.AdoAlap);
-                NugdijJarulekOsszegFelszDij = NugdijJarulekOsszegFelszDij + (NugdijJarulekAlapFelszDij * 15M / 100);
+                NugdijJarulekOsszegFelszDij = NugdijJarulekOsszegFelszDij + ((ej.KeziAdoAlap ?? ej.AdoAlap) * 15M / 100);
             }
         }
 
