@@ -305,9 +305,9 @@ namespace Ber
             {
                 // If the period starts in the previous year, hours already recorded there from
                 // kezdet onward are carried in. kezdet is then reset to the year's first day so
-                // the settlement query covers only the current year. ?? binds looser than +, so a
-                // null sum of both hours gives 0.
-                EvetatvivoTulefizetett = sz.JOGVISZONY.TavolletAdatok.Where(t => t.Idoszak >= kezdet).Sum(t => t.LedolgozottOra+t.FizetettTavolletOra??0);
+                // the settlement query covers only the current year. Null paid-absence hours
+                // count as 0.
+                EvetatvivoTulefizetett = sz.JOGVISZONY.TavolletAdatok.Where(t => t.Idoszak >= kezdet).Sum(t => t.LedolgozottOra + (t.FizetettTavolletOra ?? 0));
                 kezdet = Allando.EvElsoNapja;
             }
             
