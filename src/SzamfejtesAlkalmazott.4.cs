@@ -458,8 +458,8 @@ namespace Ber
 
             // The range is clamped to the settlement period before counting; the order of the
             // arguments passed to Korabbi and Kesobbi decides which limit wins.
-            tol = Segedeszkoz.Korabbi(this.SzamfejtesVeg, tol);
-            ig = Segedeszkoz.Kesobbi(this.SzamfejtesKezdet, ig);
+            tol = Segedeszkoz.Kesobbi(this.SzamfejtesKezdet, tol);
+            ig = Segedeszkoz.Korabbi(this.SzamfejtesVeg, ig);
 
             int Napokszama = 0;
             this.NaptarFrissit(SzamfejtesNaptar.NemFizetettTavollet);
