@@ -335,9 +335,9 @@ namespace Ber
                 }
                 else if (tavolletAzon == 16)
                 {
-                    // The performance wage is multiplied by 70 here before being added to the base
+                    // The performance wage is taken at 70% here before being added to the base
                     // wage, and the whole hourly amount is then taken at 70% again.
-                    decimal hirdetmenybe_plusz = (KozfoglalkoztatottAtlagHaviTeljesitmenyber()) * decimal.Parse("70") ;
+                    decimal hirdetmenybe_plusz = (KozfoglalkoztatottAtlagHaviTeljesitmenyber()) * decimal.Parse("70") / decimal.Parse("100");
                     if (this.szDB.MunkanapokSzamaCeges * this.NapiMunkaido() != 0)
                         megszorozandoOsszeg = (((alapber + hirdetmenybe_plusz) / (this.szDB.MunkanapokSzamaCeges * this.NapiMunkaido())) * (decimal)oraszam * decimal.Parse("70") / decimal.Parse("100"));
                 }
