@@ -68,9 +68,9 @@ namespace Ber
                     decimal VizsgaltIdoszakokFelmentesiIdoreEsoUnnepnapokOraberese = (mankPeldany.FizTavolletOrakSzama - (mankPeldany.KeziFizUnnOra ?? mankPeldany.FizUnnOra ?? 0))
                         - (mankPeldany.KeziFizKereseptelenTavolOra ?? mankPeldany.FizKereseptelenTavolOra ?? 0) + mankPeldany.NemFizTavNapokAmiMunkanapSzemelyesNaptarban * mankPeldany.HETIMIDO / 5;
                     decimal VizsgaltIdoszakokUgyeletiKeszenletiPotlekOra = VizsgaltIdoszakokFelmentesiIdoreEsoUnnepnapokOraberese - (mankPeldany.FelmentesiIdoreEsoUnnepnapokOraberesnek ?? 0) * mankPeldany.HETIMIDO / 5;
-                    // This adds the running total of worked hours, not the current month's figure,
-                    // so the total grows with each month processed in this branch.
-                    VizsgaltIdoszakokVasarnapiOrai += VizsgaltIdoszakokLedolgozottOrai + VizsgaltIdoszakokUgyeletiKeszenletiPotlekOra;
+                    // This adds the current month's worked hours plus the paid absence hours
+                    // computed above.
+                    VizsgaltIdoszakokVasarnapiOrai += (mankPeldany.KeziLedolgozottOrakSzama ?? mankPeldany.LedolgozottOrakSzama) + VizsgaltIdoszakokUgyeletiKeszenletiPotlekOra;
                     //Meghatározzuk hány vasárnapi napot dolgozott
                     for (int j = 1; j < DateTime.DaysInMonth(datum.Year, datum.Month) && j < mankPeldany.NAPTAR.Length; j++)
                         if (Segedeszkoz.EzVasarnap(datum.Year, datum.Month, j)) if (mankPeldany.NAPTAR.Substring(j - 1, 1) == "M") VizsgaltIdoszakokVasarnapiNapjainakSzama++;
