@@ -77,13 +77,13 @@ namespace Ber
                     decimal kif2 = 1718182 * (szejut.BerenKivuliErthatSzaz ?? 0) / 100 - kifizetettNemPenzbeli;
                     if (kif2 < 0) kif2 = 0;
 
-                    // A zero result on one side means that side imposes no limit, so the other is
-                    // used. E.g. kif1 = 0 and kif2 = 572,670 gives 572,670.
-                    if (kif1 == 0)
+                    // An unset limit on one side means that side imposes no limit, so the other is
+                    // used. E.g. no forint limit and kif2 = 572,670 gives 572,670.
+                    if ((szejut.BerenKivuliErthatFT ?? 0) == 0)
                     {
                         BERENKIVULI = kif2;
                     }
-                    else if (kif2 == 0)
+                    else if ((szejut.BerenKivuliErthatSzaz ?? 0) == 0)
                     {
                         BERENKIVULI = kif1;
                     }
