@@ -413,9 +413,6 @@ namespace Ber
 
         protected override decimal? SzakkepzesiHozzajarulas(out decimal? Alap, out decimal? EVAsAlap, out decimal? Kedvezmeny, decimal SzocHoAdoAlap, decimal SzocHoBruttoAdoalap)
         {
-            if (VanEFelhasznalasiSzerzodes())
-                SzocHoAdoAlap = SzerzoiDij(SzocHoAdoAlap);
-            
             return base.SzakkepzesiHozzajarulas(out Alap, out EVAsAlap, out Kedvezmeny,SzocHoAdoAlap,SzocHoBruttoAdoalap); 
         }
 
@@ -627,6 +624,7 @@ namespace Ber
             if (szDB.SZJALenemvonhatoKod.NotNullOrEmpty())
             {
                 szDB.SZJALenemvonhatoOsszeg = szDB.SZJAMerteke + szDB.NemOsszevonandoSZJA_;
+                szDB.KifizetedoOsszeg -= szDB.NemOsszevonandoSZJA_;
                 szDB.SZJAMerteke = 0;
                 szDB.NemOsszevonandoSZJA_ = 0;
             }
