@@ -93,7 +93,7 @@ namespace Ber
 				decimal HKE = szamfejtesek.Sum(sz => (decimal?)sz.HazasKedvezmenyErteke) ?? 0;
 				decimal jelenleg_igenybe = szamfejtesek.Sum(sz => (decimal?)sz.HazasKedvIgenybeNemVettErteke) ?? 0;
 				eredetiHavi = jelenleg_igenybe;
-				elsoHazasMaxOsszeg -= HKE;
+				elsoHazasMaxOsszeg -= HKE - (szDB.FelhalmozottCsaladiEsHazasKedvIgenybeveszi == true ? szDB.ElozolegIgenybeNemVettHazasKedv : 0);
 				elsoHazasMaxOsszeg = elsoHazasMaxOsszeg.HaNegativLegyenNulla();
 			}
 
@@ -110,7 +110,8 @@ namespace Ber
 				szDB.ElozoekbolFelNEMhasnzaltHazasKedv = szDB.ElozolegIgenybeNemVettHazasKedv;
 			}
 
-			elsoHazasMaxOsszeg += szDB.ElozoekbolFelhasnzaltHazasKedv;
+			if (!(this is SzamfejtesEgyeb))
+				elsoHazasMaxOsszeg += szDB.ElozoekbolFelhasnzaltHazasKedv;
 
 			// Cleared after being added to the cap. Only the first combined run of the month
 			// records the carryover.
@@ -228,7 +229,7 @@ namespace Ber
 				decimal KH = szamfejtesek.Sum(sz => (decimal?)sz.EltartottKedvezmenyErteke) ?? 0;
 				decimal jelenleg_igenybe = szamfejtesek.Sum(sz => (decimal?)sz.EltartottKedvIgenybeNemVettErteke) ?? 0;
 				eredetiHavi = jelenleg_igenybe;
-				elsoGyermekMaxOsszeg -= KH;
+				elsoGyermekMaxOsszeg -= KH - (szDB.FelhalmozottCsaladiEsHazasKedvIgenybeveszi == true ? szDB.ElozolegIgenybeNemVettEltartottKedv : 0);
 				elsoGyermekMaxOsszeg = elsoGyermekMaxOsszeg.HaNegativLegyenNulla();
 			}
 
@@ -243,7 +244,8 @@ namespace Ber
 				szDB.ElozoekbolFelNEMhasnzaltEltartottKedv = szDB.ElozolegIgenybeNemVettEltartottKedv;
 			}
 
-			elsoGyermekMaxOsszeg += szDB.ElozoekbolFelhasnzaltEltartottKedv;
+			if (!(this is SzamfejtesEgyeb))
+				elsoGyermekMaxOsszeg += szDB.ElozoekbolFelhasnzaltEltartottKedv;
 
 			if (volt)
 			{
