@@ -1196,8 +1196,9 @@ namespace Ber
 
                 DateTime felev = (szDB.SzocSzovetkezetTagjaDatumtol ?? DateTime.MaxValue).AddYears(1).AddDays(-1);
 
-                decimal napokElsoEven = Segedeszkoz.NaptariNapokSzama(SzamfejtesKezdet, Segedeszkoz.Korabbi(felev, SzamfejtesVeg));
-                napokElsoEven = napokElsoEven - TavolletEsKiesoNapokSzamaSzemelyes(SzamfejtesKezdet.Day, Segedeszkoz.Korabbi(felev, SzamfejtesVeg).Day);
+                DateTime elsoKezd = Segedeszkoz.Kesobbi(szDB.SzocSzovetkezetTagjaDatumtol ?? DateTime.MaxValue, SzamfejtesKezdet);
+                decimal napokElsoEven = Segedeszkoz.NaptariNapokSzama(elsoKezd, Segedeszkoz.Korabbi(felev, SzamfejtesVeg));
+                napokElsoEven = napokElsoEven - TavolletEsKiesoNapokSzamaSzemelyes(elsoKezd.Day, Segedeszkoz.Korabbi(felev, SzamfejtesVeg).Day);
                 napokElsoEven = napokElsoEven.HaNegativLegyenNulla();
 
                 DateTime masodikKezd = (szDB.SzocSzovetkezetTagjaDatumtol ?? DateTime.MaxValue).AddYears(1);
