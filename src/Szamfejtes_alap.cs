@@ -189,10 +189,13 @@ namespace Ber
 			{
 				if (Jovedelemkent)
 				{
-					// Capping subtracts only the earlier sum, not HozottEKHO, so the result can
-					// still exceed the ceiling by the brought amount and can turn negative when
-					// earlier months already passed it.
-					EKHOsJovedelem = EKHOBiztosaniMaximum - EddigAzEvbenEddigIsOsszeadoBrutto;
+					// Capping subtracts the earlier sum and HozottEKHO, and a negative result is
+					// clamped to zero when earlier months already passed the ceiling.
+					EKHOsJovedelem = EKHOBiztosaniMaximum - EddigAzEvbenEddigIsOsszeadoBrutto - (decimal)szDB.HozottEKHO;
+					if (EKHOsJovedelem < 0)
+					{
+						EKHOsJovedelem = 0;
+					}
 				}
 				else
 				{
