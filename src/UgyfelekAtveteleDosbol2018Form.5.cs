@@ -179,12 +179,12 @@ namespace Ber
 			short? tanSzab = KonvertalShort(regiJogviszony["SZABTAN"].ToString(), "Tanulmányi szabadság", 0);
 			// Study leave seeds the prorated "other" leave. If it does not parse,
 			// SzabadsagEgyebAranyositando keeps whatever value it had, and the addition below
-			// stays null whenever that value is null.
+			// counts a null value as 0.
 			if (tanSzab.HasValue) jv.SzabadsagEgyebAranyositando = tanSzab;
 
 			jv.SZABEGY = KonvertalShort(regiJogviszony["SZABEGY"].ToString(), "Egyéb szabadság", 0);
 			short? egyebAranySzab = KonvertalShort(regiJogviszony["SZABAREGY"].ToString(), "Egyéb arányosított szabadság", 0);
-			jv.SzabadsagEgyebAranyositando = jv.SzabadsagEgyebAranyositando + (egyebAranySzab ?? 0);
+			jv.SzabadsagEgyebAranyositando = (jv.SzabadsagEgyebAranyositando ?? 0) + (egyebAranySzab ?? 0);
 
 			short? alapSzab = KonvertalShort(regiJogviszony["ALAPSZAB"].ToString(), "alapszabadság", 0);
 			alapSzab = IdoaranyosSzabadsagIdeiglenes(alapSzab, jv.BELEPES);
