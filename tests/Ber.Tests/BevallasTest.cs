@@ -29,8 +29,9 @@ namespace Ber.Tests
         }
 
         /// <summary>
-        /// Ugyanott helyesbítés ("I"), a Kiválaszt gombbal a két számfejtett alkalmazott közül a 200 000 Ft-os: a '08-ban csak az
-        /// ő személyes lapja, a cég lapján az ő adója és járulékai.
+        /// Ugyanott helyesbítés ("I"): választás nélkül a Bevallás a kiválasztást nyitja, OK nélkül bezárva nem készül '08; a
+        /// Kiválaszt gombbal a két számfejtett alkalmazott közül a 200 000 Ft-os: a '08-ban csak az ő személyes lapja, a cég lapján
+        /// az ő adója és járulékai.
         /// </summary>
         [Fact]
         public void HaviJarulekbevallas08HelyesbitesAKivalasztottSzemelyre()
@@ -43,22 +44,34 @@ namespace Ber.Tests
             ChooseBox helyesbites = Alap.Mezo<ChooseBox>(form, "helyesbitesCooseBox");
             helyesbites.Text = "I";
             form.ValidateControl(helyesbites);
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
+            // The button's click opens the selection window, where lepes is taken.
+            System.Action<string, System.Action<HaviJarulekbevallasKivalasztForm>> kivalasztassal = (gomb, lepes) =>
             {
-                HaviJarulekbevallasKivalasztForm k = Alap.Nyitott<HaviJarulekbevallasKivalasztForm>();
-                if (k == null || !k.Visible) return;
-                t.Stop();
+                Timer t = new Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    HaviJarulekbevallasKivalasztForm k = Alap.Nyitott<HaviJarulekbevallasKivalasztForm>();
+                    if (k == null || !k.Visible) return;
+                    t.Stop();
+                    lepes(k);
+                };
+                using (t)
+                {
+                    t.Start();
+                    Alap.Gomb(form, gomb).PerformClick();
+                }
+            };
+            // "Bevallás" with no selection yet opens the selection; closed without OK, no return is written.
+            File.Delete(Alap.Nyomtatvanyfajl("08"));
+            kivalasztassal("Bevallás", k => k.Close());
+            Assert.False(File.Exists(Alap.Nyomtatvanyfajl("08")));
+            kivalasztassal("Kiválaszt", k =>
+            {
                 DataGridView g = Alap.Vezerlok<DataGridView>(k).Single();
                 g.ClearSelection();
                 g.Rows.Cast<DataGridViewRow>().Single(r => ((SZEMELY)r.DataBoundItem).VEZNEV == "Második").Selected = true;
                 Alap.Gomb(k, "OK").PerformClick();
-            };
-            using (t)
-            {
-                t.Start();
-                Alap.Gomb(form, "Kiválaszt").PerformClick();
-            }
+            });
             Alap.Gomb(form, "Bevallás").PerformClick();
             nyomtatvanyok ny = Alap.Beolvas(Alap.Nyomtatvanyfajl("08"));
             Alap.Kilepes();

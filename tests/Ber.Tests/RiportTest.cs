@@ -38,15 +38,16 @@ namespace Ber.Tests
         }
 
         /// <summary>
-        /// A menüpont (kod: a menü kódja, alapból a fáé) képernyőjén a gomb riportja (ReportForm vagy RTF): a szövegét adja,
-        /// előtte a riporttal a kozben lépést teszi, majd bezárja, és a képernyő visszatér a menübe.
+        /// A menüpont (kod: a menü kódja, alapból a fáé) képernyőjén (a gomb előtt az elotte lépéssel) a gomb riportja (ReportForm
+        /// vagy RTF): a szövegét adja, előtte a riporttal a kozben lépést teszi, majd bezárja, és a képernyő visszatér a menübe.
         /// </summary>
-        static string Riport(string menu, string gomb, int? kod = null, System.Action<Form> kozben = null)
+        static string Riport(string menu, string gomb, int? kod = null, System.Action<Form> kozben = null, System.Action<Form> elotte = null)
         {
             System.Func<TreeNodeCollection, TreeNode> keres = null;
             keres = ns => ns.Cast<TreeNode>().Select(n => n.Text == menu ? n : keres(n.Nodes)).FirstOrDefault(n => n != null);
             Program.foForm.MenuKivalasztas(menu, kod ?? (int)keres(Program.foForm.menuForm.menuTreeView.Nodes).Tag, true);
             RiportValasztoForm k = Kepernyo<RiportValasztoForm>();
+            elotte?.Invoke(k);
             Alap.Gomb(k, gomb).PerformClick();
             Form r = null;
             Assert.True(Alap.Var(() => (r = Program.foForm.MdiChildren.FirstOrDefault(f => f.Visible && (f is ReportForm || f is RTFRiportForm))) != null), menu + " " + string.Join(" | ", Alap.Parbeszedek));
@@ -122,6 +123,9 @@ namespace Ber.Tests
             System.Func<string, HashSet<string>> sorok = t => new HashSet<string>(t.Replace('\u00a0', ' ').Split('\n'));
             // Bérstatisztika: 1.2 teljes munkaidős (létszám, bér), 2.2 a hónap órái; adatlap: 65. sor SZJA, IV/9. szeptember.
             Assert.Subset(sorok(Riport("Bérstatisztika", "Bérstatisztika")), new HashSet<string> { "Időszak:\t2019. 09", "1.2.\t1\t300 000\t0\t0", "2.2.\t168" });
+            // "Költséghelyenként" at a company without cost centres: the same statistics.
+            Assert.Contains("1.2.\t1\t300 000\t0\t0", sorok(Riport("Bérstatisztika", "Bérstatisztika", null, null,
+                k => Alap.Vezerlok<CheckBox>(k).Single(c => c.Text == "Költséghelyenként").Checked = true)));
             Assert.Subset(sorok(Riport("Kilépők igazolásai", "Kilépő adatlap", (int)Szamfejtes.Tipus.Alkalmazott)), new HashSet<string> { "65.\t\t45 000\t\t\t", "IV/9.\t300 000\t51 000\t\t51 000" });
             Assert.Subset(sorok(Riport("TB kifizetőhelyi elszámolás", "Elszámolás")), new HashSet<string> { "Összesen (E22):\t0", "Egyenleg (E30):\t0" });
             Alap.Kilepes();

@@ -161,6 +161,8 @@ namespace Ber.Tests
             Assert.Empty(Alap.Parbeszedek);
             Assert.Equal(new decimal[] { 16500, 11000 }, DB.vallalat.CegAutoAdo.OrderBy(a => a.Rendszam).Select(a => a.HaviAdoOsszege));
             Assert.Equal(27500, CegautoAdoSzamitas.CegautoAdoOsszesenHonapra(3));
+            // An earlier year's car has no month in this year.
+            Assert.Null(CegautoAdoSzamitas.OsszesAdo(new CegAutoAdo { Tol = new DateTime(Globalis.SzamfejtesiEvInt - 1, 1, 1), Ig = new DateTime(Globalis.SzamfejtesiEvInt - 1, 12, 1), HaviAdoOsszege = 16500 }));
             Program.foForm.MenuKivalasztas("Cégadatok", 0, true);
             Assert.True(Alap.Var(() => Alap.Nyitott<CegTorzsForm>() != f && Alap.Nyitott<CegTorzsForm>() != null));
             g = Alap.Vezerlok<GridViewControl>(Alap.Nyitott<CegTorzsForm>()).Single();
