@@ -213,11 +213,11 @@ namespace Ber
                                                    (osszesitNydlap04.Where(e => e.AdatlapSor == "16").Sum(e => e.Osszeg)) +
                                                    (tetelOsszesitNydlap04.Where(e => e.AdatlapSor == "16").Sum(e => e.Osszeg)) +
                                                    (ossztetelekK.Where(e => e.AdatlapSor == "16").Sum(e => e.Osszeg)));
-            decimal master1_kizarEls = (osszesitNydlap04.Where(e => e.AdatlapSor == "16").Sum(e => e.Adoalap)) +
+            decimal kettosadoKizarAdoalap = (osszesitNydlap04.Where(e => e.AdatlapSor == "16").Sum(e => e.Adoalap)) +
                                        (tetelOsszesitNydlap04.Where(e => e.AdatlapSor == "16").Sum(e => e.Osszeg)) +
                                        (ossztetelekK.Where(e => e.AdatlapSor == "16").Sum(e => e.Osszeg));
 
-            szem["kilepo15_kettosado_kizar_D"].ValueD_Ures += master1_kizarEls;
+            szem["kilepo15_kettosado_kizar_D"].ValueD_Ures += kettosadoKizarAdoalap;
 
             NyomtatvanyElem master1_bevetelhiany = szem["kilepo16_kettosado_hiany_B"];
             decimal bevetelhiany = master1_bevetelhiany.ValueD_Ures;
@@ -227,10 +227,10 @@ namespace Ber
                                                (ossztetelekK.Where(e => e.AdatlapSor == "17").Sum(e => e.Osszeg));
 
             // Line "17" adds its tax base to the D field with no condition, like line "16".
-            decimal electedhiano = (osszesitNydlap04.Where(e => e.AdatlapSor == "17").Sum(e => e.Adoalap)) +
+            decimal kettosadoHianyAdoalap = (osszesitNydlap04.Where(e => e.AdatlapSor == "17").Sum(e => e.Adoalap)) +
                                    (tetelOsszesitNydlap04.Where(e => e.AdatlapSor == "17").Sum(e => e.Osszeg)) +
                                    (ossztetelekK.Where(e => e.AdatlapSor == "17").Sum(e => e.Osszeg));
-            szem["kilepo16_kettosado_hiany_D"].ValueD_Ures += electedhiano;
+            szem["kilepo16_kettosado_hiany_D"].ValueD_Ures += kettosadoHianyAdoalap;
 
             // Line "14" has no field of its own; its tax base goes into other income, bevetel and
             // figyelembevett alike, with zero cost.
@@ -261,8 +261,8 @@ namespace Ber
                            ajandek.Kerekit() +
                            nemonalloAlkktgAdoalap.Kerekit() +
                            onallotevkermerkerkezesAdoalap.Kerekit() +
-                           master1_kizarEls.Kerekit() +
-                           electedhiano.Kerekit()
+                           kettosadoKizarAdoalap.Kerekit() +
+                           kettosadoHianyAdoalap.Kerekit()
                            
                            );
                 // For scholarship holders the whole remainder is booked as other income, not as
