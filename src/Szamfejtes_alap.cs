@@ -185,13 +185,13 @@ namespace Ber
 			// The yearly check adds the income brought from elsewhere (HozottEKHO) to this month's
 			// and earlier months' EKHO income; exceeding the ceiling caps only when computing as
 			// income, otherwise it just logs.
-			if (EKHOsJovedelem + EddigAzEvbenEddigIsOsszeadoBrutto + (decimal)szDB.HozottEKHO > EKHOBiztosaniMaximum)
+			if (EKHOsJovedelem + EddigAzEvbenEddigIsOsszeadoBrutto + szDB.HozottEKHO > EKHOBiztosaniMaximum)
 			{
 				if (Jovedelemkent)
 				{
 					// Capping subtracts the earlier sum and HozottEKHO, and a negative result is
 					// clamped to zero when earlier months already passed the ceiling.
-					EKHOsJovedelem = EKHOBiztosaniMaximum - EddigAzEvbenEddigIsOsszeadoBrutto - (decimal)szDB.HozottEKHO;
+					EKHOsJovedelem = EKHOBiztosaniMaximum - EddigAzEvbenEddigIsOsszeadoBrutto - szDB.HozottEKHO;
 					if (EKHOsJovedelem < 0)
 					{
 						EKHOsJovedelem = 0;
@@ -269,7 +269,7 @@ namespace Ber
 				.Where(s => s.ID != AktualisSZEJUTID)
 				.Sum(k => (decimal?)k.EKHOsJovedelem) ?? 0;
 
-			if (EKHOAlap + EddigAzEvbenEddigIsOsszeadoBrutto + (decimal)szDB.HozottEKHO > EKHOBiztosaniMaximum)
+			if (EKHOAlap + EddigAzEvbenEddigIsOsszeadoBrutto + szDB.HozottEKHO > EKHOBiztosaniMaximum)
 			{
 				return string.Format(
 					"Az EKHO szerint adózó egyéb juttatás átlépi a megengedett keretet! EKHO határ:{0},Számfejtett:{1}, Számfejthető:{2}",
