@@ -106,8 +106,30 @@ namespace Ber.Tests
         }
 
         /// <summary>
+        /// Ugyanott a kettős adózás kizárólagos (16.) sorára tett 50 000 Ft-os összevonandó egyéb juttatás a 300 000 Ft-os alkalmazott
+        /// számfejtésében: a személyes lapon a saját sorában van, az összevont adóalap összesen pedig a számfejtés összevont adóalapja.
+        /// </summary>
+        [Fact]
+        public void HaviJarulekbevallas08KettosAdozasSoraEgyszerAzAdoalapban()
+        {
+            Alap.Belepes("D3008", "Teszt D3008 Kft");
+            JOGVISZONY j = Alap.Alkalmazott("D3008");
+            EGYEBJUT e = new EGYEBJUT { EGYEBAZ = 6016, EGYEBNEV = "Kettős adózás", ADLAPSOR = "16", SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1,
+                NYJKOT = true, SZOCHOKOT = true, SzochjJuttatasokUtaniMunkaltatoKoteles = false, SzochjMaganszemelyKoteles = false, KifizetendoOsszegben = true,
+                MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
+            j.JOGEJUT.Add(new JOGEJUT { EGYEBJUT = e, OSSZEG = 50000, MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev });
+            DB.SaveDB(true);
+            SZAMFEJT sz = Alap.HoVegiSzamfejtes(j, 9);
+            Alap.Gomb(Alap.Menu<HaviJarulekbevallasForm>("Havi járulékbevallás '08\\'58"), "Bevallás").PerformClick();
+            nyomtatvanyok ny = Alap.Beolvas(Alap.Nyomtatvanyfajl("08"));
+            Alap.Kilepes();
+            Assert.Equal(new[] { "50000", sz.OsszevontAdoAlap.ToString("0") }, new[] { "kilepo15_kettosado_kizar_D", "osszevont_adoalap_osszes" }.Select(m => ny.Mezoertek("08M", m)));
+        }
+
+        /// <summary>
         /// Menü "Átvétel '08-as nyomtatványból": a program '08-a (a tavalyi program kiadásaként, 18-as lapazonosítókkal)
-        /// Tallózással megnyitva, az Átvétel új ügyfelet hoz létre a cég nevével és az alkalmazott törzsadataival.
+        /// Tallózással megnyitva, az Átvétel új ügyfelet hoz létre a cég nevével és az alkalmazott törzsadataival. A személy lapjára
+        /// írt második jogviszonnyal és egy gyermekkel az eltartott egyszer kerül át, mindkét jogviszonyhoz 12 havi sorral.
         /// </summary>
         [Fact]
         public void AtvetelA08asNyomtatvanybolUjUgyfel()
@@ -116,6 +138,12 @@ namespace Ber.Tests
             SZEMELY eredeti = DB.vallalat.SZEMELY.Single();
             foreach (nyomtatvany n in ny.nyomtatvany)
                 n.nyomtatvanyinformacio.nyomtatvanyazonosito = "18" + n.nyomtatvanyinformacio.nyomtatvanyazonosito.Substring(2);
+            // A second relationship on the person sheet, copied from the first, and one dependant child.
+            nyomtatvany m = ny.nyomtatvany.Single(n => n.nyomtatvanyinformacio.nyomtatvanyazonosito == "1808M");
+            m.mezok = m.mezok.Concat(new[] { "alk_minosege_azonosito8", "jogviszony_tol_rovid_fejlec8", "nyugdijkod8" }
+                .Select(f => new mezo { eazon = f + "_0002", Value = ny.Mezoertek("1808M", f) }))
+                .Concat(new[] { "eltkod:1", "jogcim:1", "nev:Minta Bence", "adoazon:8412345678" }
+                .Select(f => new mezo { eazon = "1_csaladik_gyer_" + f.Split(':')[0] + "_0001", Value = f.Split(':')[1] })).ToArray();
             string fajl = Path.Combine(Path.GetTempPath(), "D3002_1808.xml");
             using (StreamWriter w = new StreamWriter(fajl))
                 new XmlSerializer(typeof(nyomtatvanyok)).Serialize(w, ny);
@@ -131,6 +159,7 @@ namespace Ber.Tests
             SZEMELY sz = v.SZEMELY.Single();
             Assert.Equal(new object[] { "Teszt D3002 Kft", "Minta Anna", eredeti.ADOAZON, eredeti.TAJ, "Kovács Mária", eredeti.SZULIDO },
                 new object[] { v.VNEV, sz.VEZNEV + " " + sz.UTONEV, sz.ADOAZON, sz.TAJ, sz.AVEZNEV + " " + sz.AUTONEV, sz.SZULIDO });
+            Assert.Equal(new[] { 1, 12, 12 }, new[] { sz.ELTARTOTT.Count }.Concat(sz.JOGVISZONY.Select(j => j.JOGEltartott.Count)));
         }
 
         /// <summary>
@@ -382,6 +411,7 @@ namespace Ber.Tests
         /// <summary>
         /// EKHO-t választó alkalmazott szeptemberi bére, "Új adatok átvétele" után az "EKHO igazolás" képernyő Nyomtat gombjával
         /// PDF-be mentve: 60 millió forintos EKHO-határnál a FEOR szám, a jogosultsági hónap, az EKHO-s bevétel és a magánszemélyt terhelő 15 %.
+        /// Egy második EKHO-s alkalmazott 59 900 000 Ft hozott EKHO-s jövedelemmel: a 300 000 Ft-os bérből csak a keretből maradt 100 000 EKHO-s.
         /// </summary>
         [Fact]
         public void EKHOIgazolasAzEKHOsBerrol()
@@ -401,6 +431,12 @@ namespace Ber.Tests
             var d = Alap.Mezok(Alap.PdfSzoveg(pdf));
             Assert.Equal(new[] { "Minta Anna", "2512 - Szoftverfejlesztő", "1", "300000", "45000" },
                 new[] { "SzemelyNev", "FEORszam", "JogosultsagiHonapol", "Bevetel_3_1", "EKHO15Szaz_3_1" }.Select(m => d[m]));
+            // A second EKHO employee whose brought-in EKHO income leaves 100 000 of the ceiling: only that much is EKHO income.
+            JOGVISZONY m2 = Alap.Alkalmazott("Q24003", 300000, "Hozott");
+            m2.EKHOValasztasa = true;
+            m2.SZEMELY.EKHOMaximum = 60000000;
+            m2.SZEMELY.HozottEKHO = 59900000;
+            Assert.Equal(100000, Alap.HoVegiSzamfejtes(m2, 9).EKHOsJovedelem);
         }
 
         /// <summary>

@@ -236,6 +236,25 @@ namespace Ber.Tests
             Assert.Equal(14528, Ment(j, false, "Új").SzakkepzNemIgenyloMunkKedvOsszeg);
         }
 
+        /// <summary>
+        /// Két 100 000 Ft-os felszolgálási díj a jogviszony egyéb juttatásai között: a hó végi számfejtésben a felszolgálási díj
+        /// utáni nyugdíjjárulék alapja 200 000, összege tételenként 15 %, együtt 30 000.
+        /// </summary>
+        [Fact]
+        public void KetFelszolgalasiDijNyugdijjaruleka()
+        {
+            JOGVISZONY j = Alap.Alkalmazott("Q23006");
+            EGYEBJUT e = new EGYEBJUT { EGYEBAZ = 23006, EGYEBNEV = "Felszolgálási díj", SzamitasiMod = Allando.EgyebjutSzamitasiMod.FelszolgalasiDij4,
+                NYJKOT = false, SZOCHOKOT = false, KifizetendoOsszegben = true, VAzon = "Q23006", MODDATE = DateTime.Now };
+            DB.PellaLorBer.AddToEGYEBJUT(e);
+            j.JOGEJUT.Add(new JOGEJUT { EGYEBJUT = e, OsszegSzamitasiMod = "-", OSSZEG = 100000, MODDATE = DateTime.Now });
+            j.JOGEJUT.Add(new JOGEJUT { EGYEBJUT = e, OsszegSzamitasiMod = "-", OSSZEG = 100000, MODDATE = DateTime.Now });
+            DB.SaveDB();
+            Globalis.AktualisHonapInt = 9;
+            SZAMFEJT sz = Ment(j, false, "Új");
+            Assert.Equal(new decimal[] { 200000, 30000 }, new[] { sz.NugdijJarulekAlapFelszDij, sz.NugdijJarulekOsszegFelszDij });
+        }
+
         [Fact]
         public void HoVegiSzamfejtesTeljesHonapra()
         {
