@@ -32,5 +32,19 @@ namespace Ber.Tests
             DB.SaveDB(true);
             return e;
         }
+
+        /// <summary>A nem összevonandó, pénzbeli, 15% SZJA-jú, járulék- és szochómentes egyéb juttatás (6002) a törzsben.</summary>
+        public static EGYEBJUT NemOsszevonandoJuttatas()
+        {
+            Adatbazis();
+            EGYEBJUT e = DB.PellaLorBer.EGYEBJUT.FirstOrDefault(x => x.EGYEBAZ == 6002);
+            if (e != null) return e;
+            e = new EGYEBJUT { EGYEBAZ = 6002, EGYEBNEV = "Nem összevonandó jövedelem", SzamitasiMod = Allando.EgyebjutSzamitasiMod.NemOsszevon2,
+                SZJAMerteke = 15, NYJKOT = false, SZOCHOKOT = false, SzochjJuttatasokUtaniMunkaltatoKoteles = false, SzochjMaganszemelyKoteles = false,
+                KifizetendoOsszegben = true, MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
+            DB.PellaLorBer.AddToEGYEBJUT(e);
+            DB.SaveDB(true);
+            return e;
+        }
     }
 }

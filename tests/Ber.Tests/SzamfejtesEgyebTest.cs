@@ -14,12 +14,13 @@ namespace Ber.Tests
         }
 
         /// <summary>
-        /// A típus listájából "Új" a jogviszonyra; egyéb jövedelemnél a számfejtés ablakában a juttatás típusa és a bruttó
-        /// jövedelem (mezőnként elhagyva), majd Mentés. A kérdésekre "Nem" a válasz. A mentett számfejtést adja vissza.
+        /// A típus listájából "Új" a jogviszonyra (a honap hónapban); egyéb jövedelemnél a számfejtés ablakában a juttatás típusa és a bruttó
+        /// jövedelem (mezőnként elhagyva), és ha meg van adva, az SZJA le nem vonásának oka, majd Mentés. A kérdésekre "Nem" a válasz.
+        /// A mentett számfejtést adja vissza.
         /// </summary>
-        internal static SZAMFEJT Uj(Szamfejtes.Tipus tipus, JOGVISZONY j, int egyebAzon = 0, string brutto = "")
+        internal static SZAMFEJT Uj(Szamfejtes.Tipus tipus, JOGVISZONY j, int egyebAzon = 0, string brutto = "", string lenemvon = null, int honap = 9)
         {
-            Globalis.AktualisHonapInt = 9;
+            Globalis.AktualisHonapInt = honap;
             SzamfejtettListaForm lista = new SzamfejtettListaForm(tipus, false);
             lista.Show();
             List<string> uz = new List<string>();
@@ -36,6 +37,11 @@ namespace Ber.Tests
                     form.ValidateControl(Vezerlo<ListaUserControl>(form, "EgyebJuttatasokListaControl"));
                     Vezerlo<CalcBox>(form, "BruttoJovedelemCalcBox").Text = brutto;
                     form.ValidateControl(Vezerlo<CalcBox>(form, "BruttoJovedelemCalcBox"));
+                    if (lenemvon != null)
+                    {
+                        Vezerlo<ListaUserControl>(form, "SZJALenemvonLista").KivalasztottAzon = lenemvon;
+                        form.ValidateControl(Vezerlo<ListaUserControl>(form, "SZJALenemvonLista"));
+                    }
                     mentes.PerformClick();
                     Assert.True(Alap.Var(() => form.IsDisposed), string.Join(" | ", uz));
                 }
@@ -64,6 +70,65 @@ namespace Ber.Tests
             SZAMFEJT sz = EgyebJovedelem(vazon, brutto);
             Assert.Equal(vart.Select(x => (decimal)x), new[] { sz.OsszevontAdoAlap, sz.SZJAMerteke, sz.NyugdijjJarulekOsszeg,
                 sz.TermEgeszsegBiztJarulekOsszeg, sz.PenzbeliEgeszsegBiztJarulekOsszeg, sz.SzocHoOsszeg, sz.KifizetedoOsszeg ?? 0 });
+        }
+
+        /// <summary>
+        /// Nem összevonandó, 15%-os SZJA-jú, járulékmentes egyéb jövedelem (100 000) "A kifizetés összege nem nyújt fedezetet"
+        /// kóddal: az SZJA (15 000) le nem vont, a kifizetendő a bruttó, nem nő meg az adóval.
+        /// </summary>
+        [Fact]
+        public void NemOsszevonandoJovedelemLeNemVontSzjaval()
+        {
+            JOGVISZONY j = Alap.Jogviszony("P607", Allando.FoglalkoztatasJellege.Egyeb5, x => x.FOGMOD = Allando.FoglalkoztatasModja.MellekFoglalkozas2);
+            SZAMFEJT sz = Uj(Szamfejtes.Tipus.Egyeb, j, Alap.NemOsszevonandoJuttatas().EGYEBAZ, "100000", "2");
+            Assert.Equal(new decimal[] { 100000, 0, 15000, 100000 },
+                new[] { sz.NemOsszevonandoAdoalap, sz.NemOsszevonandoSZJA_, sz.SZJALenemvonhatoOsszeg, sz.KifizetedoOsszeg ?? 0 });
+        }
+
+        /// <summary>
+        /// Első házasok kedvezménye (havi 33 335) összevonandó egyéb jövedelemnél: augusztusban 10 000-ből (9 000 alap) 24 335 igénybe
+        /// nem vett marad. Szeptemberben két nem összevonandó kifizetés (B, majd A) a megnyitásnál frissítve összevonandóra vált, és
+        /// mindkettő igénybe veszi a felhalmozott kedvezményt: B 57 670-et kap, A újramentve semmit, mert a keret elfogyott.
+        /// </summary>
+        [Fact]
+        public void FelhalmozottHazasKedvezmenyEgyszerJar()
+        {
+            JOGVISZONY j = Alap.Jogviszony("P608", Allando.FoglalkoztatasJellege.Egyeb5, x => { x.FOGMOD = Allando.FoglalkoztatasModja.MellekFoglalkozas2;
+                x.ONALLSZAZ = 10; x.JarHazasKedvezmeny = true; x.HazasKedvMaxOsszeg = 33335; x.HazasKedvKezdete = new System.DateTime(2019, 1, 1); });
+            int osszevon = Alap.OsszevonandoJuttatas().EGYEBAZ, nemOsszevon = Alap.NemOsszevonandoJuttatas().EGYEBAZ;
+            Assert.Equal(24335, Uj(Szamfejtes.Tipus.Egyeb, j, osszevon, "10000", honap: 8).HazasKedvIgenybeNemVettErteke);
+            SZAMFEJT b = Uj(Szamfejtes.Tipus.Egyeb, j, nemOsszevon, "200000"), a = Uj(Szamfejtes.Tipus.Egyeb, j, nemOsszevon, "200000");
+            // Reopen from the list and save; with refresh the type switches to the combined one and the carry-over is taken.
+            void Ujramentes(SZAMFEJT sz, bool frissit)
+            {
+                List<string> uz = new List<string>();
+                SzamfejtettListaForm lista = new SzamfejtettListaForm(Szamfejtes.Tipus.Egyeb, false);
+                lista.Show();
+                DataGridView sorok = Alap.Vezerlok<DataGridView>(lista).First();
+                sorok.CurrentCell = sorok.Rows.Cast<DataGridViewRow>().First(r => ((SzamfejtettListaForm.Sor)r.DataBoundItem).Azonosito == sz.SZAMFAZON).Cells[0];
+                using (Alap.Felel(s => s.Contains("Frissíteni") || s.Contains("igénybe kívánja") ? (frissit ? "Igen" : "Nem") : s.Contains("?") ? "Nem" : "OK", uz))
+                {
+                    Alap.Gomb(lista, "Megnyitás").PerformClick();
+                    SzamfejtesEgyebForm form = Alap.Nyitott<SzamfejtesEgyebForm>();
+                    Button mentes = Alap.Gomb(form, "Ment");
+                    Assert.True(Alap.Var(() => mentes.Enabled), string.Join(" | ", uz));
+                    if (frissit)
+                    {
+                        Vezerlo<ListaUserControl>(form, "EgyebJuttatasokListaControl").KivalasztottAzon = osszevon.ToString();
+                        form.ValidateControl(Vezerlo<ListaUserControl>(form, "EgyebJuttatasokListaControl"));
+                    }
+                    mentes.PerformClick();
+                    Assert.True(Alap.Var(() => form.IsDisposed), string.Join(" | ", uz));
+                }
+                lista.Close();
+                Assert.Equal(frissit, uz.Any(s => s.Contains("igénybe kívánja")));
+                DB.Ujratolt(sz);
+            }
+            Ujramentes(a, true);
+            Assert.Equal(57670, a.HazasKedvezmenyErteke);
+            Ujramentes(b, true);
+            Ujramentes(a, false);
+            Assert.Equal(new decimal[] { 57670, 0 }, new[] { b.HazasKedvezmenyErteke, a.HazasKedvezmenyErteke });
         }
 
         /// <summary>
