@@ -201,7 +201,7 @@ namespace Ber
 				{
 					string Hiba = string.Format(
 						"Az EKHO szerint adózó egyéb juttatás átlépi a megengedett keretet! EKHO határ:{0},eddig számfejtett:{1}, maximum számfejthető:{2}",
-						EKHOBiztosaniMaximum, EddigAzEvbenEddigIsOsszeadoBrutto, EKHOBiztosaniMaximum - EddigAzEvbenEddigIsOsszeadoBrutto);
+						EKHOBiztosaniMaximum, EddigAzEvbenEddigIsOsszeadoBrutto, EKHOBiztosaniMaximum - EddigAzEvbenEddigIsOsszeadoBrutto - szDB.HozottEKHO);
 					log.Error(Hiba);
 				}
 			}
@@ -273,7 +273,7 @@ namespace Ber
 			{
 				return string.Format(
 					"Az EKHO szerint adózó egyéb juttatás átlépi a megengedett keretet! EKHO határ:{0},Számfejtett:{1}, Számfejthető:{2}",
-					EKHOBiztosaniMaximum, EddigAzEvbenEddigIsOsszeadoBrutto, EKHOBiztosaniMaximum - EddigAzEvbenEddigIsOsszeadoBrutto);
+					EKHOBiztosaniMaximum, EddigAzEvbenEddigIsOsszeadoBrutto, EKHOBiztosaniMaximum - EddigAzEvbenEddigIsOsszeadoBrutto - szDB.HozottEKHO);
 			}
 
 			return "";
