@@ -196,7 +196,7 @@ namespace Ber
             // took an allowance, this one takes none. The exception is when that allowance was the
             // protected-age one. This check is skipped entirely when this payroll has the
             // protected-age allowance.
-            if (szDB.Belepes.Month == honap && szDB.Belepes.Year == Segedeszkoz.HonapEleje(szDB.IDOSZAK).Year && (szDB.VedettKoruKedv == false))
+            if (szDB.Belepes.Month == honap && szDB.Belepes.Year == Globalis.SzamfejtesiEvInt && (szDB.VedettKoruKedv == false))
             {
                 if (Adatbazis.DB.AktualisSzamfejtesekSzemely(szDB.JOGVISZONY.SZEMELYAZ, szDB.IDOSZAK, szDB.IDOSZAK).Any(s =>
 
