@@ -117,11 +117,7 @@ namespace Ber
                     {
                         KivalasztButton.PerformClick();
                     }
-                    if (!KivalasztasMegtortent)
-                    {
-                        Program.foForm.progressBar.Visible = false;
-                        return;
-                    }
+                    if (KivalasztasElmaradt()) return;
                     nyomtatvany = new Nyomtatvany08(haviJarulekbevallasKivalasztForm.KivalasztottSzemelyek(),
                         Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege(),
                         Nyomtatvany08.BevallasTipus.helyesbites, javBevKodTextBox.Text, TjelolesChBox.Text=="X", mgOstermeloAdatokAtveteleForm.KellMgOstermAtvetel, mgOstermeloAdatokAtveteleForm.Atvetel, Adatbazis.DB.vallalat.SZEMELY.ToList());
@@ -132,11 +128,7 @@ namespace Ber
                     {
                         KivalasztButton.PerformClick();
                     }
-                    if (!KivalasztasMegtortent)
-                    {
-                        Program.foForm.progressBar.Visible = false;
-                        return;
-                    }
+                    if (KivalasztasElmaradt()) return;
                     nyomtatvany = new Nyomtatvany08INT(haviJarulekbevallasKivalasztForm.KivalasztottSzemelyek(),
                         Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege(),
                         Nyomtatvany08INT.BevallasTipus.helyesbites, javBevKodTextBox.Text);
@@ -169,11 +161,7 @@ namespace Ber
                     {
                         KivalasztButton.PerformClick();
                     }
-                    if (!KivalasztasMegtortent)
-                    {
-                        Program.foForm.progressBar.Visible = false;
-                        return;
-                    }
+                    if (KivalasztasElmaradt()) return;
                     nyomtatvany = new Nyomtatvany08INT(haviJarulekbevallasKivalasztForm.KivalasztottSzemelyek(),
                        Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege(),
                        Nyomtatvany08INT.BevallasTipus.onellenorzes, javBevKodTextBox.Text);
@@ -195,11 +183,7 @@ namespace Ber
                     {
                         KivalasztButton.PerformClick();
                     }
-                    if (!KivalasztasMegtortent)
-                    {
-                        Program.foForm.progressBar.Visible = false;
-                        return;
-                    }
+                    if (KivalasztasElmaradt()) return;
                     nyomtatvany = new Nyomtatvany08(haviJarulekbevallasKivalasztForm.KivalasztottSzemelyek(),
                         Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege(),
                         Nyomtatvany08.BevallasTipus.helyesbitesESOnellenorzes, javBevKodTextBox.Text, TjelolesChBox.Text=="X", mgOstermeloAdatokAtveteleForm.KellMgOstermAtvetel, mgOstermeloAdatokAtveteleForm.Atvetel, Adatbazis.DB.vallalat.SZEMELY.ToList());
@@ -210,11 +194,7 @@ namespace Ber
                     {
                         KivalasztButton.PerformClick();
                     }
-                    if (!KivalasztasMegtortent)
-                    {
-                        Program.foForm.progressBar.Visible = false;
-                        return;
-                    }
+                    if (KivalasztasElmaradt()) return;
                     nyomtatvany = new Nyomtatvany08INT(haviJarulekbevallasKivalasztForm.KivalasztottSzemelyek(),
                        Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege(),
                        Nyomtatvany08INT.BevallasTipus.helyesbitesESOnellenorzes, javBevKodTextBox.Text);
@@ -324,6 +304,18 @@ namespace Ber
                 // Hides the progress bar that was made visible at the start of the method.
                 Program.foForm.progressBar.Visible = false;
             }
+        }
+        /// <summary>
+        /// True when no selection was confirmed (the forced popup was closed without OK); the progress bar is then
+        /// hidden, as no return is made.
+        /// </summary>
+        private bool KivalasztasElmaradt()
+        {
+            if (!KivalasztasMegtortent)
+            {
+                Program.foForm.progressBar.Visible = false;
+            }
+            return !KivalasztasMegtortent;
         }
         private void KivalasztButton_Click(object sender, EventArgs e)
         {
