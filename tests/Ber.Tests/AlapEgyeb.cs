@@ -22,29 +22,28 @@ namespace Ber.Tests
         /// <summary>Az összevonandó, pénzbeli, járulék- és szochóköteles egyéb juttatás (6001) a törzsben.</summary>
         public static EGYEBJUT OsszevonandoJuttatas()
         {
-            Adatbazis();
-            EGYEBJUT e = DB.PellaLorBer.EGYEBJUT.FirstOrDefault(x => x.EGYEBAZ == 6001);
-            if (e != null) return e;
-            e = new EGYEBJUT { EGYEBAZ = 6001, EGYEBNEV = "Megbízási díj", SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1, NYJKOT = true,
+            return Juttatas(new EGYEBJUT { EGYEBAZ = 6001, EGYEBNEV = "Megbízási díj", SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1, NYJKOT = true,
                 SZOCHOKOT = true, SzochjJuttatasokUtaniMunkaltatoKoteles = false, SzochjMaganszemelyKoteles = false, KifizetendoOsszegben = true,
-                MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
-            DB.PellaLorBer.AddToEGYEBJUT(e);
-            DB.SaveDB(true);
-            return e;
+                MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev });
         }
 
         /// <summary>A nem összevonandó, pénzbeli, 15% SZJA-jú, járulék- és szochómentes egyéb juttatás (6002) a törzsben.</summary>
         public static EGYEBJUT NemOsszevonandoJuttatas()
         {
-            Adatbazis();
-            EGYEBJUT e = DB.PellaLorBer.EGYEBJUT.FirstOrDefault(x => x.EGYEBAZ == 6002);
-            if (e != null) return e;
-            e = new EGYEBJUT { EGYEBAZ = 6002, EGYEBNEV = "Nem összevonandó jövedelem", SzamitasiMod = Allando.EgyebjutSzamitasiMod.NemOsszevon2,
+            return Juttatas(new EGYEBJUT { EGYEBAZ = 6002, EGYEBNEV = "Nem összevonandó jövedelem", SzamitasiMod = Allando.EgyebjutSzamitasiMod.NemOsszevon2,
                 SZJAMerteke = 15, NYJKOT = false, SZOCHOKOT = false, SzochjJuttatasokUtaniMunkaltatoKoteles = false, SzochjMaganszemelyKoteles = false,
-                KifizetendoOsszegben = true, MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
-            DB.PellaLorBer.AddToEGYEBJUT(e);
+                KifizetendoOsszegben = true, MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev });
+        }
+
+        /// <summary>Az uj kódjú (EGYEBAZ) egyéb juttatás a törzsben: a már meglévő, vagy uj, felvéve.</summary>
+        public static EGYEBJUT Juttatas(EGYEBJUT uj)
+        {
+            Adatbazis();
+            EGYEBJUT e = DB.PellaLorBer.EGYEBJUT.FirstOrDefault(x => x.EGYEBAZ == uj.EGYEBAZ);
+            if (e != null) return e;
+            DB.PellaLorBer.AddToEGYEBJUT(uj);
             DB.SaveDB(true);
-            return e;
+            return uj;
         }
     }
 }

@@ -114,9 +114,9 @@ namespace Ber.Tests
         {
             Alap.Belepes("D3008", "Teszt D3008 Kft");
             JOGVISZONY j = Alap.Alkalmazott("D3008");
-            EGYEBJUT e = new EGYEBJUT { EGYEBAZ = 6016, EGYEBNEV = "Kettős adózás", ADLAPSOR = "16", SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1,
+            EGYEBJUT e = Alap.Juttatas(new EGYEBJUT { EGYEBAZ = 6016, EGYEBNEV = "Kettős adózás", ADLAPSOR = "16", SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1,
                 NYJKOT = true, SZOCHOKOT = true, SzochjJuttatasokUtaniMunkaltatoKoteles = false, SzochjMaganszemelyKoteles = false, KifizetendoOsszegben = true,
-                MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
+                MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev });
             j.JOGEJUT.Add(new JOGEJUT { EGYEBJUT = e, OSSZEG = 50000, MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev });
             DB.SaveDB(true);
             SZAMFEJT sz = Alap.HoVegiSzamfejtes(j, 9);

@@ -244,9 +244,8 @@ namespace Ber.Tests
         public void KetFelszolgalasiDijNyugdijjaruleka()
         {
             JOGVISZONY j = Alap.Alkalmazott("Q23006");
-            EGYEBJUT e = new EGYEBJUT { EGYEBAZ = 23006, EGYEBNEV = "Felszolgálási díj", SzamitasiMod = Allando.EgyebjutSzamitasiMod.FelszolgalasiDij4,
-                NYJKOT = false, SZOCHOKOT = false, KifizetendoOsszegben = true, VAzon = "Q23006", MODDATE = DateTime.Now };
-            DB.PellaLorBer.AddToEGYEBJUT(e);
+            EGYEBJUT e = Alap.Juttatas(new EGYEBJUT { EGYEBAZ = 23006, EGYEBNEV = "Felszolgálási díj", SzamitasiMod = Allando.EgyebjutSzamitasiMod.FelszolgalasiDij4,
+                NYJKOT = false, SZOCHOKOT = false, KifizetendoOsszegben = true, VAzon = "Q23006", MODDATE = DateTime.Now });
             j.JOGEJUT.Add(new JOGEJUT { EGYEBJUT = e, OsszegSzamitasiMod = "-", OSSZEG = 100000, MODDATE = DateTime.Now });
             j.JOGEJUT.Add(new JOGEJUT { EGYEBJUT = e, OsszegSzamitasiMod = "-", OSSZEG = 100000, MODDATE = DateTime.Now });
             DB.SaveDB();
