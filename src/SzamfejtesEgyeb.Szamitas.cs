@@ -411,11 +411,6 @@ namespace Ber
             return OsszAlap;
         }
 
-        protected override decimal? SzakkepzesiHozzajarulas(out decimal? Alap, out decimal? EVAsAlap, out decimal? Kedvezmeny, decimal SzocHoAdoAlap, decimal SzocHoBruttoAdoalap)
-        {
-            return base.SzakkepzesiHozzajarulas(out Alap, out EVAsAlap, out Kedvezmeny,SzocHoAdoAlap,SzocHoBruttoAdoalap); 
-        }
-
         /// <summary>
         /// Számfejti a SzamfejtesEgyeb osztály példány adatait
         /// </summary>
