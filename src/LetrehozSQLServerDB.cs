@@ -73,10 +73,10 @@ namespace Ber
                     log.Error("Nem lehet létrehozni az adatbázist, mert már létezik ezen a néven!");
                     return false;
                 }
-                // Set just before CREATE DATABASE so the catch block drops the database only when
-                // this run may have created it, never an existing one.
-                dbLetrehozva = true;
                 LetrehozDB();
+                // Set only once CREATE DATABASE has succeeded, so the catch block drops the database
+                // only when this run created it, never an existing one.
+                dbLetrehozva = true;
 
                 // The plain script runs before the zipped table script, on the same open
                 // connection.
@@ -127,7 +127,7 @@ namespace Ber
 
             // Neveket átírjuk
             // Ez alapján CREATE DATABASE prancsoljuk le
-            script = script.Replace("_DB_NAME_", "Galnodor2019").
+            script = script.Replace("_DB_NAME_", UjSQLServerDBNev).
                 Replace("_USER_", elozoEviKozoasApplikaciosAdatok.SQLServerUserNev);
 
             String commandText = String.Empty;
@@ -165,7 +165,7 @@ namespace Ber
             // exist", including permission errors.
             try
             {
-                var cmd = new SqlCommand(string.Format("USE [{0}]", "Galnodor2019"), Connection);
+                var cmd = new SqlCommand(string.Format("USE [{0}]", UjSQLServerDBNev), Connection);
                 cmd.ExecuteNonQuery();
             }
             catch
@@ -181,7 +181,7 @@ namespace Ber
             // or dropped.
             var cmd = new SqlCommand("USE [master]", Connection);
             cmd.ExecuteNonQuery();
-            cmd.CommandText = String.Format("CREATE DATABASE[{0}]", "Galnodor2019");
+            cmd.CommandText = String.Format("CREATE DATABASE[{0}]", UjSQLServerDBNev);
             cmd.ExecuteNonQuery();
         }
 
@@ -189,7 +189,7 @@ namespace Ber
         {
             var cmd = new SqlCommand("USE [master]", Connection);
             cmd.ExecuteNonQuery();
-            cmd.CommandText = String.Format("DROP DATABASE [{0}]", "Galnodor2019");
+            cmd.CommandText = String.Format("DROP DATABASE [{0}]", UjSQLServerDBNev);
             cmd.ExecuteNonQuery();
         }
 
@@ -197,7 +197,7 @@ namespace Ber
         /// Empty until Lehetseges has loaded the previous year's settings.
         /// </summary>
         public string UjSQLServerConnectionString { get { return elozoEviKozoasApplikaciosAdatok != null ? elozoEviKozoasApplikaciosAdatok.SQLServerConnectionString : ""; } }
-        public string UjSQLServerDBNev { get { return "Galnodor2019"; } }
+        public string UjSQLServerDBNev { get { return "Galnodor" + Globalis.SzamfejtesiEvInt; } }
         public string UjSQLServerUserNev { get { return elozoEviKozoasApplikaciosAdatok != null ? elozoEviKozoasApplikaciosAdatok.SQLServerUserNev : ""; } }
         public string UjSQLServerJelszo { get { return elozoEviKozoasApplikaciosAdatok != null ? elozoEviKozoasApplikaciosAdatok.SQLServerJelszo : ""; } }
 
