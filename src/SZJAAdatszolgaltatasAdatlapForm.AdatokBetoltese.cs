@@ -367,6 +367,7 @@ namespace Ber
                         log.ErrorFormat("hianyzo mezo az SZJA adatszolgáltatás adatlapnál: {0}", adatlap.Cimke);
                     }
                 }
+                betoltottJogosultsag = this.szemely.SZJAAdatlapAdat.First(a => a.Cimke == "655-B-SZAMOLT").SzamErtek;
                 // The computed sums are refreshed once, after all stored values are in place;
                 // starting from the "2-B" cell is how that calculation is triggered.
                 this.CellaSummakSzamitasa(MyExtensions.FindCellbyTag(this.AdatokGridView, "2-B"));

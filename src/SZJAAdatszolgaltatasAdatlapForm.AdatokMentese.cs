@@ -413,12 +413,16 @@ namespace Ber
 
             SZJAAdatlapAdat szjaadatlapadat = szemely.SZJAAdatlapAdat.FirstOrDefault(a => a.Cimke == "655-B-SZAMOLT");
             // The person is marked not eligible when 653-B falls outside ±1000 or 654-B is
-            // non-zero. For example, 653-B = 1 500 or 654-B = 200 sets NemJogosult_1. This branch
-            // only ever sets the flag and never clears it, so a later edit that brings the amounts
-            // back into range leaves the earlier value in place.
+            // non-zero. For example, 653-B = 1 500 or 654-B = 200 sets NemJogosult_1. A later edit
+            // that brings the amounts back into range puts back the value computed for the sheet as
+            // it was loaded, which also weighs conditions that this form does not check.
             if ((this.MezoErteke("653-B") > 1000 || this.MezoErteke("653-B") < -1000) || this.MezoErteke("654-B") != 0)
             {
                 szjaadatlapadat.SzamErtek = Segedeszkoz.toDecimal(Allando.SZJAM30Adonyilatkozat.NemJogosult_1);
+            }
+            else
+            {
+                szjaadatlapadat.SzamErtek = betoltottJogosultsag;
             }
 
             //Ha "Visszatartás" vagy "Visszatérülés" (K) akkor a 653-B vagy 654-B mezőben szerepeltetjük

@@ -12,6 +12,8 @@ namespace Ber
         private TabForwardTextBox tabForwardTextBox1;
         SZEMELY szemely;
         SzemelySZJAAdat adat;
+        // The stored 655-B-SZAMOLT value as the sheet was loaded.
+        decimal? betoltottJogosultsag;
         SzemelyTorzsForm szemelyTorzsForm;
 
         private IContainer components;

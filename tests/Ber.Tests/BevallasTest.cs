@@ -370,6 +370,32 @@ namespace Ber.Tests
         }
 
         /// <summary>
+        /// Menü "SZJA adatlapok", Módosítás, munkáltatói adómegállapítással: az 55. sorba 39 000 Ft-ot írva (653-B: -6 000, nem jogosult),
+        /// majd egy másik cellára lépve ott marad a kijelölés; az 55. sort visszaírva 45 000 Ft-ra (653-B: 0) a Rendben nem kérdez az
+        /// adónyilatkozatra, és a tárolt számolt jogosultság a betöltött marad.
+        /// </summary>
+        [Fact]
+        public void SZJAAdatlapJogosultsagaVisszaallAzOsszegekkel()
+        {
+            SZEMELY sz;
+            SZJAAdatszolgaltatasAdatlapForm f = Modositas(SZJAAdatlapok("Q29002", out sz));
+            decimal? szamolt = sz.SZJAAdatlapAdat.Single(a => a.Cimke == "655-B-SZAMOLT").SzamErtek;
+            DataGridView g = MunkaltatoiAdomegallapitas(f);
+            Szerkeszt(g, "55-D", c => c.Text = "39000");
+            g.CurrentCell = ClassExtensions.MyExtensions.FindCellbyTag(g, "2-B");
+            object kijelolt = g.CurrentCell.Tag;
+            Szerkeszt(g, "55-D", c => c.Text = "45000");
+            var kerdesek = new System.Collections.Generic.List<string>();
+            using (Alap.Felel(u => "Nem", kerdesek))
+                Alap.Gomb(f, "Rendben").PerformClick();
+            Alap.Var(() => f.IsDisposed);
+            Alap.Kilepes();
+            Assert.Equal("2-B", kijelolt);
+            Assert.Empty(kerdesek);
+            Assert.Equal(new decimal?[] { 2, 2 }, new[] { szamolt, sz.SZJAAdatlapAdat.Single(a => a.Cimke == "655-B-SZAMOLT").SzamErtek });
+        }
+
+        /// <summary>
         /// Menü "Tarifa adatszolgáltatás", Bevallás: a májusban teljes hónapra számfejtett teljes munkaidős szellemi
         /// alkalmazott egy adatsora a tarifa-állományban, a szakágazat a cég KSH számából.
         /// </summary>
