@@ -507,6 +507,10 @@ namespace Ber
 
                 foreach (DataRow dr in dtjog.Rows)
                 {
+                    // In master-data-only mode the table lacks the listed columns and no one is
+                    // taken over, so no one is listed.
+                    if (CsakCegtorzsetAtvenni)
+                        break;
                     string foglJelDesc = foglJelleg.KeresSzoveg(dr["FOGJEL"].ToString());
 
                     string szulDatum = "";

@@ -48,7 +48,13 @@ namespace Ber.Tests
         /// </summary>
         public static void Dbf(string fajl, params string[] sorok)
         {
-            var mezok = DosMezok.Select(n => new { n, t = DosDatumok.Contains(n) ? 'D' : DosSzamok.Contains(n) ? 'N' : 'C' })
+            DbfMezokkel(fajl, DosMezok, sorok);
+        }
+
+        /// <summary>Mint a Dbf, de a táblának csak a megadott mezői vannak.</summary>
+        public static void DbfMezokkel(string fajl, string[] mezoNevek, params string[] sorok)
+        {
+            var mezok = mezoNevek.Select(n => new { n, t = DosDatumok.Contains(n) ? 'D' : DosSzamok.Contains(n) ? 'N' : 'C' })
                 .Select(m => new { m.n, m.t, h = m.t == 'D' ? 8 : m.t == 'N' ? 12 : 30 }).ToList();
             Directory.CreateDirectory(Path.GetDirectoryName(fajl));
             Encoding kodlap = Encoding.GetEncoding(852);

@@ -68,6 +68,40 @@ namespace Ber.Tests
             Alap.Kilepes();
         }
 
+        /// <summary>
+        /// "Átvétel 2018-as DOS-os programból": a jogviszony-mezők nélküli tagalk táblájú cég megnyitása csak figyelmeztet, hogy
+        /// csak a törzsadatok vehetők át, személyt nem listáz, és az átvétel a céget létrehozza.
+        /// </summary>
+        [Fact]
+        public void DosProgrambolJogviszonyokNelkulCsakACegtorzs()
+        {
+            string ut = Path.Combine(Path.GetTempPath(), "I6dos"), ceg = Path.Combine(ut, "9516.18");
+            if (Directory.Exists(ut)) Directory.Delete(ut, true);
+            Alap.Dbf(Path.Combine(ut, "vallal.dbf"), "VKOD=9516|VNEV=Dos Törzs Kft|VNEV75=Dos Törzs Kft|ADOSZAM=12345676-2-42|IRSZAM=1111|HELYSEG=Budapest|UTCA=Fő|KOZTER=utca|HAZSZAM=1|TBIG=42|VTIPUS=1|ADOFIZMOD=1|KELLKTG=N|NAPTARKUL=N");
+            Alap.Dbf(Path.Combine(ceg, "KONSTANS.dbf"), "VALT=Kszakkar|ERTEK=1");
+            Alap.DbfMezokkel(Path.Combine(ceg, "tagalk.dbf"), new[] { "SZEMSZAM", "NEV" }, "SZEMSZAM=8123456789|NEV=Kiss Árpád");
+
+            Alap.Belepes("", "");
+            List<string> uzenetek = new List<string>();
+            int szemelyek;
+            using (Alap.Felel(s => "OK", uzenetek))
+            {
+                var f = Alap.Menu<UgyfelekAtveteleDosbol2018Form>("Átvétel 2018-as DOS-os programból");
+                Alap.Mezo<TextBox>(f, "eleresiUtTextBox").Text = ut;
+                Alap.Gomb(f, "Megnyit").PerformClick();
+                DataGridView cegek = Alap.Mezo<DataGridView>(f, "VallalatGridView");
+                cegek.CurrentCell = cegek.Rows[0].Cells[1];
+                Alap.Gomb(f, "Vállalat megnyit").PerformClick();
+                szemelyek = Alap.Mezo<DataGridView>(f, "SzemelyGridView").Rows.Count;
+                Alap.Gomb(f, "Átvétel").PerformClick();
+                Alap.Gomb(f, "Kilépés").PerformClick();
+            }
+            Alap.Kilepes();
+            Assert.Equal(new[] { "A vállalat nem tartalmaz jogviszonyokat, csak a törzsadatok átvétele lehetséges!", "Az átvétel befejeződött!" }, uzenetek);
+            Assert.Equal(0, szemelyek);
+            Assert.Equal("Dos Törzs Kft", DB.PellaLorBer.VALLAL.Single(x => x.VAzon == "9516").VNEV);
+        }
+
         [Fact]
         public void OlmExportAJogviszonyokat1250KodlaposCsvbeIrja()
         {
